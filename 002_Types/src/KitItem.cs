@@ -1,0 +1,45 @@
+using System;
+using CompilerGenerated;
+using UnityEngine;
+
+[Serializable]
+public class KitItem : PartFilter
+{
+	private string kitId;
+
+	public KitItem(string n, string k, Boo.Lang.ICallable f)
+		: base(n, k, f)
+	{
+		name = n;
+		key = k;
+		filter = f;
+		kitId = name;
+		path = "Drawers/Icons/PartFilter/";
+		textureName = path + name + unsel;
+	}
+
+	public override DrawerItem[] GetSubItems()
+	{
+		// A locked kit opens the purchase pane on every call while still returning its parts.
+		if (key == "kit" && !InventoryPermissions.IsKitPermitted(name))
+		{
+			StateControl.OpenBuyPane(kitId, new PurchaseCallbackHandler(PurchaseCallback));
+			Debug.Log("buyPane");
+		}
+		return base.GetSubItems();
+	}
+
+	public virtual void PurchaseCallback(string kitId, bool success)
+	{
+		if (success)
+		{
+			// Success selects this kit and unlocks it; failure restores the previous selection.
+			level.root.SelectItem(this);
+			StateControl.selectorController.UnlockKit(kitId);
+		}
+		else
+		{
+			level.root.SelectItem(level.lastSelectedItem);
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace UnityEngine.Internal.Types {
+    /// <summary>
+    /// Registers nothing; its constructor neither reads nor writes the table.
+    /// </summary>
+    public sealed class NativeBindingBlock09 : NativeBindingBase {
+        public NativeBindingBlock09() {
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+using System.Runtime.InteropServices;
+using UnityEngine;
+
+namespace UnityEngine.Internal
+{
+	/// <summary>
+	/// Covers ids 504 through 510, NativeBindingBlock19 to NativeBindingBlock25, still numbered id
+	/// minus 485.
+	/// </summary>
+	public static class UnityTypeFactory504
+	{
+		public static IntPtr GetUnityType(Int32 id)
+		{
+			switch (id)
+			{
+				case 504:
+					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingBlock19()));
+				case 505:
+					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingBlock20()));
+				case 506:
+					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingBlock21()));
+				case 507:
+					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingBlock22()));
+				case 508:
+					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingBlock23()));
+				case 509:
+					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingBlock24()));
+				case 510:
+					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingBlock25()));
+				// Ids below 504 or above 510 get zero here. 511 onward belongs to
+				// UnityTypeFactory511.
+				default:
+					return IntPtr.Zero;
+			}
+		}
+	}
+}
