@@ -86,7 +86,7 @@ public class AboutPane : SlidePane
 		}
 	} // Start
 
-	public override void OnGUI() {
+	public virtual void OnGUI() {
 		if (textBox && enabled && open) {
 			Rect r = textBox.pixelInset;
 			// pixelInset counts y from the bottom and GUI counts from the top. For example, with a

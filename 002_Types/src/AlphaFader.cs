@@ -217,4 +217,50 @@ public class AlphaFader
 		}
 		return result;
 	}
+	public AlphaFader(IUnitySerializable self)
+	{
+	}
+
+	/// <summary>
+	/// Writes the curves, then alpha and color; Unity_Deserialize reads them in the same order.
+	/// </summary>
+	public virtual void Unity_Serialize(int depth)
+	{
+		if (depth <= 7)
+		{
+			(alphaCurve != null ? alphaCurve : new Curve()).Unity_Serialize(depth + 1);
+			(colorCurve != null ? colorCurve : new Curve()).Unity_Serialize(depth + 1);
+		}
+		UnityEngine.Serialization.SerializedStateWriter.Instance.WriteSingle(alpha);
+		UnityEngine.Serialization.SerializedStateWriter.Instance.WriteSingle(color.r);
+		UnityEngine.Serialization.SerializedStateWriter.Instance.WriteSingle(color.g);
+		UnityEngine.Serialization.SerializedStateWriter.Instance.WriteSingle(color.b);
+		UnityEngine.Serialization.SerializedStateWriter.Instance.WriteSingle(color.a);
+	}
+
+	public virtual void Unity_Deserialize(int depth)
+	{
+		if (depth <= 7)
+		{
+			if (alphaCurve == null)
+			{
+				alphaCurve = new Curve();
+			}
+			alphaCurve.Unity_Deserialize(depth + 1);
+			if (colorCurve == null)
+			{
+				colorCurve = new Curve();
+			}
+			colorCurve.Unity_Deserialize(depth + 1);
+		}
+		alpha = UnityEngine.Serialization.SerializedStateReader.Instance.ReadSingle();
+		color.r = UnityEngine.Serialization.SerializedStateReader.Instance.ReadSingle();
+		color.g = UnityEngine.Serialization.SerializedStateReader.Instance.ReadSingle();
+		color.b = UnityEngine.Serialization.SerializedStateReader.Instance.ReadSingle();
+		color.a = UnityEngine.Serialization.SerializedStateReader.Instance.ReadSingle();
+	}
+
+	public virtual void Unity_RemapPPtrs(int depth)
+	{
+	}
 }

@@ -129,11 +129,11 @@ public class AutodeskUploader : BaseUploader, IUnitySerializable
 			{
 				return;
 			}
-			((SimpleThreadPool)this.fileAdder).Start(null);
-			((SimpleThreadPool)this.attacher).Start(null);
-			((SimpleThreadPool)this.geometer).Start(null);
+			((SimplePool)this.fileAdder).Start(null);
+			((SimplePool)this.attacher).Start(null);
+			((SimplePool)this.geometer).Start(null);
 			this.attachHttp = new Http();
-			((SimpleThreadPool)this.geometer).EnqueueTask(0, new ListenerCallback(this.CreateGeometry));
+			((SimplePool)this.geometer).EnqueueTask(0, new ListenerCallback(this.CreateGeometry));
 			if (this.isSpark)
 			{
 				this.uploadServer = this.api_host;
@@ -141,7 +141,7 @@ public class AutodeskUploader : BaseUploader, IUnitySerializable
 			else
 			{
 				this.uploadServer = null;
-				((SimpleThreadPool)this.attacher).EnqueueTask(0, new ListenerCallback(this.GetUploadServer));
+				((SimplePool)this.attacher).EnqueueTask(0, new ListenerCallback(this.GetUploadServer));
 			}
 			numPlates = this.plates.Count;
 			state.PlateCount = this.plates.Count;
@@ -188,7 +188,7 @@ public class AutodeskUploader : BaseUploader, IUnitySerializable
                     this.http.requestBytesGoal = state.PlateByteCount;
                     if (state.PlateIndex < numPlates - 1)
                     {
-                        ((SimpleThreadPool)this.geometer).EnqueueTask(state.PlateIndex + 1, new ListenerCallback(this.CreateGeometry));
+                        ((SimplePool)this.geometer).EnqueueTask(state.PlateIndex + 1, new ListenerCallback(this.CreateGeometry));
                     }
                     string text = this.UploadFile(this.http, multipartBuilder, value, new RetryPredicate(new UploadRetry(this, state).Invoke));
                     if (text != null)
@@ -196,7 +196,7 @@ public class AutodeskUploader : BaseUploader, IUnitySerializable
                         if (!((BaseUploader)this).IsCanceling())
                         {
                             Debug.Log("Enqueuing attachment");
-                            ((SimpleThreadPool)this.attacher).EnqueueTask(new object[]
+                            ((SimplePool)this.attacher).EnqueueTask(new object[]
                             {
 					asset_id,
 					text

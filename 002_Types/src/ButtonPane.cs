@@ -48,7 +48,7 @@ public class ButtonPane : SlidePane, IUnitySerializable
       }
    }
    
-   public override bool Hit( Vector2 position ) {
+   public virtual bool Hit( Vector2 position ) {
       // A touch counts only on an active, touchable, open pane whose GUITexture contains the
       // point.
       return gameObject.activeInHierarchy &&
@@ -146,7 +146,7 @@ public class ButtonPane : SlidePane, IUnitySerializable
               pos.height * ratio );
    }
    
-   public override void SetAltTexture() {
+   public virtual void SetAltTexture() {
       if( !altTextureOn ) {
          GUITexture tex = guiTexture;
       
@@ -163,7 +163,7 @@ public class ButtonPane : SlidePane, IUnitySerializable
       }
    }
    
-   public override void ResetTexture() {
+   public virtual void ResetTexture() {
       if( altTextureOn ) {
          GUITexture tex = guiTexture;
 
@@ -174,7 +174,7 @@ public class ButtonPane : SlidePane, IUnitySerializable
       }
    }
    
-   public override void SetInactiveTexture() {
+   public virtual void SetInactiveTexture() {
       if( !inactive ) {
          GUITexture tex = guiTexture;
       
@@ -190,7 +190,7 @@ public class ButtonPane : SlidePane, IUnitySerializable
       }
    }
    
-   public override void SetActiveTexture() {
+   public virtual void SetActiveTexture() {
       if( inactive ) {
          GUITexture tex = guiTexture;
 

@@ -60,7 +60,7 @@ public class BuyPane : SlidePane
 		kitImage.pixelInset = rect2;
 	}
 	
-	public override void LateUpdate()
+	public virtual void LateUpdate()
 	{
 		// The paginator is built only once elemAlpha reaches 1, so after the pane is fully shown.
 		// Clearing opening makes this run once per open.
@@ -74,7 +74,7 @@ public class BuyPane : SlidePane
 	
 	//opens the pane to buy the specified product, 
 	//calls callback when pane is closed
-	public override void OpenKit(string kitId, ICallable callback)
+	public virtual void OpenKit(string kitId, ICallable callback)
 	{
 		this.kitId = kitId;
 		kitText.text = StoreKit.GetTitle(kitId);
@@ -125,7 +125,7 @@ public class BuyPane : SlidePane
 	}
 	
 	//close
-	public override void Close()
+	public virtual void Close()
 	{
 		Close(false);
 	}
@@ -134,7 +134,7 @@ public class BuyPane : SlidePane
 	/// Reports success to the caller only through this call. The paginator's pages are destroyed on
 	/// every close.
 	/// </summary>
-	public override void Close(bool success)
+	public virtual void Close(bool success)
 	{
 		open = false;
 		opening = false;
@@ -149,7 +149,7 @@ public class BuyPane : SlidePane
 	}
 	
 	//handle touch
-	public override bool Hit(Vector2 position)
+	public virtual bool Hit(Vector2 position)
 	{
 		//buy button
 		if(buyButton.HitTest(position))
@@ -200,7 +200,7 @@ public class BuyPane : SlidePane
 	/// <summary>
 	/// Runs with the answer from the OK/Cancel alert.
 	/// </summary>
-	public override void Restore(bool ok)
+	public virtual void Restore(bool ok)
 	{
 		if(ok)
 		{
@@ -217,7 +217,7 @@ public class BuyPane : SlidePane
 		}
 	}
 	
-	public override void RestoreCallback(bool success)
+	public virtual void RestoreCallback(bool success)
 	{
 		if(success)
 		{
@@ -242,7 +242,7 @@ public class BuyPane : SlidePane
 		restoreText.color = restoreTextColor;
 	}
 	
-	public override void PurchaseCallback(PurchaseState state)
+	public virtual void PurchaseCallback(PurchaseState state)
 	{
 		//stop busy
 		StateControl.transition = false;
@@ -272,7 +272,7 @@ public class BuyPane : SlidePane
 		}
 	}
 	
-	public override void RequestCallback(bool success)
+	public virtual void RequestCallback(bool success)
 	{
 		if(success)
 		{

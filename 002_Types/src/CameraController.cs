@@ -43,7 +43,7 @@ public class CameraController : Controller
     private object mousePanning;
     private Vector2 lastMousePosition;
 
-    public override void Update()
+    public virtual void Update()
     {
         float input_axis = UnityEngine.Input.GetAxis("Mouse ScrollWheel");
         if (input_axis != 0f)
@@ -131,7 +131,7 @@ public class CameraController : Controller
     /// Starts orbit and tilt animations that turn the view toward a world position. Heading is
     /// measured in the plane perpendicular to the bot's up axis.
     /// </summary>
-    public override void PanTo(Vector3 position, float time, bool stopWhenOnScreen)
+    public virtual void PanTo(Vector3 position, float time, bool stopWhenOnScreen)
     {
         Vector3 vector3 = position - (StateControl.activeBot.transform.position);
 
@@ -198,7 +198,7 @@ public class CameraController : Controller
 		lastTiltAngle = 0f;
     }
 
-    public override void PanTo(Vector3 position, float time)
+    public virtual void PanTo(Vector3 position, float time)
     {
 		PanTo(position, time, false);
     }
@@ -299,7 +299,7 @@ public class CameraController : Controller
         return End(finger, catchOrder);
     }
 
-    public override bool MoveCamera(Finger finger)
+    public virtual bool MoveCamera(Finger finger)
     {
         if (StateControl.enteringDetailMode || StateControl.exitingDetailMode || RuntimeServices.ToBool(mousePanning))
         {
@@ -416,7 +416,7 @@ public class CameraController : Controller
         }
     }
 
-    public override void Pan(Vector2 position0, Vector2 position1)
+    public virtual void Pan(Vector2 position0, Vector2 position1)
     {
         if (StateControl.activeBotControl.isEmpty) { return; }
 
@@ -472,7 +472,7 @@ public class CameraController : Controller
     /// cameraMaxZ. Otherwise it zooms in toward the point under the cursor, clamped to the model's
     /// bounds. An empty bot zooms toward the control itself.
     /// </summary>
-    public override void Zoom(float direction, Vector2 position, float amount)
+    public virtual void Zoom(float direction, Vector2 position, float amount)
     {
         if (StateControl.mode == Modes.SELECTOR)
         {
@@ -535,7 +535,7 @@ public class CameraController : Controller
         }
     }
 
-    public override void PinchZoom(Vector2 position0, Vector2 position1, bool initial)
+    public virtual void PinchZoom(Vector2 position0, Vector2 position1, bool initial)
     {
         if (StateControl.mode == Modes.SELECTOR || StateControl.activeBotControl.isEmpty)
         {
@@ -614,7 +614,7 @@ public class CameraController : Controller
     /// Animates back to origin at cameraTargetZ over zoomTime (3 s), easing at both ends. Update
     /// applies only its z.
     /// </summary>
-    public override void CorrectZoom()
+    public virtual void CorrectZoom()
     {
         var target = StateControl.origin;
         StateControl.SetMaxZ();

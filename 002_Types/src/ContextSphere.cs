@@ -14,7 +14,7 @@ public class ContextSphere : Controller
 
 	public Vector2 spriteOffset;
 
-	public override void Start()
+	public virtual void Start()
 	{
 		((Animator)GetComponent(typeof(Animator))).SetTrigger("Expand");
 		// Registered after SelectorController in the touch order, and removed again in
@@ -30,7 +30,7 @@ public class ContextSphere : Controller
 		}
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 		if ((UnityEngine.Object)sprite)
 		{
@@ -87,7 +87,7 @@ public class ContextSphere : Controller
 		return false;
 	}
 
-	public override void DestroySphere()
+	public virtual void DestroySphere()
 	{
 		// Destruction is deferred to EndContract so the Contract animation can play first.
 		transform.parent = StateControl.activeBot.transform;
@@ -95,7 +95,7 @@ public class ContextSphere : Controller
 		StateControl.touchControl.Remove(this);
 	}
 
-	public override void EndContract()
+	public virtual void EndContract()
 	{
 		UnityEngine.Object.Destroy(gameObject);
 	}

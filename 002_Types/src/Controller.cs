@@ -6,6 +6,9 @@ using UnityEngine;
 /// </summary>
 [System.Serializable]
 public class Controller : MonoBehaviour {
+	public Controller() {}
+
+	protected internal Controller(System.UIntPtr dummy) : base(dummy) {}
 	
 	// TAP event
 	// catchOrder corresponds to number in Order Of Priority. If this controller is first, catchOrder will be 0

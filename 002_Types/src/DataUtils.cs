@@ -265,24 +265,24 @@ public class DataUtils : MonoBehaviour, IUnitySerializable
 		Debug.Log ("RLE test done");
 	}
 	
-	public override void Start ()
+	public virtual void Start ()
 	{
 		RunRLETests ();
 	}
 	
-	public override void Main ()
+	public virtual void Main ()
 	{
 	}
 	
-	public override void Unity_Serialize (int depth)
+	public virtual void Unity_Serialize (int depth)
 	{
 	}
 	
-	public override void Unity_Deserialize (int depth)
+	public virtual void Unity_Deserialize (int depth)
 	{
 	}
 	
-	public override void Unity_RemapPPtrs (int depth)
+	public virtual void Unity_RemapPPtrs (int depth)
 	{
 	}
 	

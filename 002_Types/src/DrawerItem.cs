@@ -77,4 +77,50 @@ public class DrawerItem
 	{
 		return false;
 	}
+
+	/// <summary>
+	/// Field order must match Unity_Deserialize, including each Align after a boolean; subclasses
+	/// that add fields write these first, in the same order.
+	/// </summary>
+	public virtual void Unity_Serialize(int depth)
+	{
+		if (depth <= 7)
+		{
+			UnityEngine.Serialization.SerializedStateWriter.Instance.WriteUnityEngineObject(level);
+		}
+		UnityEngine.Serialization.SerializedStateWriter.Instance.WriteBoolean(selected);
+		UnityEngine.Serialization.SerializedStateWriter.Instance.Align();
+		UnityEngine.Serialization.SerializedStateWriter.Instance.WriteSingle(position);
+		UnityEngine.Serialization.SerializedStateWriter.Instance.WriteBoolean(outOfArc);
+		UnityEngine.Serialization.SerializedStateWriter.Instance.Align();
+		UnityEngine.Serialization.SerializedStateWriter.Instance.WriteBoolean(canDeselect);
+		UnityEngine.Serialization.SerializedStateWriter.Instance.Align();
+		UnityEngine.Serialization.SerializedStateWriter.Instance.WriteBoolean(multipleSelection);
+		UnityEngine.Serialization.SerializedStateWriter.Instance.Align();
+	}
+
+	public virtual void Unity_Deserialize(int depth)
+	{
+		if (depth <= 7)
+		{
+			level = UnityEngine.Serialization.SerializedStateReader.Instance.ReadUnityEngineObject() as DrawerLevel;
+		}
+		selected = UnityEngine.Serialization.SerializedStateReader.Instance.ReadBoolean();
+		UnityEngine.Serialization.SerializedStateReader.Instance.Align();
+		position = UnityEngine.Serialization.SerializedStateReader.Instance.ReadSingle();
+		outOfArc = UnityEngine.Serialization.SerializedStateReader.Instance.ReadBoolean();
+		UnityEngine.Serialization.SerializedStateReader.Instance.Align();
+		canDeselect = UnityEngine.Serialization.SerializedStateReader.Instance.ReadBoolean();
+		UnityEngine.Serialization.SerializedStateReader.Instance.Align();
+		multipleSelection = UnityEngine.Serialization.SerializedStateReader.Instance.ReadBoolean();
+		UnityEngine.Serialization.SerializedStateReader.Instance.Align();
+	}
+
+	public virtual void Unity_RemapPPtrs(int depth)
+	{
+		if (level != null)
+		{
+			level = UnityEngine.Serialization.PPtrRemapper.Instance.GetNewInstanceToReplaceOldInstance(level) as DrawerLevel;
+		}
+	}
 }

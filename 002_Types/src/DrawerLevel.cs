@@ -53,7 +53,7 @@ public class DrawerLevel:MonoBehaviour
 		if(levelTexture==null){
 			levelTexture=ProceduralTexGen.Initialize(256,256);
 			ProceduralTexGen.Fill(levelTexture,new Color(1.0f,1.0f,1.0f,0.8f));
-			ProceduralTexGen.CylindricalShadowGradient(levelTexture,ProceduralTexGen.MulA,textureSolidDistance);
+			ProceduralTexGen.CylindricalShadowGradient(levelTexture,new CompilerGenerated.PixelPassCallback(ProceduralTexGen.MulA),textureSolidDistance);
 			ProceduralTexGen.Finalize(levelTexture);
 		}
 		Material material = new Material(Shader.Find("Unlit/Transparent"));

@@ -17,7 +17,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 	public static int WHEEL_SIZE = 12;
 
 	[System.Serializable()]
-	private enum AnchorPosition
+	public enum AnchorPosition
 	{
 
 		/// <summary>
@@ -33,6 +33,8 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 
 		BotLeft,
 	}
+
+	public AnchorPosition anchor;
 
 		public GameObject levelObject;
 
@@ -122,7 +124,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 
 		public int[] defaultSelections;
 
-		public override void  Start()
+		public virtual void  Start()
 		{
 			TouchControl.instance.AddAfter(typeof(GUIController), this);
 			scale = transform.localScale;
@@ -157,7 +159,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 			}
 		}
 
-		public override void  Update()
+		public virtual void  Update()
 		{
 			// Re-anchored every frame so the drawer stays at its corner if the screen size
 			// changes.
@@ -602,7 +604,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 		/// Lets the finger size the drawer directly; any running curve is dropped so it cannot pull
 		/// against the finger.
 		/// </summary>
-		public override void  DragLevels(Finger finger)
+		public virtual void  DragLevels(Finger finger)
 		{
 			if (!RuntimeServices.EqualityOperator(openCurve, null))
 			{
@@ -798,7 +800,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 		/// Wanted levels are removed from the outermost down to it, then the item's sub-item chain
 		/// is appended.
 		/// </summary>
-		public override void  SelectItem(DrawerItem item)
+		public virtual void  SelectItem(DrawerItem item)
 		{
 			if (!RuntimeServices.EqualityOperator(item, null))
 			{
@@ -817,7 +819,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 		/// <summary>
 		/// Only sets the flag; Update starts the widening curve.
 		/// </summary>
-		public override void  MaxOpen()
+		public virtual void  MaxOpen()
 		{
 			maxOpen = true;
 			hangTimer = 0;
@@ -830,7 +832,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 			}
 		}
 
-		public override void  OpenAll()
+		public virtual void  OpenAll()
 		{
 			OpenAll(true);
 		}
@@ -839,7 +841,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 		/// Marks every level closed but flagged, so Update reopens them from the inside out.
 		/// Without a transition the value stays where the drag left it.
 		/// </summary>
-		public override void  OpenAll(bool transition)
+		public virtual void  OpenAll(bool transition)
 		{
 			foreach (DrawerLevel level in levels)
 			{
@@ -854,7 +856,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 			open = true;
 		}
 
-		public override void  CloseAll()
+		public virtual void  CloseAll()
 		{
 			CloseAll(0);
 		}
@@ -863,7 +865,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 		/// Empties the wanted levels so Update closes and destroys the ring objects; the curve
 		/// toward 0 is given a start of now plus wait.
 		/// </summary>
-		public override void  CloseAll(float wait)
+		public virtual void  CloseAll(float wait)
 		{
 			for (int i = levels.Count - 1; i >= 0; i--)
 			{
@@ -883,7 +885,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 		/// Out-of-range indices are ignored. Only the wanted entry is removed; Update closes the
 		/// object.
 		/// </summary>
-		public override void  CloseLevel(int index)
+		public virtual void  CloseLevel(int index)
 		{
 			if (index >= 0 && index < openLevels.Count)
 			{
@@ -895,7 +897,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 		/// Returns to the normal size 1, not to closed. hangTimer is set to hangTime and the other
 		/// drawers are released.
 		/// </summary>
-		public override void  ResetDrawer(float time)
+		public virtual void  ResetDrawer(float time)
 		{
 			maxOpen = false;
 			hangTimer = hangTime;
@@ -914,7 +916,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 			}
 		}
 
-		public override void  ResetDrawer()
+		public virtual void  ResetDrawer()
 		{
 			ResetDrawer(openTime);
 		}
@@ -923,7 +925,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 		/// Acts only when already at maxValue: re-flags the drawer as widened and drops any curve
 		/// so nothing pulls the value away.
 		/// </summary>
-		public override void  ReOpen()
+		public virtual void  ReOpen()
 		{
 			if (value == maxValue)
 			{
@@ -945,7 +947,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 		/// radius grows one width per ring: rootRadius 2, levelWidth 1 and level 2 give 4.
 		/// openingAll suppresses the fade-in on new rings.
 		/// </summary>
-		public override void  SetLevel(int level, DrawerItem[] items, bool openingAll)
+		public virtual void  SetLevel(int level, DrawerItem[] items, bool openingAll)
 		{
 			while (levels.Count <= level)
 			{
@@ -974,7 +976,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 			levels[level].transform.rotation = Quaternion.identity;
 		}
 
-		public override void  SetLevel(int level, DrawerItem[] items)
+		public virtual void  SetLevel(int level, DrawerItem[] items)
 		{
 			SetLevel(level, items, false);
 		}
@@ -984,7 +986,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 		/// example, [2, 0] selects item 2 of the first ring and item 0 of its sub-ring. The walk
 		/// stops at an item without sub-items.
 		/// </summary>
-		public override void  OpenIndicies(int[] indicies, bool maintainLastSelection)
+		public virtual void  OpenIndicies(int[] indicies, bool maintainLastSelection)
 		{
 			while (openLevels.Count > 0)
 			{
@@ -1051,7 +1053,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 		/// item 0 is selected, unless noAutoSelect or a multiple-selection ring stops the walk.
 		/// defaultSelections must be non-null for that; Unity_Deserialize always creates it.
 		/// </summary>
-		public override int OpenItems(DrawerItem[] items)
+		public virtual int OpenItems(DrawerItem[] items)
 		{
 			int openedLevels = 0;
 			while (!RuntimeServices.EqualityOperator(items, null))
@@ -1103,7 +1105,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 		/// Ring objects are spawned apart from this object, so they are toggled by hand; the
 		/// overlay is destroyed rather than hidden.
 		/// </summary>
-		public override void  OnDisable()
+		public virtual void  OnDisable()
 		{
 			foreach (DrawerLevel level in levels)
 			{
@@ -1119,7 +1121,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 			}
 		}
 
-		public override void  OnEnable()
+		public virtual void  OnEnable()
 		{
 			foreach (DrawerLevel level in levels)
 			{
@@ -1140,7 +1142,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 		/// rootRadius and the offset is scaled by twice that. Update later repositions it when
 		/// automaticallyPositionOverlay is set.
 		/// </summary>
-		public override void  SetOverlay(Texture2D texture, Vector3 offset)
+		public virtual void  SetOverlay(Texture2D texture, Vector3 offset)
 		{
 			if (!((UnityEngine.Object)overlay))
 			{
@@ -1153,7 +1155,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 			overlay.renderer.material.mainTexture = texture;
 		}
 
-		public override void  ClearOverlay()
+		public virtual void  ClearOverlay()
 		{
 			if (((UnityEngine.Object)overlay))
 			{
@@ -1163,7 +1165,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 			}
 		}
 
-		public override void  Hide()
+		public virtual void  Hide()
 		{
 			renderer.enabled = false;
 			Renderer[] renderers = GetComponentsInChildren<Renderer>();
@@ -1173,7 +1175,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 			}
 		}
 
-		public override void  Show()
+		public virtual void  Show()
 		{
 			renderer.enabled = true;
 			Renderer[] renderers = GetComponentsInChildren<Renderer>();
@@ -1186,19 +1188,19 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 		/// <summary>
 		/// Fades start from the root's current alpha, so an interrupted fade does not jump.
 		/// </summary>
-		public override void  FadeIn()
+		public virtual void  FadeIn()
 		{
 			fadeCurve = new LinearInterpol(renderer.material.color.a, 1, fadeTime);
 			fadeCurve.timeWarp = new TimeWarpFunc(Interpol.SineSlowStartEnd);
 		}
 
-		public override void  FadeOut()
+		public virtual void  FadeOut()
 		{
 			fadeCurve = new LinearInterpol(renderer.material.color.a, 0, fadeTime);
 			fadeCurve.timeWarp = new TimeWarpFunc(Interpol.SineSlowStartEnd);
 		}
 
-		public override bool IsOpen()
+		public virtual bool IsOpen()
 		{
 			return open;
 		}
@@ -1206,7 +1208,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 		/// <summary>
 		/// False whenever maxValue is 1 or less, even if value equals it.
 		/// </summary>
-		public override bool IsMaxOpen()
+		public virtual bool IsMaxOpen()
 		{
 			bool mOpen = maxValue > 1f;
 			if (mOpen)
@@ -1216,7 +1218,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 			return mOpen;
 		}
 
-		public override bool IsOpeningToMax()
+		public virtual bool IsOpeningToMax()
 		{
 			bool mOpen = maxOpen;
 			if (mOpen)
@@ -1226,7 +1228,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 			return mOpen;
 		}
 
-		public override float GetTargetValue()
+		public virtual float GetTargetValue()
 		{
 			return !maxOpen ? 1 : maxValue;
 		}
@@ -1234,7 +1236,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 		/// <summary>
 		/// Returns the live list, not a copy. CloseAll replaces it, so a held reference goes stale.
 		/// </summary>
-		public override List<DrawerItem[]> OpenLevels
+		public virtual List<DrawerItem[]> OpenLevels
 		{
 			get
 			{
@@ -1242,7 +1244,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 			}
 		}
 
-		public override int GetSelectedIndex(DrawerItem[] items)
+		public virtual int GetSelectedIndex(DrawerItem[] items)
 		{
 			for (int i = 0; i < items.Length; i++)
 			{
@@ -1258,7 +1260,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 		/// Other items stay selected only when both they and the chosen item allow multiple
 		/// selection. index must be in range.
 		/// </summary>
-		public override void  Select(DrawerItem[] items, int index)
+		public virtual void  Select(DrawerItem[] items, int index)
 		{
 			for (int i = 0; i < items.Length; i++)
 			{
@@ -1273,7 +1275,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 			}
 		}
 
-		public override void  UnselectAll(DrawerItem[] items)
+		public virtual void  UnselectAll(DrawerItem[] items)
 		{
 			foreach (DrawerItem item in items)
 			{
@@ -1286,7 +1288,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 		/// and each depth &lt;= 7 gate, or every later read shifts. A null list or array is written
 		/// as count 0 and a null item as a new DrawerItem, so reading back never yields null.
 		/// </summary>
-		public override void Unity_Serialize(int depth)
+		public virtual void Unity_Serialize(int depth)
 		{
 			SerializedStateWriter.Instance.WriteInt32(((int)anchor));
 			if (depth <= 7)
@@ -1366,7 +1368,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 			}
 		}
 
-		public override void Unity_Deserialize(int depth)
+		public virtual void Unity_Deserialize(int depth)
 		{
 			anchor = (global::DrawerRoot.AnchorPosition)SerializedStateReader.Instance.ReadInt32();
 			if (depth <= 7)
@@ -1427,7 +1429,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 			}
 		}
 
-		public override void Unity_RemapPPtrs(int depth)
+		public virtual void Unity_RemapPPtrs(int depth)
 		{
 			// Single object references are remapped at any depth; the lists only at depth 7 or
 			// less.
@@ -1462,6 +1464,10 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 			{
 				overlayObject = UnityEngine.Serialization.PPtrRemapper.Instance.GetNewInstanceToReplaceOldInstance(overlayObject) as UnityEngine.GameObject;
 			}
+		}
+
+		public DrawerRoot()
+		{
 		}
 
 		protected internal DrawerRoot(nuint dummy) : base(dummy)

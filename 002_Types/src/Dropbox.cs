@@ -53,16 +53,16 @@ public class Dropbox : MonoBehaviour, IUnitySerializable
 	/// </summary>
 	[System.NonSerialized]
 	public static int MAX_RETRIES = 3;
-	public override void Main()
+	public virtual void Main()
 	{
 	}
-	public override void Unity_Serialize(int depth)
+	public virtual void Unity_Serialize(int depth)
 	{
 	}
-	public override void Unity_Deserialize(int depth)
+	public virtual void Unity_Deserialize(int depth)
 	{
 	}
-	public override void Unity_RemapPPtrs(int depth)
+	public virtual void Unity_RemapPPtrs(int depth)
 	{
 	}
 	protected internal Dropbox(UIntPtr dummy) : base(dummy)

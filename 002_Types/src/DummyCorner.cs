@@ -27,7 +27,7 @@ public class DummyCorner : MonoBehaviour, UnityEngine.IUnitySerializable
     size = 0.095f;
   }
   
-  public override void  Start()
+  public virtual void  Start()
   {
     texture = guiTexture;
     
@@ -74,14 +74,14 @@ public class DummyCorner : MonoBehaviour, UnityEngine.IUnitySerializable
     }
   }
   
-  public override void  Update()
+  public virtual void  Update()
   {}
   
   
-  public override void  Main()
+  public virtual void  Main()
   {}
   
-  public override void  Unity_Serialize(int depth)
+  public virtual void  Unity_Serialize(int depth)
   {
     // Only top and left are stored. size comes from the constructor and texture is fetched again
     // in Start.
@@ -91,7 +91,7 @@ public class DummyCorner : MonoBehaviour, UnityEngine.IUnitySerializable
     UnityEngine.Serialization.SerializedStateWriter.Instance.Align();
   }
   
-  public override void  Unity_Deserialize(int depth)
+  public virtual void  Unity_Deserialize(int depth)
   {
     top = UnityEngine.Serialization.SerializedStateReader.Instance.ReadBoolean();
     UnityEngine.Serialization.SerializedStateReader.Instance.Align();
@@ -99,7 +99,7 @@ public class DummyCorner : MonoBehaviour, UnityEngine.IUnitySerializable
     UnityEngine.Serialization.SerializedStateReader.Instance.Align();
   }
   
-  public override void  Unity_RemapPPtrs(int depth)
+  public virtual void  Unity_RemapPPtrs(int depth)
   {}
   
   protected internal DummyCorner(UIntPtr dummy) : base(dummy) {}

@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using UnityEngine;
 using UnityEngine.Serialization;
 using WinRTBridge;
+using CompilerGenerated;
 
 [Serializable]
 public class EnvironDrawerRoot : DrawerRoot, IUnitySerializable
@@ -114,7 +115,7 @@ public class EnvironDrawerRoot : DrawerRoot, IUnitySerializable
         firstItems[1] = iconItem2;
     }
 
-    public override void kitCallBack(string name)
+    public virtual void kitCallBack(string name)
     {
         MixpanelEnvironment world = MixpanelEnvironment.World;
         // A tag that is not a key in the table looks up as null.
@@ -134,7 +135,7 @@ public class EnvironDrawerRoot : DrawerRoot, IUnitySerializable
         StateControl.SaveActiveStructure();
     }
 
-    public override void callBack(string name)
+    public virtual void callBack(string name)
     {
         // Only ground and sky tags are logged. Any other name skips logging but is still split and
         // switched below.
@@ -164,13 +165,13 @@ public class EnvironDrawerRoot : DrawerRoot, IUnitySerializable
         callBack(name.Substring(0, name.Length - 1), UnityScript.Lang.UnityBuiltins.parseInt(name.Substring(name.Length - 1, 1)));
     }
 
-    public override void callBack(string name, int index)
+    public virtual void callBack(string name, int index)
     {
         environmentTransition.SwitchEnvironments(name, index);
         StateControl.SaveActiveStructure();
     }
 
-    public override void activateBackgroundCallback(string index)
+    public virtual void activateBackgroundCallback(string index)
     {
         MixpanelEnvironment background = MixpanelEnvironment.Background;
         object obj = bg_to_name[index];
@@ -188,7 +189,7 @@ public class EnvironDrawerRoot : DrawerRoot, IUnitySerializable
         }
     }
 
-    public override void deactivateBackgroundCallback(string index)
+    public virtual void deactivateBackgroundCallback(string index)
     {
         environmentTransition.deactivateBackground(UnityScript.Lang.UnityBuiltins.parseInt(index));
         if (StateControl.readyToSave)
@@ -197,7 +198,7 @@ public class EnvironDrawerRoot : DrawerRoot, IUnitySerializable
         }
     }
 
-    public override void openCallback(string arg)
+    public virtual void openCallback(string arg)
     {
         environmentTransition.SwitchEnvironments("Open", 0);
         if (StateControl.readyToSave)
@@ -206,7 +207,7 @@ public class EnvironDrawerRoot : DrawerRoot, IUnitySerializable
         }
     }
 
-    public override void closeCallback(string arg)
+    public virtual void closeCallback(string arg)
     {
         environmentTransition.SwitchEnvironments("Close", 0);
         if (StateControl.readyToSave)

@@ -10,7 +10,7 @@ partial class FerrisWheel : IUnitySerializable
 	/// The order must match Unity_Deserialize exactly. The stream carries no field names, so
 	/// reordering or adding a field on one side shifts every later read.
 	/// </summary>
-	public override void Unity_Serialize(int depth)
+	public virtual void Unity_Serialize(int depth)
 	{
 		SerializedStateWriter.Instance.WriteSingle(height);
 		// The parameter depth is the nesting level; this.depth is the wheel's depth setting.
@@ -36,7 +36,7 @@ partial class FerrisWheel : IUnitySerializable
 		SerializedStateWriter.Instance.Align();
 	}
 
-	public override void Unity_Deserialize(int depth)
+	public virtual void Unity_Deserialize(int depth)
 	{
 		height = SerializedStateReader.Instance.ReadSingle();
 		this.depth = SerializedStateReader.Instance.ReadSingle();
@@ -57,7 +57,7 @@ partial class FerrisWheel : IUnitySerializable
 		SerializedStateReader.Instance.Align();
 	}
 
-	public override void Unity_RemapPPtrs(int depth)
+	public virtual void Unity_RemapPPtrs(int depth)
 	{
 		// The (object) cast tests the raw reference and bypasses UnityEngine.Object's overloaded
 		// null check, so a destroyed camera is still remapped.
@@ -379,7 +379,7 @@ partial class FerrisWheel : IUnitySerializable
 		return -1L;
 	}
 
-	private partial class Car : IUnitySerializable
+	internal partial class Car : IUnitySerializable
 	{
 		public Car() {}
 

@@ -7,7 +7,7 @@ public partial class FerrisWheel : Controller
 {
 	
 	[System.Serializable]
-	private partial class Car
+	internal partial class Car
 	{
 		/// <summary>
 		/// One card on the wheel. rot is its local rotation when added, and the tilt is applied on
@@ -45,7 +45,7 @@ public partial class FerrisWheel : Controller
 	/// Registers a direct child of the wheel, keyed by its instance ID. Non-children and duplicates
 	/// are logged and ignored. The card's current local pose becomes its base pose.
 	/// </summary>
-	public override void AddCar(GameObject go)
+	public virtual void AddCar(GameObject go)
 	{
 		int key = go.GetInstanceID();
 		
@@ -69,7 +69,7 @@ public partial class FerrisWheel : Controller
 	/// Only marks the card; Update drops it once Time.time reaches dieTime. Even with dieTime 0 the
 	/// stored value is nonzero, so GetCars and UpdateStackExtents skip the card at once.
 	/// </summary>
-	public override void RemoveCar(GameObject go, RemoveMethod removeMethod, float dieTime)
+	public virtual void RemoveCar(GameObject go, RemoveMethod removeMethod, float dieTime)
 	{
 		Car car;
 		
@@ -86,7 +86,7 @@ public partial class FerrisWheel : Controller
 	/// Animates from the card's current interpolated position to pos over animLen, starting at
 	/// animStart. A null timeWarp leaves the time warp untouched.
 	/// </summary>
-	public override void SetCarPosition(GameObject go, Vector3 pos, float animLen, float animStart, TimeWarpFunc timeWarp)
+	public virtual void SetCarPosition(GameObject go, Vector3 pos, float animLen, float animStart, TimeWarpFunc timeWarp)
 	{
 		int key = go.GetInstanceID();
 		
@@ -106,7 +106,7 @@ public partial class FerrisWheel : Controller
 		}
 	}
 	
-	public override void SetCarFader(GameObject go, AlphaFader fader)
+	public virtual void SetCarFader(GameObject go, AlphaFader fader)
 	{
 		int key = go.GetInstanceID();
 		
@@ -124,7 +124,7 @@ public partial class FerrisWheel : Controller
 		car.fader = fader;
 	}
 	
-	public override AlphaFader GetCarFader(GameObject go)
+	public virtual AlphaFader GetCarFader(GameObject go)
 	{
 		int key = go.GetInstanceID();
 		
@@ -140,7 +140,7 @@ public partial class FerrisWheel : Controller
 	/// Returns the card's source position at time t, before the curve, depth and tilt are applied.
 	/// Unknown cards give Vector3.zero.
 	/// </summary>
-	public override Vector3 GetCarPosition(GameObject go, float t)
+	public virtual Vector3 GetCarPosition(GameObject go, float t)
 	{
 		int key = go.GetInstanceID();
 		
@@ -152,7 +152,7 @@ public partial class FerrisWheel : Controller
 	}
 	
 	// Bottom is adjusted so that the stack moves entirely between its extents.
-	public override float Bottom
+	public virtual float Bottom
 	{
 		get { 
 			// Example: height 5 with cards from y 2 to y 10 clamps bottom to the range -0.5 to
@@ -164,7 +164,7 @@ public partial class FerrisWheel : Controller
 	/// <summary>
 	/// Forgets all cards without disabling or destroying their objects, and stops any spin.
 	/// </summary>
-	public override void Reset()
+	public virtual void Reset()
 	{
 		cars.Clear();
 		fingerOne = null;
@@ -186,7 +186,7 @@ public partial class FerrisWheel : Controller
 	/// <summary>
 	/// Returns live cards only (dieTime zero), sorted by target y from lowest to highest.
 	/// </summary>
-	public override GameObject[] GetCars()
+	public virtual GameObject[] GetCars()
 	{
 		List<Car> sortedList = new List<Car>();
 		
@@ -210,7 +210,7 @@ public partial class FerrisWheel : Controller
 	#region Unity interface
 	
 	// Called when the object is activated, after all objects have been awaken.
-	public override void Start()
+	public virtual void Start()
 	{
 		// Fix for recalcuating positions of stuck cars when the texture size changes
 		StateControl.touchControl.AddAfter(typeof(TexPaint), this);
@@ -231,7 +231,7 @@ public partial class FerrisWheel : Controller
 	}
 	
 	// Unity calls this every frame if the object is active
-	public override void Update()
+	public virtual void Update()
 	{
 		float time = Time.time;
 		

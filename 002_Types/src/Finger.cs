@@ -50,9 +50,9 @@ public class Finger : IUnitySerializable
 	    return tap || (!tapRadiusBroken && Time.time - startTime < tapTime);
 	}
 
-	public virtual void Set(Touch touch, bool initial)
+	public virtual void Set(Touch touch, bool beginPhase)
 	{
-	    if (initial)
+	    if (beginPhase)
 	    {
 	        startTime = Time.time;
 	        startPosition = touch.position;
@@ -119,16 +119,16 @@ public class Finger : IUnitySerializable
 	    }
 	}
 
-	public virtual void SetMouse(Vector2 mousePosition, int mouseId, bool initial, bool end)
+	public virtual void SetMouse(Vector2 mousePosition, int mouseId, bool beginPhase, bool endPhase = false)
 	{
-	    if (initial)
+	    if (beginPhase)
 	    {
 	        startTime = Time.time;
 	        startPosition = mousePosition;
 	        phase = Phase.Began;
 	        listeningControllers = new List<Controller>();
 	    }
-	    else if (end)
+	    else if (endPhase)
 	    {
 	        phase = tapRadiusBroken || Time.time - startTime >= tapTime ? Phase.Ended : Phase.Waiting;
 

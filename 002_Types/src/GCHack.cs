@@ -17,7 +17,7 @@ public class GCHack : MonoBehaviour, IUnitySerializable
 	{
 	}
 	
-	public override void Start ()
+	public virtual void Start ()
 	{
 	}
 	
@@ -66,19 +66,19 @@ public class GCHack : MonoBehaviour, IUnitySerializable
 		}
 	}
 
-	public override void Update ()
+	public virtual void Update ()
 	{
 	}
 
-	public override void Unity_Serialize (int depth)
+	public virtual void Unity_Serialize (int depth)
 	{
 	}
 
-	public override void Unity_Deserialize (int depth)
+	public virtual void Unity_Deserialize (int depth)
 	{
 	}
 
-	public override void Unity_RemapPPtrs (int depth)
+	public virtual void Unity_RemapPPtrs (int depth)
 	{
 	}
 

@@ -59,7 +59,7 @@ public class GUIController : Controller
 
 	public Animator animator;
 
-	public override void Start()
+	public virtual void Start()
 	{
 		// Activated and then set closed, so each pane starts closed whatever its scene state was.
 		snapshotPane.gameObject.SetActive(true);
@@ -70,7 +70,7 @@ public class GUIController : Controller
 		aboutGUI.open = false;
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 		if (StateControl.mode == Modes.EDITOR)
 		{
@@ -249,7 +249,7 @@ public class GUIController : Controller
 	/// Returns false for modes with no back step, such as SELECTOR, so callers can tell nothing
 	/// happened.
 	/// </summary>
-	public override bool GoBack()
+	public virtual bool GoBack()
 	{
 		bool result = true;
 		switch (StateControl.mode)
@@ -334,30 +334,30 @@ public class GUIController : Controller
 		return End(finger, catchOrder);
 	}
 
-	public override void CloseDrawers()
+	public virtual void CloseDrawers()
 	{
 		partDrawer.CloseAll();
 		modifyDrawer.CloseAll();
 		environDrawer.CloseAll();
 	}
 
-	public override void OpenPartDrawer()
+	public virtual void OpenPartDrawer()
 	{
 		OpenDrawer(partDrawer);
 	}
 
-	public override void OpenModifyDrawer()
+	public virtual void OpenModifyDrawer()
 	{
 		OpenDrawer(modifyDrawer);
 	}
 
-	public override void OpenEnvironmentDrawer()
+	public virtual void OpenEnvironmentDrawer()
 	{
 		// new int[1] holds a single 0, so the environment drawer opens at index 0.
 		environDrawer.OpenIndicies(new int[1], false);
 	}
 
-	public override void OpenDrawer(DrawerRoot drawer)
+	public virtual void OpenDrawer(DrawerRoot drawer)
 	{
 		// Does nothing to a closed drawer. For an open one, it maximises it and resets every other
 		// open drawer.
@@ -379,7 +379,7 @@ public class GUIController : Controller
 		}
 	}
 
-	public override void ReOpenPartDrawer()
+	public virtual void ReOpenPartDrawer()
 	{
 		if (partDrawer.open)
 		{
@@ -387,7 +387,7 @@ public class GUIController : Controller
 		}
 	}
 
-	public override void ReOpenModifyDrawer()
+	public virtual void ReOpenModifyDrawer()
 	{
 		if (modifyDrawer.open)
 		{
@@ -395,12 +395,12 @@ public class GUIController : Controller
 		}
 	}
 
-	public override bool PartDrawerIsOpen()
+	public virtual bool PartDrawerIsOpen()
 	{
 		return partDrawer.open;
 	}
 
-	public override void ExitEditor()
+	public virtual void ExitEditor()
 	{
 		partDrawer.FadeOut();
 		modifyDrawer.FadeOut();
@@ -414,7 +414,7 @@ public class GUIController : Controller
 		constructionGUI.ExitConstruction();
 	}
 
-	public override void EnterEditor()
+	public virtual void EnterEditor()
 	{
 		partDrawer.gameObject.SetActive(true);
 		partDrawer.FadeIn();
@@ -432,7 +432,7 @@ public class GUIController : Controller
 		partDrawer.MaxOpen();
 	}
 
-	public override void EnterPreDetail()
+	public virtual void EnterPreDetail()
 	{
 		if (partDrawer.IsOpen())
 		{
@@ -454,7 +454,7 @@ public class GUIController : Controller
 		detailGUI.EnterPreDetail();
 	}
 
-	public override void ExitPreDetail()
+	public virtual void ExitPreDetail()
 	{
 		partDrawer.gameObject.SetActive(true);
 		modifyDrawer.gameObject.SetActive(true);
@@ -466,7 +466,7 @@ public class GUIController : Controller
 		detailGUI.ExitPreDetail();
 	}
 
-	public override bool CanEnterRealizerMode()
+	public virtual bool CanEnterRealizerMode()
 	{
 		BotControl botControl = StateControl.activeBotControl;
 		// Without an active bot, hasParts is false. Realizing can still be allowed through
@@ -475,7 +475,7 @@ public class GUIController : Controller
 		return StateControl.mode == Modes.EDITOR && (hasParts || realizerGUI.ClosedInMake());
 	}
 
-	public override void EnterRealizerMode()
+	public virtual void EnterRealizerMode()
 	{
 		realizerGUI.open = true;
 		partDrawer.gameObject.SetActive(false);
@@ -487,7 +487,7 @@ public class GUIController : Controller
 		redoButton.open = false;
 	}
 
-	public override void ExitRealizerMode()
+	public virtual void ExitRealizerMode()
 	{
 		realizerGUI.open = false;
 		partDrawer.gameObject.SetActive(true);
@@ -499,20 +499,20 @@ public class GUIController : Controller
 		redoButton.open = true;
 	}
 
-	public override void EnterDetail()
+	public virtual void EnterDetail()
 	{
 		modifyDrawer.gameObject.SetActive(true);
 		modifyDrawer.MaxOpen();
 		detailGUI.EnterDetail();
 	}
 
-	public override void ExitDetail()
+	public virtual void ExitDetail()
 	{
 		modifyDrawer.gameObject.SetActive(false);
 		detailGUI.ExitDetail();
 	}
 
-	public override void EnterConstruction()
+	public virtual void EnterConstruction()
 	{
 		detailGUI.gameObject.SetActive(false);
 		modifyDrawer.gameObject.SetActive(false);
@@ -524,7 +524,7 @@ public class GUIController : Controller
 		constructionGUI.EnterConstruction();
 	}
 
-	public override void ExitConstruction()
+	public virtual void ExitConstruction()
 	{
 		detailGUI.gameObject.SetActive(true);
 		partDrawer.ClearOverlay();
@@ -537,17 +537,17 @@ public class GUIController : Controller
 		constructionGUI.ExitConstruction();
 	}
 
-	public override void SetReference(Texture2D image)
+	public virtual void SetReference(Texture2D image)
 	{
 		partDrawer.SetOverlay(image, new Vector3(0.5f, 0.5f, 0f));
 	}
 
-	public override void OpenBuyPane(string kitId, ICallable callback)
+	public virtual void OpenBuyPane(string kitId, ICallable callback)
 	{
 		buyPane.OpenKit(kitId, callback);
 	}
 
-	public override void UpdateDrawerBlueprintHighlights()
+	public virtual void UpdateDrawerBlueprintHighlights()
 	{
 		BotControl botControl = (BotControl)StateControl.activeBot.GetComponent(typeof(BotControl));
 		if ((bool)botControl)
@@ -586,7 +586,7 @@ public class GUIController : Controller
 		}
 	}
 
-	public override void RemoveDrawerBlueprintHighlights()
+	public virtual void RemoveDrawerBlueprintHighlights()
 	{
 		List<DrawerItem[]> openLevels = partDrawer.OpenLevels;
 		DrawerItem[] array = openLevels[2];

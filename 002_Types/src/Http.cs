@@ -56,6 +56,8 @@ public class Http
 	
 	/// Create a connectionless instance
 	public Http() {}
+
+	protected internal Http(System.UIntPtr dummy) {}
 	
 	/// Create an instance using an existing connection
 	public Http(TcpClient s, int timeout)

@@ -27,7 +27,7 @@ public class Https : Http, IUnitySerializable {
 		return base.SSLConnect(host, port, timeout);
 	}
 
-	public override void Unity_Serialize(int depth) {
+	public virtual void Unity_Serialize(int depth) {
 		SerializedStateWriter.Instance.WriteInt32(requestBytes);
 		SerializedStateWriter.Instance.WriteInt32(responseBytes);
 		if (depth <= 7) {
@@ -45,7 +45,7 @@ public class Https : Http, IUnitySerializable {
 		SerializedStateWriter.Instance.WriteString(userMsg);
 	}
 
-	public override void Unity_Deserialize(int depth) {
+	public virtual void Unity_Deserialize(int depth) {
 		requestBytes = SerializedStateReader.Instance.ReadInt32();
 		responseBytes = SerializedStateReader.Instance.ReadInt32();
 		if (depth <= 7) {
@@ -63,7 +63,7 @@ public class Https : Http, IUnitySerializable {
 		userMsg = SerializedStateReader.Instance.ReadString() as string;
 	}
 
-	public override void Unity_RemapPPtrs(int depth) {
+	public virtual void Unity_RemapPPtrs(int depth) {
 	}
 
 	protected internal Https(nuint dummy): base(dummy) {

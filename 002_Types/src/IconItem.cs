@@ -22,6 +22,10 @@ public class IconItem : DrawerItem
 	{
 	
 	}
+
+	protected internal IconItem (System.UIntPtr dummy)
+	{
+	}
 	
 	public	IconItem ( string path, ICallable callback, string argument)
 	{

@@ -22,12 +22,12 @@ public class ImagePaginator : Controller
     private float swipeVelocity = 10;
     private int startIndex;
 
-    public override void Start()
+    public virtual void Start()
     {
         StateControl.touchControl.AddFirst(this);
     }
 
-    public override void Init()
+    public virtual void Init()
     {
         Debug.Log("Init");
         guiRect = guiTexture.pixelInset;
@@ -67,7 +67,7 @@ public class ImagePaginator : Controller
         hasInit = true;
     }
 
-    public override void SetImage(Texture2D texture, int index)
+    public virtual void SetImage(Texture2D texture, int index)
     {
         if (index < 0 || index >= images.Length) {
             Debug.Log("Invalid image index: " + index);
@@ -76,7 +76,7 @@ public class ImagePaginator : Controller
         images[index] = texture;
     }
 
-    public override void Destroy()
+    public virtual void Destroy()
     {
         Debug.Log("Destroy");
         if (imageTextures != null)
@@ -93,7 +93,7 @@ public class ImagePaginator : Controller
         hasInit = false;
     }
 
-    public override void Update()
+    public virtual void Update()
     {
         if (!hasInit) return;
         if (dragFinger == null)
@@ -199,12 +199,12 @@ public class ImagePaginator : Controller
         return false;
     }
 
-    public override bool Cancelled(Finger finger, int catchOrder)
+    public virtual bool Cancelled(Finger finger, int catchOrder)
     {
         return End(finger, catchOrder);
     }
 
-    public override int GetActiveIndex()
+    public virtual int GetActiveIndex()
     {
         // Rounds to the nearest page. With width 400 and xPosition -650: (650 + 200) / 400 =
         // 2.125, which floors to page 2.

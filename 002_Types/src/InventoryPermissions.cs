@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using UnityEngine;
 using UnityScript.Lang;
+using Array = System.Array;
 using Boo.Lang;
 using Boo.Lang.Runtime;
 

@@ -92,7 +92,7 @@ public class ModDrawerRoot : DrawerRoot, UnityEngine.IUnitySerializable
   /// Returns the texture or detail id under the second-level selection. The colour layer, a missing
   /// second level and an out-of-range position all give 0.
   /// </summary>
-  public override int  GetSelectedID()
+  public virtual int  GetSelectedID()
   {
     if (levels.Count > 1)
     {
@@ -113,13 +113,13 @@ public class ModDrawerRoot : DrawerRoot, UnityEngine.IUnitySerializable
   }
   
   
-  public override int  GetSelectedPosition()
+  public virtual int  GetSelectedPosition()
   {
     // -1 means no second level is open yet.
     return levels.Count > 1 ? levels[1].GetSelectedIndex() : -1;
   }
   
-  public override int  GetSelectedLayer()
+  public virtual int  GetSelectedLayer()
   {
     // With no levels open this gives 0, the same value as the colour layer.
     return levels.Count > 0 ? levels[0].GetSelectedIndex() : 0;

@@ -61,12 +61,12 @@ public class OAuthServer : WebServer
 		return true;
 	}
 
-	public override int ListeningPort()
+	public virtual int ListeningPort()
 	{
 		return chosenPort;
 	}
 
-    public override void  Update ()
+    public virtual void  Update ()
     {
         updateTime = Time.time;
     }

@@ -12,7 +12,7 @@ public class ObliqueNear : global::UnityEngine.MonoBehaviour, global::UnityEngin
     {
     }
 
-    public override global::UnityEngine.Matrix4x4 CalculateObliqueMatrix(global::UnityEngine.Matrix4x4 @projection, global::UnityEngine.Vector4 @clipPlane)
+    public virtual global::UnityEngine.Matrix4x4 CalculateObliqueMatrix(global::UnityEngine.Matrix4x4 @projection, global::UnityEngine.Vector4 @clipPlane)
     {
         // q is the clip-space corner opposite the plane, taken back to camera space; the signs of
         // the plane's x and y choose that corner.
@@ -29,7 +29,7 @@ public class ObliqueNear : global::UnityEngine.MonoBehaviour, global::UnityEngin
         return @projection;
     }
 
-    public override void OnPreCull()
+    public virtual void OnPreCull()
     {
         var @projMatrix = ((global::UnityEngine.Matrix4x4)((global::UnityEngine.Component)this).camera.projectionMatrix);
         global::UnityEngine.Matrix4x4 worldToCameraMatrix = ((global::UnityEngine.Matrix4x4)((global::UnityEngine.Component)this).camera.worldToCameraMatrix);
@@ -45,11 +45,11 @@ public class ObliqueNear : global::UnityEngine.MonoBehaviour, global::UnityEngin
         return;
     }
 
-    public override void Main()
+    public virtual void Main()
     {
     }
 
-    public override void Unity_Serialize(int __unity_depth) {
+    public virtual void Unity_Serialize(int __unity_depth) {
         // The reader uses the same depth limit, so writes and reads stay aligned.
         if (__unity_depth <= 7)
         {
@@ -57,14 +57,14 @@ public class ObliqueNear : global::UnityEngine.MonoBehaviour, global::UnityEngin
         }
     }
 
-    public override void Unity_Deserialize(int __unity_depth) {
+    public virtual void Unity_Deserialize(int __unity_depth) {
         if (__unity_depth <= 7)
         {
             @plane = UnityEngine.Serialization.SerializedStateReader.Instance.ReadUnityEngineObject() as UnityEngine.Transform;
         }
     }
 
-    public override void Unity_RemapPPtrs(int __unity_depth) {
+    public virtual void Unity_RemapPPtrs(int __unity_depth) {
         if (@plane != null)
         {
             @plane = UnityEngine.Serialization.PPtrRemapper.Instance.GetNewInstanceToReplaceOldInstance(@plane) as global::UnityEngine.Transform;
@@ -86,7 +86,7 @@ public class ObliqueNear : global::UnityEngine.MonoBehaviour, global::UnityEngin
     public static unsafe long InvokeCalculateObliqueMatrix(long @instance, long* @args)
     {
         // Each args slot holds a pointer to the value; the result goes back as a handle.
-        return @GCHandledObjects.ObjectToGCHandle(((global::ObliqueNear)@GCHandledObjects.GCHandleToObject(@instance)).CalculateObliqueMatrix(((global::UnityEngine.Matrix4x4)*(global::UnityEngine.Matrix4x4*)(*(nint*)@args)), ((global::UnityEngine.Vector4)*(global::UnityEngine.Vector4*)(*(nint*)(@args + 1)))));
+        return @GCHandledObjects.ObjectToGCHandle(((global::ObliqueNear)@GCHandledObjects.GCHandleToObject(@instance)).CalculateObliqueMatrix(((global::UnityEngine.Matrix4x4)(*(global::UnityEngine.Matrix4x4*)(*(nint*)@args))), ((global::UnityEngine.Vector4)(*(global::UnityEngine.Vector4*)(*(nint*)(@args + 1))))));
     }
 
     public static unsafe long InvokeMain(long @instance, long* @args)

@@ -37,7 +37,7 @@ public class PartController : Controller, IUnitySerializable
 	}
 
 	// get part or some other object and attach to control objects to this order, return true/false stop cascade
-	public override bool  Touch( Finger finger, int catchOrder, PartControl partControl ) 
+	public virtual bool  Touch( Finger finger, int catchOrder, PartControl partControl ) 
 	{
 		// && binds tighter than ||, so the movingCamera check applies only to fingers without a
 		// part. The mode checks reject every finger.
@@ -253,7 +253,7 @@ public class PartController : Controller, IUnitySerializable
 	}
 
 	// grab a part with a finger so it can be moved and dropped
-	public override void Grab(PartControl partControl, Finger finger)
+	public virtual void Grab(PartControl partControl, Finger finger)
 	{
 		// A part is grabbed by at most one finger.
 		if( activeParts.IndexOf(partControl) != -1 ) return;
@@ -262,7 +262,7 @@ public class PartController : Controller, IUnitySerializable
 	}
 
 	// if we still have the finger, the part should drop -> ground
-	public override void UnGrab(PartControl partControl, Finger finger)
+	public virtual void UnGrab(PartControl partControl, Finger finger)
 	{
 		// The rotating finger is removed first because its stored index would shift once the
 		// grabbing finger is removed.
@@ -276,7 +276,7 @@ public class PartController : Controller, IUnitySerializable
 		partControl.Drop();
 	}
 
-	public override void RotateGrab(PartControl partControl, Finger finger)
+	public virtual void RotateGrab(PartControl partControl, Finger finger)
 	{
 		Add(partControl, finger, false);
 		// The rotating finger is the slot just appended.
@@ -284,7 +284,7 @@ public class PartController : Controller, IUnitySerializable
 	}
 
 	// passes posing through PartControl into Poser based on finger location, activates Poser
-	public override void StartPose(PartControl partControl, Finger finger)
+	public virtual void StartPose(PartControl partControl, Finger finger)
 	{
 		int index = activeParts.IndexOf(partControl);
 		if( index == -1)
@@ -295,14 +295,14 @@ public class PartController : Controller, IUnitySerializable
 	}
 
 	// passes ending pose into Poser, deactivates Poser
-	public override void EndPose(PartControl partControl, Finger finger)
+	public virtual void EndPose(PartControl partControl, Finger finger)
 	{
 		Remove(finger);
 		partControl.poser.DeactivatePose();
 	}
 
 	// add finger to the touched item
-	public override void Add(PartControl partControl, Finger finger, bool posing)
+	public virtual void Add(PartControl partControl, Finger finger, bool posing)
 	{
 		activeFingers.Add(finger);
 		activeParts.Add(partControl);
@@ -310,7 +310,7 @@ public class PartController : Controller, IUnitySerializable
 	}
 
 	// remove a finger from the stack
-	public override void Remove(Finger finger)
+	public virtual void Remove(Finger finger)
 	{
 		int index = activeFingers.IndexOf(finger);
 		// The finger must be in activeFingers. The same index is removed from all three lists.
@@ -319,7 +319,7 @@ public class PartController : Controller, IUnitySerializable
 		poseParts.RemoveAt(index);
 	}
 
-	public override int CountPosing()
+	public virtual int CountPosing()
 	{
 		int count = 0;
 		foreach (bool posing in poseParts)
@@ -330,15 +330,15 @@ public class PartController : Controller, IUnitySerializable
 		return count;
 	}
 
-	public override void Unity_Serialize( int depth ) 
+	public virtual void Unity_Serialize( int depth ) 
 	{
 	}
 
-	public override void Unity_Deserialize( int depth ) 
+	public virtual void Unity_Deserialize( int depth ) 
 	{
 	}
 
-	public override void Unity_RemapPPtrs( int depth ) 
+	public virtual void Unity_RemapPPtrs( int depth ) 
 	{
 	}
 }

@@ -3,6 +3,7 @@ using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.Serialization;
 using UnityScript.Lang;
+using Array = System.Array;
 using WinRTBridge;
 
 [Serializable]

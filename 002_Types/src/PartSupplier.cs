@@ -58,19 +58,19 @@ public class PartSupplier : MonoBehaviour, IUnitySerializable
 		return partObject;
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 
-	public override void Unity_Serialize(int depth)
+	public virtual void Unity_Serialize(int depth)
 	{
 	}
 
-	public override void Unity_Deserialize(int depth)
+	public virtual void Unity_Deserialize(int depth)
 	{
 	}
 
-	public override void Unity_RemapPPtrs(int depth)
+	public virtual void Unity_RemapPPtrs(int depth)
 	{
 	}
 

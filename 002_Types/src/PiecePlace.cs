@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.Serialization;
 using UE = UnityEngine;
 
 /// <summary>

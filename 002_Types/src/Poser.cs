@@ -1352,7 +1352,7 @@ public class Poser : MonoBehaviour
               ? Axis.Right : (vector == -transform.right
                 ? Axis.Left : (vector == transform.forward
                   ? Axis.Forward : (vector == -transform.forward
-                    ? Axis.Backward : Axis.None))))));
+                    ? Axis.Back : Axis.None))))));
     }
 
     /// <summary>

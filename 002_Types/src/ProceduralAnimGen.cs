@@ -248,7 +248,7 @@ using UnityEngine;    using Boo.Lang.Runtime;    using System; [System.Serializa
     /// <summary>
     /// The class holds no fields, so the serialization hooks have nothing to read or write.
     /// </summary>
-    public override void Main() {} public override void Unity_Serialize(int depth) {} public override void Unity_Deserialize(int depth) {} public override void Unity_RemapPPtrs(int depth) {} protected internal ProceduralAnimGen(nuint dummy) : base(dummy) {}     public static unsafe long InvokeAddClip(long instance, long* args) {
+    public virtual void Main() {} public virtual void Unity_Serialize(int depth) {} public virtual void Unity_Deserialize(int depth) {} public virtual void Unity_RemapPPtrs(int depth) {} protected internal ProceduralAnimGen(nuint dummy) : base(dummy) {}     public static unsafe long InvokeAddClip(long instance, long* args) {
         // Each slot in args is 64 bits wide. Objects arrive as GC handles, strings as pointers to
         // UTF-16 text, and floats in the low 4 bytes of their slot. Methods that return nothing
         // report -1.

@@ -137,7 +137,7 @@ public class RealizerPane : Controller {
 	/// <summary>
 	/// Counts the pieces the user hasn't switched off.
 	/// </summary>
-	public override int NumPlaced {
+	public virtual int NumPlaced {
 		get {
 			int numPlaced = 0;
 			foreach (PiecePlace p in placements)
@@ -146,7 +146,7 @@ public class RealizerPane : Controller {
 		}
 	}
 	
-	public override void Open() {
+	public virtual void Open() {
 		if (!openState) {
 			Mixpanel.LogEnterPrintView();
 			StateControl.activeBotControl.UnHighlightAll(true);
@@ -268,7 +268,7 @@ public class RealizerPane : Controller {
 		}
 	}
 
-	public override void Close() {
+	public virtual void Close() {
 		if (openState) {
 			timeLastClosed = Time.time;
 			// In make mode nothing is destroyed: parts fade, the wheel hides, and any upload keeps
@@ -304,7 +304,7 @@ public class RealizerPane : Controller {
 		}
 	}
 
-	public override bool ClosedInMake() {
+	public virtual bool ClosedInMake() {
 		return closedInMake;
 	}
 	
@@ -322,7 +322,7 @@ public class RealizerPane : Controller {
 		for (int i = 0; i < geoms.Length; i++) geoms[i].size = PART_SIZES[partSize];
 	}
 
-	public override void Start() {
+	public virtual void Start() {
 		stateHash = new Hasher();
 		// Raycasts hit everything except the Grid layer.
 		raycastIgnore = ~(1 << LayerMask.NameToLayer("Grid"));
@@ -379,7 +379,7 @@ public class RealizerPane : Controller {
 		return pane;
 	}
 	
-	public override void Update() {
+	public virtual void Update() {
 		if (open && !openState) Open();
 		else if (!open && openState) Close();
 		HandleGeomFileEntries();
@@ -471,7 +471,7 @@ public class RealizerPane : Controller {
 		}
 	}
 	
-	public override void OnApplicationPause(bool pausing) {
+	public virtual void OnApplicationPause(bool pausing) {
 	}
 	
 	/// <summary>
@@ -657,8 +657,8 @@ public class RealizerPane : Controller {
 				Dictionary<string, byte[]> extras = new Dictionary<string, byte[]> { { "manifest.json", manifests[i] } };
 				ArchiveEntry[] igeoms = geoms[i];
 				// Both files serve the same entries. The .thing file adds the manifest.
-				webServer.SetFile(plateFn + ".zip", new ArchiveDownloadHandler(igeoms, null));
-				webServer.SetFile(plateFn + ".thing", new ArchiveDownloadHandler(igeoms, extras));
+				webServer.SetFile(plateFn + ".zip", new ArchiveStreamer(igeoms, null));
+				webServer.SetFile(plateFn + ".thing", new ArchiveStreamer(igeoms, extras));
 				string partss = igeoms.Length == 1 ? "part" : "parts";
 				fileList += " <li>Build Plate " + (i + 1) + " &nbsp;&nbsp;&nbsp;  (" + igeoms.Length + " " + partss + ") <a href=\"" + plateFn + ".thing\" class=\"thing\"><i>.thing</i></a> <a href=\"" + plateFn + ".zip\" class=\"zip\"><i>.zip</i></a></li>\n";
 			}
@@ -703,7 +703,7 @@ public class RealizerPane : Controller {
 		string SavePath = GetPlateBaseFilename();
 		// GetPlateBaseFilename reads the clock on every call, so calls on either side of a minute
 		// change return different names.
-		MetroPuginWrapper.CreateFolderOnUIThread(GetPlateBaseFilename());
+		WindowsStorePlugin.WindowsPlugin.Instance.CreateFolder(GetPlateBaseFilename());
 		uploadThreads.EnqueueTask(() => { SavePlatesLocally(SavePath); });
 	}
 
@@ -721,7 +721,7 @@ public class RealizerPane : Controller {
 		for (int i = 0; i < plates.Count; i++) {
 			ArchiveStreamer strm = new ArchiveStreamer(plates[i], null);
 			byte[] bytes = strm.GetArchive();
-			MetroPuginWrapper.WriteBytesToFile(bytes, path, fnames[i] + ".zip");
+			WindowsStorePlugin.WindowsPlugin.Instance.WriteToFile(bytes, path, fnames[i] + ".zip");
 		}
 		// Clears the list shared with EnterSaveLocalFileMode once the archives are written.
 		plates.Clear();
@@ -994,7 +994,7 @@ public class RealizerPane : Controller {
 	/// An array with element 0 an index into both parts[], and element 1 an index showing whether
 	/// its the bot part or the printable one at that index; or null if no part's here.
 	/// </returns>
-	public override int[] GetGameObjectAtPos(Vector2 position) {
+	public virtual int[] GetGameObjectAtPos(Vector2 position) {
 		// Picking is off in make mode and while closed.
 		if (!enabled || !openState || makeMode) return null;
 		for (int i = 0; i < 2; i++) {
@@ -1026,7 +1026,7 @@ public class RealizerPane : Controller {
 		return null;
 	}
 	
-	public override bool PaneHit(SlidePane pane, string elem) {
+	public virtual bool PaneHit(SlidePane pane, string elem) {
 		if (elem == "Plus" && partSize < PART_SIZES.Length - 1) {
 			SetPartSize(partSize + 1);
 			StateControl.guiAudio.Play("realizer_zoom_in");
@@ -1662,7 +1662,7 @@ public class RealizerPane : Controller {
 	/// <param name="geomArchive">Ouput: list of arrays of ArchiveEntry objects, one archive per build plate</param>
 	/// <param name="manifests">Output: list of byte arrays containing manifest.json contents for corresponding build plate</param>
 	/// <param name="materialNames">Array of material names per part, such as "black", or "yellow", or "default"; or null to add no color suffix</param>
-	public override List<ArchiveEntry[]> CreateGeomArchive(List<PiecePlace[]> buildPlates, Vector2 plateDimensions, ArchiveEntry[] geomEntries, List<ArchiveEntry[]> geomArchive, List<byte[]> manifests, string[] materialNames) {
+	public virtual List<ArchiveEntry[]> CreateGeomArchive(List<PiecePlace[]> buildPlates, Vector2 plateDimensions, ArchiveEntry[] geomEntries, List<ArchiveEntry[]> geomArchive, List<byte[]> manifests, string[] materialNames) {
 		geomArchive.Clear();
 		manifests.Clear();
 		Dictionary<int, string> partNames = LoadPartNames();

@@ -34,7 +34,7 @@ public class RectInterpol : Curve
 		size = new LinearInterpol(new Vector2(value.width, value.height));
 	}
 
-	public override void Set(Rect from, Rect to, float length, float start)
+	public virtual void Set(Rect from, Rect to, float length, float start)
 	{
 		pos = new LinearInterpol(new Vector2(from.x,from.y), new Vector2(to.x,to.y), length, start);
 		size = new LinearInterpol(new Vector2(from.width,from.height), new Vector2(to.width,to.height), length, start);
@@ -42,7 +42,7 @@ public class RectInterpol : Curve
 		this.end = start+length;
 	}
 
-	public override void Set(Rect to)
+	public virtual void Set(Rect to)
 	{
 		// Read before the Set below overwrites start and end.
 		float length = end-start;

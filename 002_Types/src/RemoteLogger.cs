@@ -9,6 +9,7 @@ using UnityEngine;
 using UnityEngine.Serialization;
 using Boo.Lang.Runtime;
 using WinRTBridge;
+using CompilerGenerated;
 
 [System.Serializable]
 public class RemoteLogger : IUnitySerializable {

@@ -46,7 +46,7 @@ public class RollABall : MonoBehaviour, IUnitySerializable
 	{
 	}
 
-	public override void Unity_Serialize(int depth)
+	public virtual void Unity_Serialize(int depth)
 	{
 		// Unity_Deserialize must read in this exact order. tilt is skipped beyond depth 7, and
 		// speed is always written after an Align.
@@ -58,7 +58,7 @@ public class RollABall : MonoBehaviour, IUnitySerializable
 		SerializedStateWriter.Instance.WriteSingle(speed);
 	}
 
-	public override void Unity_Deserialize(int depth)
+	public virtual void Unity_Deserialize(int depth)
 	{
 		if (depth <= 7)
 		{
@@ -68,7 +68,7 @@ public class RollABall : MonoBehaviour, IUnitySerializable
 		speed = SerializedStateReader.Instance.ReadSingle();
 	}
 
-	public override void Unity_RemapPPtrs(int depth)
+	public virtual void Unity_RemapPPtrs(int depth)
 	{
 	}
 

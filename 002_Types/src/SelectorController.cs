@@ -124,7 +124,7 @@ public class SelectorController : Controller
 		zOffsetAddition = 1f;
 	}
 
-	public override void Start()
+	public virtual void Start()
 	{
 		activeSelector = creationSelector;
 		velocitySample = new DeltaSample(5);
@@ -134,7 +134,7 @@ public class SelectorController : Controller
 		}
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 		// Center uses this to shift its curve's start time by the real time already spent since
 		// this frame's Update began.
@@ -594,7 +594,7 @@ public class SelectorController : Controller
 						}
 						else
 						{
-							StateControl.OpenBuyPane(blueprintSelector.modelIDs[modelIndex], PurchaseCallback);
+							StateControl.OpenBuyPane(blueprintSelector.modelIDs[modelIndex], new PurchaseCallbackHandler(PurchaseCallback));
 						}
 					}
 					// Any tap on a model ends delete or copy mode.
@@ -637,7 +637,7 @@ public class SelectorController : Controller
 		return false;
 	}
 
-	public override void PurchaseCallback(string kitId, bool success)
+	public virtual void PurchaseCallback(string kitId, bool success)
 	{
 		if (success)
 		{
@@ -645,7 +645,7 @@ public class SelectorController : Controller
 		}
 	}
 
-	public override void UnlockKit(string kitId)
+	public virtual void UnlockKit(string kitId)
 	{
 		blueprintSelector.UpdateThumbnails();
 		int index = blueprintSelector.modelIDs.IndexOf(kitId);
@@ -790,13 +790,13 @@ public class SelectorController : Controller
 		return End(finger, catchOrder);
 	}
 
-	public override void EnterCubeWithID(int id)
+	public virtual void EnterCubeWithID(int id)
 	{
 		int index = creationSelector.modelIDs.IndexOf(id.ToString());
 		EnterCube(index);
 	}
 
-	public override void EnterCube(int index)
+	public virtual void EnterCube(int index)
 	{
 		activeSelector.zoomIndex = index;
 		zooming = true;
@@ -813,7 +813,7 @@ public class SelectorController : Controller
 		StateControl.guiAudio.Play("edit_enter");
 	}
 
-	public override void Center(int index, float time, bool enter)
+	public virtual void Center(int index, float time, bool enter)
 	{
 		centering = true;
 		enterAfterCenter = enter;
@@ -829,24 +829,24 @@ public class SelectorController : Controller
 		centerCurve.timeWarp = Interpol.SineSlowStartEnd;
 	}
 
-	public override void Center(int index)
+	public virtual void Center(int index)
 	{
 		Center(index, centerTime);
 	}
 
-	public override void Center(int index, bool enter)
+	public virtual void Center(int index, bool enter)
 	{
 		Center(index, centerTime, enter);
 	}
 
-	public override void Center(int index, float time)
+	public virtual void Center(int index, float time)
 	{
 		// Centering through these overloads enters the cube afterward, with centerTime as the
 		// default duration.
 		Center(index, time, true);
 	}
 
-	public override void ExitCube()
+	public virtual void ExitCube()
 	{
 		StateControl.ExitEditor();
 		zooming = true;
@@ -866,7 +866,7 @@ public class SelectorController : Controller
 		StateControl.guiAudio.Play("edit_exit");
 	}
 
-	public override void ExitEditor(bool deleteActive)
+	public virtual void ExitEditor(bool deleteActive)
 	{
 		aligning = true;
 		alignCurveRot = new SphericalInterpol(StateControl.activeBotControl.transform.rotation, Quaternion.identity, alignTime);
@@ -878,19 +878,19 @@ public class SelectorController : Controller
 		deleteAfterTrans = deleteActive;
 	}
 
-	public override void EnableCubes()
+	public virtual void EnableCubes()
 	{
 		creationSelector.EnableCubes();
 		blueprintSelector.EnableCubes();
 	}
 
-	public override void DisableCubes()
+	public virtual void DisableCubes()
 	{
 		creationSelector.DisableCubes();
 		blueprintSelector.DisableCubes();
 	}
 
-	public override void UpdateAndPositionCubes()
+	public virtual void UpdateAndPositionCubes()
 	{
 		creationSelector.UpdateAndPositionCubes();
 		blueprintSelector.UpdateAndPositionCubes();

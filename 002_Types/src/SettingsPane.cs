@@ -121,7 +121,7 @@ public class SettingsPane : SlidePane {
     [NonSerialized]
     private static int LOG_MAGICPORT = -1;
 
-    public override void Show(int outputMethod, string msg) {
+    public virtual void Show(int outputMethod, string msg) {
         gameObject.SetActive(true);
         open = true;
         fieldOutput.selected = outputMethod;
@@ -134,29 +134,29 @@ public class SettingsPane : SlidePane {
         }
     }
 
-    public override void Close() {
+    public virtual void Close() {
         open = false;
     }
 
-    public override int OutputType {
+    public virtual int OutputType {
         get {
             return fieldOutput.selected;
         }
     }
 
-    public override string OutputTypeDesc {
+    public virtual string OutputTypeDesc {
         get {
             return OUTPUT_DESCS[fieldOutput.selected];
         }
     }
 
-    public override Vector3 PrinterSize {
+    public virtual Vector3 PrinterSize {
         get {
             return fieldSize;
         }
     }
 
-    public override float PrinterTimeFactor {
+    public virtual float PrinterTimeFactor {
         get {
             // The fallback of 1 covers the case where no printer list is loaded, such as the
             // "Other" maker.
@@ -164,12 +164,12 @@ public class SettingsPane : SlidePane {
         }
     }
 
-    public override void SetAutodeskSparkRefreshToken(string refreshToken) {
+    public virtual void SetAutodeskSparkRefreshToken(string refreshToken) {
         autodeskSparkRefreshToken = refreshToken;
         SaveSettings();
     }
 
-    public override bool IsWebViewVisible() {
+    public virtual bool IsWebViewVisible() {
         return webViewVisible;
     }
 
@@ -177,7 +177,7 @@ public class SettingsPane : SlidePane {
     private bool webBrokerVisible;
     private Rect webViewRect;
 
-    public override string LocalFilePath {
+    public virtual string LocalFilePath {
         get {
             return localFilePath;
         }
@@ -187,7 +187,7 @@ public class SettingsPane : SlidePane {
     /// Sizes are always stored in centimetres whatever the display units. If any size field is
     /// invalid, TryParseSize keeps the last valid fieldSize, and that value is the one saved.
     /// </summary>
-    public override void SaveSettings() {
+    public virtual void SaveSettings() {
         TryParseSize();
         Dictionary<string, object> appSettings = new Dictionary<string, object> {
             { "analyticsOn", analyticsOn },
@@ -248,7 +248,7 @@ public class SettingsPane : SlidePane {
         CheckLogMagicPort();
     }
 
-    public override void Disconnect() {
+    public virtual void Disconnect() {
         if (fieldOutput.selected == OUTPUT_MAKERBOT) {
             makerbotToken = null;
             makerbotUsername = "";
@@ -273,7 +273,7 @@ public class SettingsPane : SlidePane {
         SetConnectText();
     }
 
-    public override string CurrentAuthToken {
+    public virtual string CurrentAuthToken {
         get {
             string oneOfThem;
             if (fieldOutput.selected == OUTPUT_MAKERBOT) {
@@ -294,19 +294,19 @@ public class SettingsPane : SlidePane {
         }
     }
 
-    public override string MakerbotUsername {
+    public virtual string MakerbotUsername {
         get {
             return makerbotUsername;
         }
     }
 
-    public override string PrinterMaker {
+    public virtual string PrinterMaker {
         get {
             return makerNames[fieldMaker.selected];
         }
     }
 
-    public override string PrinterType {
+    public virtual string PrinterType {
         get {
             return printerNames.Length != 0 ? printerNames[fieldPrinter.selected] : string.Empty;
         }
@@ -314,7 +314,7 @@ public class SettingsPane : SlidePane {
 
     private bool pleaseHideWebView;
 
-    public override void Awake() {
+    public virtual void Awake() {
         fieldPort = DEFAULT_PORT;
         // Printers must load before settings, because LoadSettings looks up the saved maker in
         // makerNames and calls PrinterMakerChanged.
@@ -344,7 +344,7 @@ public class SettingsPane : SlidePane {
         }
     }
 
-    public override string GetPlatformString() {
+    public virtual string GetPlatformString() {
         string platform;
         if (Application.platform == RuntimePlatform.Android) {
             platform = "Android";
@@ -452,24 +452,24 @@ public class SettingsPane : SlidePane {
     public bool analyticsOn;
     public GameObject licensePanel;
 
-    public override void OnAcceptLicense() {
+    public virtual void OnAcceptLicense() {
         Mixpanel.LogAnalyticsAlertClicks(MixpanelAlertClickOption.Ok);
         licenseAccepted = true;
         licensePanel.SetActive(false);
         SaveSettings();
     }
 
-    public override void OnRejectLicense() {
+    public virtual void OnRejectLicense() {
         Mixpanel.LogAnalyticsAlertClicks(MixpanelAlertClickOption.Cancel);
         Application.Quit();
     }
 
-    public override void OnLicenseLink() {
+    public virtual void OnLicenseLink() {
         Debug.Log("gggg");
         Application.OpenURL(urlTextField.text);
     }
 
-    public override void ShowLicensePopup() {
+    public virtual void ShowLicensePopup() {
     }
 
     public override void Update() {
@@ -518,7 +518,7 @@ public class SettingsPane : SlidePane {
     bool haveNetwork;
     bool wasOverThirteen;
 
-    public override void DeliverOAuthCallback(string token) {
+    public virtual void DeliverOAuthCallback(string token) {
         webBrokerVisible = false;
         // The reply is "SUCCESS:" followed by the callback data; Substring(8) drops exactly that
         // eight-character prefix.
@@ -554,7 +554,7 @@ public class SettingsPane : SlidePane {
         }
     }
 
-    public override void OnGUI() {
+    public virtual void OnGUI() {
         if (open) {
             GUI.color = MeshUtils.AlphaColor(GUI.color, elemAlpha.V() * 2);
             GUI.skin.settings.cursorColor = Color.gray;
@@ -702,7 +702,7 @@ public class SettingsPane : SlidePane {
         }
     }
 
-    public override void OnGUILocalWeb() {
+    public virtual void OnGUILocalWeb() {
         bool useNativeFields = fieldOutput.open || fieldPrinter.open;
         GUIStyle portStyle = AuthHttp == null ? paneStyle : disabledStyle;
         fieldPortStr = TextField("FldPort", fieldPortStr, !useNativeFields && portStyle != disabledStyle, portStyle);
@@ -720,17 +720,17 @@ public class SettingsPane : SlidePane {
 
     private bool showingFolderSelection;
 
-    public override void SelectedFolderCallback(string path) {
+    public virtual void SelectedFolderCallback(string path) {
         Debug.Log(path);
         localFilePath = path;
         showingFolderSelection = false;
     }
 
-    public override void OnGUILocalFile() {
+    public virtual void OnGUILocalFile() {
         Message("OauthMessageArea", message, messageStyle);
     }
 
-    public override void OnGUIFileService(string serviceName, string oauthURL, string connectStr, string disconnectStr) {
+    public virtual void OnGUIFileService(string serviceName, string oauthURL, string connectStr, string disconnectStr) {
         // AuthHttp and AuthReqDone pass results from the network task to the GUI. A non-null
         // AuthHttp means a sign-in is in progress and disables the connect button. Once
         // AuthReqDone is seen, the result is shown, and AuthHttp is reset to null so the button
@@ -782,7 +782,7 @@ public class SettingsPane : SlidePane {
         Message("OauthMessageArea", message, messageStyle);
     }
 
-    public override Rect FldPos(string fld) {
+    public virtual Rect FldPos(string fld) {
         // pixelInset measures from the bottom of the screen and GUI from the top. On a 768-pixel
         // screen, an inset at y=100 with height 40 draws at y=628.
         Rect pos = fields[fld].pixelInset;
@@ -790,7 +790,7 @@ public class SettingsPane : SlidePane {
         return pos;
     }
 
-    public override string TextField(string fld, string value, bool enabled, GUIStyle style) {
+    public virtual string TextField(string fld, string value, bool enabled, GUIStyle style) {
         if (enabled) {
             return GUI.TextField(FldPos(fld), value, style);
         } else {
@@ -799,11 +799,11 @@ public class SettingsPane : SlidePane {
         }
     }
 
-    public override void Message(string fld, string value, GUIStyle style) {
+    public virtual void Message(string fld, string value, GUIStyle style) {
         GUI.Label(FldPos(fld), value, style);
     }
 
-    public override string SizeField(int fldIndex, string value, bool enabled, GUIStyle style) {
+    public virtual string SizeField(int fldIndex, string value, bool enabled, GUIStyle style) {
         float result;
         // Written as !(result <= MAX) so that a parsed NaN also fails, since every comparison with
         // NaN is false. An invalid value turns the field red.
@@ -829,7 +829,7 @@ public class SettingsPane : SlidePane {
         return value;
     }
 
-    public override bool Button(string fld, string value, bool enabled, GUIStyle style) {
+    public virtual bool Button(string fld, string value, bool enabled, GUIStyle style) {
         if (enabled) {
             return GUI.Button(FldPos(fld), value, style);
         } else {
@@ -838,7 +838,7 @@ public class SettingsPane : SlidePane {
         }
     }
 
-    public override bool DropDown(string fld, string[] choices, int[] codes, DropState ds) {
+    public virtual bool DropDown(string fld, string[] choices, int[] codes, DropState ds) {
         bool result = false;
         if (ds.open) {
             Rect pos = FldPos(fld);
@@ -1802,7 +1802,7 @@ public class SettingsPane : SlidePane {
     /// The auth handlers call this from netThread tasks, so it only raises a flag; Update performs
     /// the close on the main thread through DoHideWebView.
     /// </summary>
-    public override void HideWebView() {
+    public virtual void HideWebView() {
         pleaseHideWebView = true;
         SimpleThreadPool.Log("Web View is being hidden");
     }
@@ -1820,11 +1820,11 @@ public class SettingsPane : SlidePane {
     /// Settings are saved on pause as well as on quit, so changes survive when the app is suspended
     /// and never resumed.
     /// </summary>
-    public override void OnApplicationPause() {
+    public virtual void OnApplicationPause() {
         SaveSettings();
     }
 
-    public override void OnApplicationQuit() {
+    public virtual void OnApplicationQuit() {
         SaveSettings();
     }
 

@@ -9,11 +9,11 @@ public class SimpleDialog : UnityEngine.MonoBehaviour, UnityEngine.IUnitySeriali
 
     [NonSerialized()] private static float padding = 0.1f;
 
-    public override void Start()
+    public virtual void Start()
     {
     }
 
-    public override void Update()
+    public virtual void Update()
     {
     }
 
@@ -54,19 +54,19 @@ public class SimpleDialog : UnityEngine.MonoBehaviour, UnityEngine.IUnitySeriali
         return 0;
     }
 
-    public override void Main()
+    public virtual void Main()
     {
     }
 
-    public override void Unity_Serialize(int depth)
+    public virtual void Unity_Serialize(int depth)
     {
     }
 
-    public override void Unity_Deserialize(int depth)
+    public virtual void Unity_Deserialize(int depth)
     {
     }
 
-    public override void Unity_RemapPPtrs(int depth)
+    public virtual void Unity_RemapPPtrs(int depth)
     {
     }
 }

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 using WinRTBridge;
+using CompilerGenerated;
 
 [Serializable]
 public class SimplePool{

@@ -8,6 +8,7 @@ using System;
 
 
 using WinRTBridge;
+using CompilerGenerated;
 
 [Serializable]
 public class SimpleThreadPool : MonoBehaviour {
@@ -30,7 +31,7 @@ public class SimpleThreadPool : MonoBehaviour {
 		serverLogsLock.ReleaseMutex();
 	}
 
-	override public bool Update() {
+	virtual public bool Update() {
 		// Read without the lock as a cheap check; a missed message is written next frame.
 		if (serverLogsPending) {
 			serverLogsLock.WaitOne();
@@ -53,7 +54,7 @@ public class SimpleThreadPool : MonoBehaviour {
 		serverLogsHook = f;
 	}
 
-	override public void Main() {
+	virtual public void Main() {
 	}
 
 #pragma warning disable 414

@@ -18,12 +18,12 @@ public class SlidePane : Controller, IUnitySerializable
     [NonSerialized]
     public static float DEFAULT_DPI = 96f;
 
-    public override Component Comp(string name, Type type)
+    public virtual Component Comp(string name, Type type)
     {
         return CompByName(this, name, type);
     }
 
-    public override float FontSizeFactor
+    public virtual float FontSizeFactor
     {
         get
         {
@@ -33,7 +33,7 @@ public class SlidePane : Controller, IUnitySerializable
         }
     }
 
-    public override void Start()
+    public virtual void Start()
     {
         if (base.guiTexture == null)
         {
@@ -159,7 +159,7 @@ public class SlidePane : Controller, IUnitySerializable
         }
     }
 
-    public override void Update()
+    public virtual void Update()
     {
         if (!base.guiTexture)
         {
@@ -273,7 +273,7 @@ public class SlidePane : Controller, IUnitySerializable
     /// Element textures take alpha × 0.5 and texts take alpha unchanged, so the input runs from 0
     /// to 1.
     /// </summary>
-    public override void SetElemAlpha(float alpha)
+    public virtual void SetElemAlpha(float alpha)
     {
         int index = 0;
         Component[] componentsInChildren = base.GetComponentsInChildren(typeof(Transform), true);
@@ -295,12 +295,12 @@ public class SlidePane : Controller, IUnitySerializable
         }
     }
 
-    public override void SetPaneAlpha(float alpha)
+    public virtual void SetPaneAlpha(float alpha)
     {
         base.guiTexture.color = MeshUtils.AlphaColor(base.guiTexture.color, alpha * 0.5f);
     }
 
-    public override float GetPhysicalScaling()
+    public virtual float GetPhysicalScaling()
     {
         return Mathf.Max((float) this.xScale, (float) this.yScale);
     }
@@ -365,7 +365,7 @@ public class SlidePane : Controller, IUnitySerializable
     /// Scales r about origin. A non-Free aspect then corrects one axis so the shape follows the
     /// other axis and the screen aspect.
     /// </summary>
-    protected override Rect ScaleRect(Rect r, float xScale, float yScale, Vector2 origin, AspectRatio asp, bool centerFixAspect)
+    protected virtual Rect ScaleRect(Rect r, float xScale, float yScale, Vector2 origin, AspectRatio asp, bool centerFixAspect)
     {
         Rect rect = new Rect((r.x - origin.x) * xScale + origin.x, (r.y - origin.y) * yScale + origin.y, r.width * xScale, r.height * yScale);
         if (asp != AspectRatio.Free)
@@ -446,7 +446,7 @@ public class SlidePane : Controller, IUnitySerializable
         throw new UnityException(parent.name + " is missing '" + name + "' child (of type " + type + ")");
     }
 
-    public override void Main()
+    public virtual void Main()
     {
     }
 
@@ -454,7 +454,7 @@ public class SlidePane : Controller, IUnitySerializable
     /// Fields are written in a fixed order, with Align after each bool. Unity_Deserialize must read
     /// the same sequence. Handlers and runtime state are not written.
     /// </summary>
-    public override void Unity_Serialize(int depth)
+    public virtual void Unity_Serialize(int depth)
     {
         UnityEngine.Serialization.SerializedStateWriter.Instance.WriteSingle(this.expandTime);
         UnityEngine.Serialization.SerializedStateWriter.Instance.WriteSingle(this.anchorTime);
@@ -483,7 +483,7 @@ public class SlidePane : Controller, IUnitySerializable
         UnityEngine.Serialization.SerializedStateWriter.Instance.WriteInt32((int) this.childAspect);
     }
 
-    public override void Unity_Deserialize(int depth)
+    public virtual void Unity_Deserialize(int depth)
     {
         this.expandTime = UnityEngine.Serialization.SerializedStateReader.Instance.ReadSingle();
         this.anchorTime = UnityEngine.Serialization.SerializedStateReader.Instance.ReadSingle();
@@ -512,7 +512,7 @@ public class SlidePane : Controller, IUnitySerializable
         this.childAspect = (SlidePane.AspectRatio) UnityEngine.Serialization.SerializedStateReader.Instance.ReadInt32();
     }
 
-    public override void Unity_RemapPPtrs(int depth)
+    public virtual void Unity_RemapPPtrs(int depth)
     {
     }
 

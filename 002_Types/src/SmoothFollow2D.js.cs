@@ -41,7 +41,7 @@ public class SmoothFollow2D : MonoBehaviour, IUnitySerializable
 	{
 	}
 
-	public override void Unity_Serialize(int depth)
+	public virtual void Unity_Serialize(int depth)
 	{
 		// Unity_Deserialize must read in the same order: target only within depth 7, then
 		// smoothTime always.
@@ -52,7 +52,7 @@ public class SmoothFollow2D : MonoBehaviour, IUnitySerializable
 		SerializedStateWriter.Instance.WriteSingle(smoothTime);
 	}
 
-	public override void Unity_Deserialize(int depth)
+	public virtual void Unity_Deserialize(int depth)
 	{
 		if (depth <= 7)
 		{
@@ -61,7 +61,7 @@ public class SmoothFollow2D : MonoBehaviour, IUnitySerializable
 		smoothTime = SerializedStateReader.Instance.ReadSingle();
 	}
 
-	public override void Unity_RemapPPtrs(int depth)
+	public virtual void Unity_RemapPPtrs(int depth)
 	{
 		// ReferenceEquals tests only for a real null. Unity's overloaded == would also treat a
 		// destroyed object as null and skip remapping it.

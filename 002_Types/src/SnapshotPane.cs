@@ -130,7 +130,7 @@ public class SnapshotPane : SlidePane
 		}
 	}
 
-	public override void ShowAlertOnImageSaved(bool result)
+	public virtual void ShowAlertOnImageSaved(bool result)
 	{
 	}
 

@@ -95,7 +95,7 @@ public class StoreKit : MonoBehaviour, IUnitySerializable
         }
 	}
 
-	public override void Awake()
+	public virtual void Awake()
 	{
 		debugLog = turnOnDebugLog;
 		kitIdList = kitIds;
@@ -105,7 +105,7 @@ public class StoreKit : MonoBehaviour, IUnitySerializable
 		InventoryPermissions.AddKit("default");
 	}
 
-	public override void Start ()
+	public virtual void Start ()
 	{
 	}
 
@@ -185,11 +185,11 @@ public class StoreKit : MonoBehaviour, IUnitySerializable
 		return haveReceivedProductList;
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 
-	public override void Unity_Serialize(int depth)
+	public virtual void Unity_Serialize(int depth)
 	{
 		if (depth <= 7)
 		{
@@ -209,7 +209,7 @@ public class StoreKit : MonoBehaviour, IUnitySerializable
         UnityEngine.Serialization.SerializedStateWriter.Instance.Align();
 	}
 
-	public override void Unity_Deserialize(int depth)
+	public virtual void Unity_Deserialize(int depth)
 	{
 		if (depth <= 7)
 		{
@@ -223,7 +223,7 @@ public class StoreKit : MonoBehaviour, IUnitySerializable
         UnityEngine.Serialization.SerializedStateReader.Instance.Align();
 	}
 
-	public override void Unity_RemapPPtrs(int depth)
+	public virtual void Unity_RemapPPtrs(int depth)
 	{
 	}
 

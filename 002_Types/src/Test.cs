@@ -8,23 +8,23 @@ public class Test : MonoBehaviour, IUnitySerializable
 	{
 	}
 	
-	public override void Start ()
+	public virtual void Start ()
 	{
 	}
 	
-	public override void Main ()
+	public virtual void Main ()
 	{
 	}
 	
-	public override void Unity_Serialize (int depth)
+	public virtual void Unity_Serialize (int depth)
 	{
 	}
 	
-	public override void Unity_Deserialize (int depth)
+	public virtual void Unity_Deserialize (int depth)
 	{
 	}
 	
-	public override void Unity_RemapPPtrs (int depth)
+	public virtual void Unity_RemapPPtrs (int depth)
 	{
 	}
 	

@@ -115,7 +115,7 @@ public class TexPaint : Controller, IUnitySerializable
 		}
 	}
 
-	public override void Start()
+	public virtual void Start()
 	{
 		selWeightFunc = WeightPaintAdd;
 		// Layer indices 0 and 1 index this array, so a serialized array of another length is
@@ -155,11 +155,11 @@ public class TexPaint : Controller, IUnitySerializable
 		}
 	}
 
-	public override void TextureLine(Vector2 fromUV, Vector2 toUV, float speed, Displacer displacer)
+	public virtual void TextureLine(Vector2 fromUV, Vector2 toUV, float speed, Displacer displacer)
 	{
 	}
 
-	public override void TexturePoint(Vector2 uv, float speed, Displacer displacer)
+	public virtual void TexturePoint(Vector2 uv, float speed, Displacer displacer)
 	{
 		TexPaint texPaint = this;
 		DisplacementMap displacementMap = displacer.DispMap;
@@ -199,7 +199,7 @@ public class TexPaint : Controller, IUnitySerializable
 		displacementMap.MarkDirty(x, y);
 	}
 
-	public override void TextureTiles(Ray ray, RaycastHit hit, Finger finger)
+	public virtual void TextureTiles(Ray ray, RaycastHit hit, Finger finger)
 	{
 		if (hit.textureCoord[0] >= 0f && hit.textureCoord[1] >= 0f)
 		{
@@ -248,7 +248,7 @@ public class TexPaint : Controller, IUnitySerializable
 	/// selected layer with its global weight and clears the other layer. Returns false when the
 	/// part has no Displacer or no item is selected.
 	/// </summary>
-	public override bool TexturePart(PartControl part)
+	public virtual bool TexturePart(PartControl part)
 	{
 		Displacer displacer = (Displacer)part.mesh.GetComponent(typeof(Displacer));
 		if (displacer)
@@ -341,7 +341,7 @@ public class TexPaint : Controller, IUnitySerializable
 		}
 	}
 
-	public override float WeightPaintAdd(float w, float speed)
+	public virtual float WeightPaintAdd(float w, float speed)
 	{
 		// Every added stroke lifts a tile to at least the layer's minimum weight, so a single
 		// touch is visible. For example, w 0, deltaTime 0.02 and speed 0.5 give 0.01, which is
@@ -349,7 +349,7 @@ public class TexPaint : Controller, IUnitySerializable
 		return Mathf.Max(this.WPA_MinWeights[this.selLayerIdx], w + Time.deltaTime * speed);
 	}
 
-	public override float WeightPaintErase(float w, float speed)
+	public virtual float WeightPaintErase(float w, float speed)
 	{
 		// This can go below zero; TexturePoint clamps the result to 0 through the layer maximum.
 		return w - Time.deltaTime * speed;
@@ -553,7 +553,7 @@ public class TexPaint : Controller, IUnitySerializable
 	/// The write order here must match Unity_Deserialize field for field. A null array is written
 	/// as length 0 and reads back as an empty array, not null.
 	/// </summary>
-	public override void Unity_Serialize(int depth)
+	public virtual void Unity_Serialize(int depth)
 	{
 		if (depth <= 7)
 		{
@@ -625,7 +625,7 @@ public class TexPaint : Controller, IUnitySerializable
 	/// <summary>
 	/// Reads in the same order Unity_Serialize writes; a mismatch shifts every later field.
 	/// </summary>
-	public override void Unity_Deserialize(int depth)
+	public virtual void Unity_Deserialize(int depth)
 	{
 		if (depth <= 7)
 		{
@@ -669,7 +669,7 @@ public class TexPaint : Controller, IUnitySerializable
 	/// <summary>
 	/// Only selWheel refers to a Unity object, so it is the only field remapped.
 	/// </summary>
-	public override void Unity_RemapPPtrs(int depth)
+	public virtual void Unity_RemapPPtrs(int depth)
 	{
 		if (selWheel != null)
 		{

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Boo.Lang;
+using CompilerGenerated;
 
 [Serializable]
 public class URLInvoker : MonoBehaviour

@@ -6,6 +6,7 @@ using System.Threading;
 using LegacySystem.Net.Sockets;
 
 using UnityEngine;
+using CompilerGenerated;
 
 #pragma warning disable 414
 [Serializable]

@@ -54,6 +54,16 @@ namespace Prime31.MetroStore
 
 
 		/// <summary>
+		/// Placeholder used by LicenseInformationFactory; productLicenses is empty and the rest stay
+		/// at their defaults.
+		/// </summary>
+		protected internal LicenseInformation( UIntPtr dummy )
+		{
+			productLicenses = new Dictionary<string, ProductLicense>();
+		}
+
+
+		/// <summary>
 		/// Reports only how many product licenses there are, not their contents.
 		/// </summary>
 		public override string ToString()
@@ -94,6 +104,14 @@ namespace Prime31.MetroStore
 			expirationDate = productLicense.ExpirationDate;
 			isActive = productLicense.IsActive;
 			productId = productLicense.ProductId;
+		}
+
+
+		/// <summary>
+		/// Placeholder used by ProductLicenseFactory; every property stays at its default.
+		/// </summary>
+		protected internal ProductLicense( UIntPtr dummy )
+		{
 		}
 
 

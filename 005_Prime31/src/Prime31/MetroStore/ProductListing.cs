@@ -55,6 +55,14 @@ namespace Prime31.MetroStore
 		}
 
 
+		/// <summary>
+		/// Placeholder used by ProductListingFactory; every property stays at its default.
+		/// </summary>
+		protected internal ProductListing( UIntPtr dummy )
+		{
+		}
+
+
 		public override string ToString()
 		{
 			return string.Format( "price: {0}, name: {1}, productId: {2}, productType: {3}", formattedPrice, name, productId, productType );

@@ -55,6 +55,14 @@ namespace Prime31.MetroStore
 		}
 
 
+		/// <summary>
+		/// Placeholder used by PurchaseResultsFactory; every property stays at its default.
+		/// </summary>
+		protected internal PurchaseResults( UIntPtr dummy )
+		{
+		}
+
+
 		public override string ToString()
 		{
 			// Includes the whole receipt XML, so the output can be long.

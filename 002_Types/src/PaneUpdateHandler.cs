@@ -1,0 +1,4 @@
+/// <summary>
+/// Called by a pane at the end of its own Update.
+/// </summary>
+public delegate void PaneUpdateHandler(SlidePane pane);

@@ -1,0 +1,216 @@
+// Stand-in for the Unity engine (UnityEngine.dll): 4x4 matrices (column vectors, column-major storage).
+using System;
+
+namespace UnityEngine
+{
+	/// <summary>
+	/// A 4x4 matrix that multiplies column vectors. The fields lie column by column (m00, m10,
+	/// m20, m30, m01 ...), so the single index is row + 4 * column; the struct is 64 bytes of floats.
+	/// </summary>
+	[Serializable]
+	public partial struct Matrix4x4
+	{
+		public float m00, m10, m20, m30;
+		public float m01, m11, m21, m31;
+		public float m02, m12, m22, m32;
+		public float m03, m13, m23, m33;
+
+		public static Matrix4x4 zero { get { return new Matrix4x4(); } }
+
+		public float this[int row, int column]
+		{
+			get { return this[row + column * 4]; }
+			set { this[row + column * 4] = value; }
+		}
+
+		public float this[int index]
+		{
+			get
+			{
+				switch (index)
+				{
+					case 0: return m00;
+					case 1: return m10;
+					case 2: return m20;
+					case 3: return m30;
+					case 4: return m01;
+					case 5: return m11;
+					case 6: return m21;
+					case 7: return m31;
+					case 8: return m02;
+					case 9: return m12;
+					case 10: return m22;
+					case 11: return m32;
+					case 12: return m03;
+					case 13: return m13;
+					case 14: return m23;
+					case 15: return m33;
+					default: throw new IndexOutOfRangeException("Invalid matrix index!");
+				}
+			}
+			set
+			{
+				switch (index)
+				{
+					case 0: m00 = value; break;
+					case 1: m10 = value; break;
+					case 2: m20 = value; break;
+					case 3: m30 = value; break;
+					case 4: m01 = value; break;
+					case 5: m11 = value; break;
+					case 6: m21 = value; break;
+					case 7: m31 = value; break;
+					case 8: m02 = value; break;
+					case 9: m12 = value; break;
+					case 10: m22 = value; break;
+					case 11: m32 = value; break;
+					case 12: m03 = value; break;
+					case 13: m13 = value; break;
+					case 14: m23 = value; break;
+					case 15: m33 = value; break;
+					default: throw new IndexOutOfRangeException("Invalid matrix index!");
+				}
+			}
+		}
+
+		public Matrix4x4 transpose
+		{
+			get
+			{
+				Matrix4x4 t = new Matrix4x4();
+				for (int r = 0; r < 4; r++)
+				{
+					for (int c = 0; c < 4; c++)
+					{
+						t[r, c] = this[c, r];
+					}
+				}
+				return t;
+			}
+		}
+
+		/// <summary>The inverse matrix, or the zero matrix when this one is singular.</summary>
+		public Matrix4x4 inverse
+		{
+			get
+			{
+				// Gauss-Jordan elimination with partial pivoting, in doubles.
+				double[,] a = new double[4, 8];
+				for (int r = 0; r < 4; r++)
+				{
+					for (int c = 0; c < 4; c++)
+					{
+						a[r, c] = this[r, c];
+					}
+					a[r, r + 4] = 1.0;
+				}
+				for (int c = 0; c < 4; c++)
+				{
+					int pivot = c;
+					for (int r = c + 1; r < 4; r++)
+					{
+						if (Math.Abs(a[r, c]) > Math.Abs(a[pivot, c]))
+						{
+							pivot = r;
+						}
+					}
+					if (Math.Abs(a[pivot, c]) < 1e-12)
+					{
+						return zero;
+					}
+					if (pivot != c)
+					{
+						for (int k = 0; k < 8; k++)
+						{
+							double tmp = a[c, k];
+							a[c, k] = a[pivot, k];
+							a[pivot, k] = tmp;
+						}
+					}
+					double p = a[c, c];
+					for (int k = 0; k < 8; k++)
+					{
+						a[c, k] /= p;
+					}
+					for (int r = 0; r < 4; r++)
+					{
+						if (r != c && a[r, c] != 0.0)
+						{
+							double f = a[r, c];
+							for (int k = 0; k < 8; k++)
+							{
+								a[r, k] -= f * a[c, k];
+							}
+						}
+					}
+				}
+				Matrix4x4 inv = new Matrix4x4();
+				for (int r = 0; r < 4; r++)
+				{
+					for (int c = 0; c < 4; c++)
+					{
+						inv[r, c] = (float)a[r, c + 4];
+					}
+				}
+				return inv;
+			}
+		}
+
+		/// <summary>Translation, then rotation, then scale: M = T * R * S.</summary>
+		public static Matrix4x4 TRS(Vector3 pos, Quaternion q, Vector3 s)
+		{
+			Vector3 cx = q * new Vector3(s.x, 0f, 0f);
+			Vector3 cy = q * new Vector3(0f, s.y, 0f);
+			Vector3 cz = q * new Vector3(0f, 0f, s.z);
+			Matrix4x4 m = new Matrix4x4();
+			m.m00 = cx.x; m.m10 = cx.y; m.m20 = cx.z;
+			m.m01 = cy.x; m.m11 = cy.y; m.m21 = cy.z;
+			m.m02 = cz.x; m.m12 = cz.y; m.m22 = cz.z;
+			m.m03 = pos.x; m.m13 = pos.y; m.m23 = pos.z;
+			m.m33 = 1f;
+			return m;
+		}
+
+		/// <summary>Transforms a position, dividing by the resulting w (so projections work too).</summary>
+		public Vector3 MultiplyPoint(Vector3 p)
+		{
+			float x = m00 * p.x + m01 * p.y + m02 * p.z + m03;
+			float y = m10 * p.x + m11 * p.y + m12 * p.z + m13;
+			float z = m20 * p.x + m21 * p.y + m22 * p.z + m23;
+			float w = m30 * p.x + m31 * p.y + m32 * p.z + m33;
+			w = 1f / w;
+			return new Vector3(x * w, y * w, z * w);
+		}
+
+		/// <summary>Transforms a direction: no translation.</summary>
+		public Vector3 MultiplyVector(Vector3 v)
+		{
+			return new Vector3(
+				m00 * v.x + m01 * v.y + m02 * v.z,
+				m10 * v.x + m11 * v.y + m12 * v.z,
+				m20 * v.x + m21 * v.y + m22 * v.z);
+		}
+
+		public static Matrix4x4 operator *(Matrix4x4 a, Matrix4x4 b)
+		{
+			Matrix4x4 m = new Matrix4x4();
+			for (int r = 0; r < 4; r++)
+			{
+				for (int c = 0; c < 4; c++)
+				{
+					m[r, c] = a[r, 0] * b[0, c] + a[r, 1] * b[1, c] + a[r, 2] * b[2, c] + a[r, 3] * b[3, c];
+				}
+			}
+			return m;
+		}
+
+		public static Vector4 operator *(Matrix4x4 m, Vector4 v)
+		{
+			return new Vector4(
+				m.m00 * v.x + m.m01 * v.y + m.m02 * v.z + m.m03 * v.w,
+				m.m10 * v.x + m.m11 * v.y + m.m12 * v.z + m.m13 * v.w,
+				m.m20 * v.x + m.m21 * v.y + m.m22 * v.z + m.m23 * v.w,
+				m.m30 * v.x + m.m31 * v.y + m.m32 * v.z + m.m33 * v.w);
+		}
+	}
+}
