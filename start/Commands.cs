@@ -5,6 +5,7 @@ using System.Globalization;
 using System.IO;
 using UnityEngine;
 using UnityEngine.StandIn;
+using UnityEngine.UI;
 
 namespace Start
 {
@@ -79,6 +80,9 @@ namespace Start
 					}
 					Player.Step();
 					break;
+				case "click":
+					Click(string.Join(" ", words, 1, words.Length - 1), output);
+					break;
 				case "snap":
 					Snap(words[1] == "on");
 					break;
@@ -88,6 +92,9 @@ namespace Start
 				case "objects":
 					output.WriteLine(Player.DescribeObjects(words.Length > 1 ? words[1] : null));
 					break;
+				case "echo":
+					output.WriteLine(string.Join(" ", words, 1, words.Length - 1));
+					break;
 				case "quit":
 					return false;
 				default:
@@ -95,6 +102,26 @@ namespace Start
 					break;
 			}
 			return true;
+		}
+
+		/// <summary>
+		/// A click on a UI button, as the event system delivers it: the topmost (last made) active
+		/// button whose label or name is the text.
+		/// </summary>
+		private static void Click(string label, TextWriter output)
+		{
+			Button[] buttons = UnityEngine.Object.FindObjectsOfType<Button>();
+			for (int i = buttons.Length - 1; i >= 0; i--)
+			{
+				Text text = buttons[i].GetComponentInChildren<Text>();
+				if (buttons[i].name == label || (text != null && text.text == label))
+				{
+					buttons[i].onClick.Invoke();
+					Player.Step();
+					return;
+				}
+			}
+			output.WriteLine("click: no button " + label);
 		}
 
 		private static void Drag(float x1, float y1, float x2, float y2, int steps)

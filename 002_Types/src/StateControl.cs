@@ -1148,7 +1148,7 @@ public class StateControl : MonoBehaviour, IUnitySerializable
         }
         int newID = StructureLoader.CopyCreation(index);
         creationIDs.Insert(index + 1, newID);
-        creationThumbnailContainer.CopyThumbnail(newID.ToString(), index, modelID);
+        creationThumbnailContainer.CopyThumbnail(newID.ToString(), index + 1, modelID);
         return 0;
     }
 

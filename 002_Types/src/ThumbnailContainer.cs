@@ -408,6 +408,7 @@ public class ThumbnailContainer : MonoBehaviour
         UnityEngine.Windows.File.Delete(file);
 
         int index = GetIndex(modelID);
+        UnityEngine.Object.Destroy(thumbnails[index].gameObject);
         thumbnails.RemoveAt(index);
         modelIDs.RemoveAt(index);
         dirtyFlags.RemoveAt(index);

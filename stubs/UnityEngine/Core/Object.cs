@@ -173,9 +173,13 @@ namespace UnityEngine
 			return (T)FindObjectOfType(typeof(T));
 		}
 
+		/// <summary>The array's element type is the type asked for, so callers may cast it to T[].</summary>
 		public static Object[] FindObjectsOfType(Type type)
 		{
-			return new List<Object>(Scene.FindObjects(type)).ToArray();
+			List<Object> found = new List<Object>(Scene.FindObjects(type));
+			Object[] result = (Object[])Array.CreateInstance(type, found.Count);
+			found.CopyTo(result);
+			return result;
 		}
 
 		public static T[] FindObjectsOfType<T>() where T : Object
