@@ -366,6 +366,16 @@ namespace UnityEngine
 		/// Visible GUITextures and GUITexts from the lowest transform z up (creation order among
 		/// equals), then the controls the last Repaint drew. Rects in pixels, origin bottom-left.
 		/// </summary>
+		/// <summary>An element with no area or no opacity shows nothing.</summary>
+		private static bool Shows(GUIElement element)
+		{
+			Rect r = element.GetScreenRect();
+			GUITexture texture = element as GUITexture;
+			GUIText text = element as GUIText;
+			float alpha = texture != null ? texture.color.a : text != null ? text.color.a : 1f;
+			return r.width > 0f && r.height > 0f && alpha > 0f;
+		}
+
 		internal static void Describe(List<string> lines)
 		{
 			List<GUIElement> elements = new List<GUIElement>();
@@ -377,7 +387,7 @@ namespace UnityEngine
 				}
 				foreach (Component c in go.GetComponents(typeof(GUIElement)))
 				{
-					if (((GUIElement)c).visible)
+					if (((GUIElement)c).visible && Shows((GUIElement)c))
 					{
 						elements.Add((GUIElement)c);
 					}
