@@ -2,7 +2,9 @@ using System;
 using System.Reflection;
 using Windows.Foundation;
 using Windows.Foundation.Collections;
+#if WINDOWS_SYSTEM_NAMESPACE // unused; a Windows.System namespace would capture System.* inside the Windows stand-ins (README)
 using Windows.System;
+#endif
 using Windows.Storage.Pickers;
 using Windows.Storage.AccessCache;
 using Windows.Storage;
@@ -16,6 +18,7 @@ using Windows.UI.Popups;
 
 namespace UnityEngine.Internal
 {
+    using Object = System.Object;
     public static partial class AutomationGridInterop
     {
         /// <summary>
@@ -420,7 +423,7 @@ namespace UnityEngine.Internal
         {
             // Windows.Foundation.Uri is spelled out because System is imported too, and a bare Uri
             // would be ambiguous.
-            return WinRTBridge.GCHandledObjects.ObjectToGCHandle(RandomAccessStreamReference.CreateFromUri((Windows.Foundation.Uri)(WinRTBridge.GCHandledObjects.GCHandleToObject(*args))));
+            return WinRTBridge.GCHandledObjects.ObjectToGCHandle(RandomAccessStreamReference.CreateFromUri((global::Windows.Foundation.Uri)(WinRTBridge.GCHandledObjects.GCHandleToObject(*args))));
         }
 
         public unsafe static Int64 OpenStreamReferenceRead(Int64 instance, Int64* args)

@@ -6,7 +6,7 @@ namespace UnityEngine.Internal
 	/// is nothing to return. Each handle is cast to one exact type, so a handle to any other type
 	/// throws InvalidCastException instead of being converted.
 	/// </summary>
-	public static class AutomationGridInterop
+	public static partial class AutomationGridInterop
 	{
 		public unsafe static long SetGridRowSpan(long instance, long* args)
 		{

@@ -1,7 +1,7 @@
 namespace UnityEngine.Internal {
     using System;
     using Microsoft.Win32.SafeHandles;
-    using Windows.Foundation;
+    using global::Windows.Foundation;
     using WinRTBridge;
     
     
@@ -11,7 +11,7 @@ namespace UnityEngine.Internal {
     /// Value results such as bool, enums and Rect are boxed first. Calls with no result return -1.
     /// A handle whose object is not of the cast type makes the cast throw InvalidCastException.
     /// </summary>
-    public static class AutomationGridInterop {
+    public static partial class AutomationGridInterop {
         
         /// <summary>
         /// args[0] is itself a handle, and the object it resolves to becomes TargetNullValue.

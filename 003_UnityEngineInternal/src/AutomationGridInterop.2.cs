@@ -16,7 +16,7 @@ namespace UnityEngine.Internal
     /// earlier slot stops the call before later slots are touched. A handle that resolves to null
     /// passes the cast, and a member call on a null target then throws NullReferenceException.
     /// </summary>
-    public static class AutomationGridInterop
+    public static partial class AutomationGridInterop
     {
 
         /// <summary>

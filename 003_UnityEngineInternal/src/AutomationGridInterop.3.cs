@@ -143,7 +143,7 @@ namespace UnityEngine.Internal
 			((System.IO.Stream)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).CopyTo((System.IO.Stream)WinRTBridge.GCHandledObjects.GCHandleToObject(*args));
 			// A call with no result returns -1 instead of a handle, so every method keeps the same
 			// Int64 return shape.
-			return (System.Int64)-1;
+			return (System.Int64)(-1);
 		}
 		/// <summary>
 		/// Slot 1 is read through an Int32 pointer, so only its first four bytes count and the rest
@@ -152,8 +152,8 @@ namespace UnityEngine.Internal
 		/// </summary>
 		public static unsafe System.Int64 CopyStreamToWithBufferSize(System.Int64 instance, System.Int64* args)
 		{
-			((System.IO.Stream)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).CopyTo((System.IO.Stream)WinRTBridge.GCHandledObjects.GCHandleToObject(*args), (System.Int32)*(System.Int32*)((System.IntPtr)(args) + 8*1));
-			return (System.Int64)-1;
+			((System.IO.Stream)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).CopyTo((System.IO.Stream)WinRTBridge.GCHandledObjects.GCHandleToObject(*args), (System.Int32)(*(System.Int32*)((System.IntPtr)(args) + 8*1)));
+			return (System.Int64)(-1);
 		}
 		public static unsafe System.Int64 CopyStreamToAsync(System.Int64 instance, System.Int64* args)
 		{
@@ -163,14 +163,14 @@ namespace UnityEngine.Internal
 		}
 		public static unsafe System.Int64 CopyStreamToAsyncWithBufferSize(System.Int64 instance, System.Int64* args)
 		{
-			return WinRTBridge.GCHandledObjects.ObjectToGCHandle(((System.IO.Stream)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).CopyToAsync((System.IO.Stream)WinRTBridge.GCHandledObjects.GCHandleToObject(*args), (System.Int32)*(System.Int32*)((System.IntPtr)(args) + 8*1)));
+			return WinRTBridge.GCHandledObjects.ObjectToGCHandle(((System.IO.Stream)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).CopyToAsync((System.IO.Stream)WinRTBridge.GCHandledObjects.GCHandleToObject(*args), (System.Int32)(*(System.Int32*)((System.IntPtr)(args) + 8*1))));
 		}
 		public static unsafe System.Int64 CopyStreamToAsyncWithCancellation(System.Int64 instance, System.Int64* args)
 		{
 			// Slot 2 does not hold the cancellation token itself. It holds an address, and the
 			// token is copied from there. Slot 1 is the buffer size, and only its first four bytes
 			// are read as an Int32.
-			return WinRTBridge.GCHandledObjects.ObjectToGCHandle(((System.IO.Stream)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).CopyToAsync((System.IO.Stream)WinRTBridge.GCHandledObjects.GCHandleToObject(*args), (System.Int32)*(System.Int32*)((System.IntPtr)(args) + 8*1), (System.Threading.CancellationToken)*(System.Threading.CancellationToken*)(*(System.IntPtr*)((System.IntPtr)(args) + 8*2))));
+			return WinRTBridge.GCHandledObjects.ObjectToGCHandle(((System.IO.Stream)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).CopyToAsync((System.IO.Stream)WinRTBridge.GCHandledObjects.GCHandleToObject(*args), (System.Int32)(*(System.Int32*)((System.IntPtr)(args) + 8*1)), (System.Threading.CancellationToken)(*(System.Threading.CancellationToken*)(*(System.IntPtr*)((System.IntPtr)(args) + 8*2)))));
 		}
 		/// <summary>
 		/// Nothing here releases the instance handle. Later calls through the handle reach a
@@ -179,12 +179,12 @@ namespace UnityEngine.Internal
 		public static unsafe System.Int64 DisposeStream(System.Int64 instance, System.Int64* args)
 		{
 			((System.IO.Stream)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Dispose();
-			return (System.Int64)-1;
+			return (System.Int64)(-1);
 		}
 		public static unsafe System.Int64 FlushStream(System.Int64 instance, System.Int64* args)
 		{
 			((System.IO.Stream)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Flush();
-			return (System.Int64)-1;
+			return (System.Int64)(-1);
 		}
 		public static unsafe System.Int64 FlushStreamAsync(System.Int64 instance, System.Int64* args)
 		{
@@ -194,7 +194,7 @@ namespace UnityEngine.Internal
 		{
 			// Slot 0 holds the address of the cancellation token rather than the token, so the
 			// value is reached through two dereferences.
-			return WinRTBridge.GCHandledObjects.ObjectToGCHandle(((System.IO.Stream)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).FlushAsync((System.Threading.CancellationToken)*(System.Threading.CancellationToken*)(*(System.IntPtr*)args)));
+			return WinRTBridge.GCHandledObjects.ObjectToGCHandle(((System.IO.Stream)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).FlushAsync((System.Threading.CancellationToken)(*(System.Threading.CancellationToken*)(*(System.IntPtr*)args))));
 		}
 		public static unsafe System.Int64 GetStreamCanRead(System.Int64 instance, System.Int64* args)
 		{
@@ -244,15 +244,15 @@ namespace UnityEngine.Internal
 			// Slot 0 is the 64-bit offset. Slot 1 holds the SeekOrigin, read as an Int32 from the
 			// first four bytes and cast with no range check. For example, slot 0 = -4 with slot 1
 			// = 2 (SeekOrigin.End) asks for four bytes before the end.
-			return WinRTBridge.GCHandledObjects.ObjectToGCHandle(((System.IO.Stream)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Seek((System.Int64)*args, (System.IO.SeekOrigin)*(System.Int32*)((System.IntPtr)(args) + 8*1)));
+			return WinRTBridge.GCHandledObjects.ObjectToGCHandle(((System.IO.Stream)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Seek((System.Int64)(*args), (System.IO.SeekOrigin)(*(System.Int32*)((System.IntPtr)(args) + 8*1))));
 		}
 		/// <summary>
 		/// Slot 0 is used as the full 64-bit position.
 		/// </summary>
 		public static unsafe System.Int64 SetStreamPosition(System.Int64 instance, System.Int64* args)
 		{
-			((System.IO.Stream)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Position	= (System.Int64)*args;
-			return (System.Int64)-1;
+			((System.IO.Stream)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Position	= (System.Int64)(*args);
+			return (System.Int64)(-1);
 		}
 		/// <summary>
 		/// The timeout comes from the first four bytes of slot 0, in milliseconds. Setting it on a
@@ -260,13 +260,13 @@ namespace UnityEngine.Internal
 		/// </summary>
 		public static unsafe System.Int64 SetStreamReadTimeout(System.Int64 instance, System.Int64* args)
 		{
-			((System.IO.Stream)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).ReadTimeout	= (System.Int32)*(System.Int32*)args;
-			return (System.Int64)-1;
+			((System.IO.Stream)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).ReadTimeout	= (System.Int32)(*(System.Int32*)args);
+			return (System.Int64)(-1);
 		}
 		public static unsafe System.Int64 SetStreamWriteTimeout(System.Int64 instance, System.Int64* args)
 		{
-			((System.IO.Stream)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).WriteTimeout	= (System.Int32)*(System.Int32*)args;
-			return (System.Int64)-1;
+			((System.IO.Stream)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).WriteTimeout	= (System.Int32)(*(System.Int32*)args);
+			return (System.Int64)(-1);
 		}
 		/// <summary>
 		/// SetLength requires a stream that can both write and seek. Otherwise it throws
@@ -274,8 +274,8 @@ namespace UnityEngine.Internal
 		/// </summary>
 		public static unsafe System.Int64 SetStreamLength(System.Int64 instance, System.Int64* args)
 		{
-			((System.IO.Stream)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).SetLength((System.Int64)*args);
-			return (System.Int64)-1;
+			((System.IO.Stream)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).SetLength((System.Int64)(*args));
+			return (System.Int64)(-1);
 		}
 		/// <summary>
 		/// After the base stream's position has been moved, this must be called. Otherwise the
@@ -284,7 +284,7 @@ namespace UnityEngine.Internal
 		public static unsafe System.Int64 DiscardStreamReaderBufferedData(System.Int64 instance, System.Int64* args)
 		{
 			((System.IO.StreamReader)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).DiscardBufferedData();
-			return (System.Int64)-1;
+			return (System.Int64)(-1);
 		}
 		public static unsafe System.Int64 GetStreamReaderBaseStream(System.Int64 instance, System.Int64* args)
 		{
@@ -329,7 +329,7 @@ namespace UnityEngine.Internal
 		public static unsafe System.Int64 FlushStreamWriter(System.Int64 instance, System.Int64* args)
 		{
 			((System.IO.StreamWriter)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Flush();
-			return (System.Int64)-1;
+			return (System.Int64)(-1);
 		}
 		public static unsafe System.Int64 FlushStreamWriterAsync(System.Int64 instance, System.Int64* args)
 		{
@@ -350,7 +350,7 @@ namespace UnityEngine.Internal
 		public static unsafe System.Int64 SetStreamWriterAutoFlush(System.Int64 instance, System.Int64* args)
 		{
 			((System.IO.StreamWriter)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).AutoFlush	= *(System.SByte*)args != 0;
-			return (System.Int64)-1;
+			return (System.Int64)(-1);
 		}
 		public static unsafe System.Int64 WriteStreamWriterLineAsync(System.Int64 instance, System.Int64* args)
 		{
@@ -359,7 +359,7 @@ namespace UnityEngine.Internal
 		public static unsafe System.Int64 DisposeTextReader(System.Int64 instance, System.Int64* args)
 		{
 			((System.IO.TextReader)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Dispose();
-			return (System.Int64)-1;
+			return (System.Int64)(-1);
 		}
 		public static unsafe System.Int64 PeekTextReader(System.Int64 instance, System.Int64* args)
 		{
@@ -389,12 +389,12 @@ namespace UnityEngine.Internal
 		public static unsafe System.Int64 DisposeTextWriter(System.Int64 instance, System.Int64* args)
 		{
 			((System.IO.TextWriter)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Dispose();
-			return (System.Int64)-1;
+			return (System.Int64)(-1);
 		}
 		public static unsafe System.Int64 FlushTextWriter(System.Int64 instance, System.Int64* args)
 		{
 			((System.IO.TextWriter)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Flush();
-			return (System.Int64)-1;
+			return (System.Int64)(-1);
 		}
 		public static unsafe System.Int64 FlushTextWriterAsync(System.Int64 instance, System.Int64* args)
 		{
@@ -414,7 +414,7 @@ namespace UnityEngine.Internal
 		public static unsafe System.Int64 WriteTextWriterBool(System.Int64 instance, System.Int64* args)
 		{
 			((System.IO.TextWriter)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Write(*(System.SByte*)args != 0);
-			return (System.Int64)-1;
+			return (System.Int64)(-1);
 		}
 		/// <summary>
 		/// A decimal is 16 bytes, which is too wide for one 8-byte slot. Slot 0 therefore carries a
@@ -422,29 +422,29 @@ namespace UnityEngine.Internal
 		/// </summary>
 		public static unsafe System.Int64 WriteTextWriterDecimal(System.Int64 instance, System.Int64* args)
 		{
-			((System.IO.TextWriter)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Write((System.Decimal)*(System.Decimal*)(*(System.IntPtr*)args));
-			return (System.Int64)-1;
+			((System.IO.TextWriter)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Write((System.Decimal)(*(System.Decimal*)(*(System.IntPtr*)args)));
+			return (System.Int64)(-1);
 		}
 		/// <summary>
 		/// The double occupies all eight bytes of slot 0, reinterpreted rather than converted.
 		/// </summary>
 		public static unsafe System.Int64 WriteTextWriterDouble(System.Int64 instance, System.Int64* args)
 		{
-			((System.IO.TextWriter)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Write((System.Double)*(System.Double*)args);
-			return (System.Int64)-1;
+			((System.IO.TextWriter)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Write((System.Double)(*(System.Double*)args));
+			return (System.Int64)(-1);
 		}
 		/// <summary>
 		/// Only the first four bytes of slot 0 are read, as an Int32.
 		/// </summary>
 		public static unsafe System.Int64 WriteTextWriterInt(System.Int64 instance, System.Int64* args)
 		{
-			((System.IO.TextWriter)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Write((System.Int32)*(System.Int32*)args);
-			return (System.Int64)-1;
+			((System.IO.TextWriter)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Write((System.Int32)(*(System.Int32*)args));
+			return (System.Int64)(-1);
 		}
 		public static unsafe System.Int64 WriteTextWriterLong(System.Int64 instance, System.Int64* args)
 		{
-			((System.IO.TextWriter)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Write((System.Int64)*args);
-			return (System.Int64)-1;
+			((System.IO.TextWriter)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Write((System.Int64)(*args));
+			return (System.Int64)(-1);
 		}
 		/// <summary>
 		/// For a null object, TextWriter.Write writes nothing. Otherwise it writes the object's
@@ -453,25 +453,25 @@ namespace UnityEngine.Internal
 		public static unsafe System.Int64 WriteTextWriterObject(System.Int64 instance, System.Int64* args)
 		{
 			((System.IO.TextWriter)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Write((System.Object)WinRTBridge.GCHandledObjects.GCHandleToObject(*args));
-			return (System.Int64)-1;
+			return (System.Int64)(-1);
 		}
 		/// <summary>
 		/// The float is taken from the first four bytes of slot 0.
 		/// </summary>
 		public static unsafe System.Int64 WriteTextWriterFloat(System.Int64 instance, System.Int64* args)
 		{
-			((System.IO.TextWriter)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Write((System.Single)*(System.Single*)args);
-			return (System.Int64)-1;
+			((System.IO.TextWriter)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Write((System.Single)(*(System.Single*)args));
+			return (System.Int64)(-1);
 		}
 		public static unsafe System.Int64 WriteTextWriterLine(System.Int64 instance, System.Int64* args)
 		{
 			((System.IO.TextWriter)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).WriteLine();
-			return (System.Int64)-1;
+			return (System.Int64)(-1);
 		}
 		public static unsafe System.Int64 WriteTextWriterLineBool(System.Int64 instance, System.Int64* args)
 		{
 			((System.IO.TextWriter)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).WriteLine(*(System.SByte*)args != 0);
-			return (System.Int64)-1;
+			return (System.Int64)(-1);
 		}
 		/// <summary>
 		/// The decimal arrives by pointer, as in WriteTextWriterDecimal, because it does not fit in
@@ -479,33 +479,33 @@ namespace UnityEngine.Internal
 		/// </summary>
 		public static unsafe System.Int64 WriteTextWriterLineDecimal(System.Int64 instance, System.Int64* args)
 		{
-			((System.IO.TextWriter)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).WriteLine((System.Decimal)*(System.Decimal*)(*(System.IntPtr*)args));
-			return (System.Int64)-1;
+			((System.IO.TextWriter)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).WriteLine((System.Decimal)(*(System.Decimal*)(*(System.IntPtr*)args)));
+			return (System.Int64)(-1);
 		}
 		public static unsafe System.Int64 WriteTextWriterLineDouble(System.Int64 instance, System.Int64* args)
 		{
-			((System.IO.TextWriter)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).WriteLine((System.Double)*(System.Double*)args);
-			return (System.Int64)-1;
+			((System.IO.TextWriter)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).WriteLine((System.Double)(*(System.Double*)args));
+			return (System.Int64)(-1);
 		}
 		public static unsafe System.Int64 WriteTextWriterLineInt(System.Int64 instance, System.Int64* args)
 		{
-			((System.IO.TextWriter)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).WriteLine((System.Int32)*(System.Int32*)args);
-			return (System.Int64)-1;
+			((System.IO.TextWriter)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).WriteLine((System.Int32)(*(System.Int32*)args));
+			return (System.Int64)(-1);
 		}
 		public static unsafe System.Int64 WriteTextWriterLineLong(System.Int64 instance, System.Int64* args)
 		{
-			((System.IO.TextWriter)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).WriteLine((System.Int64)*args);
-			return (System.Int64)-1;
+			((System.IO.TextWriter)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).WriteLine((System.Int64)(*args));
+			return (System.Int64)(-1);
 		}
 		public static unsafe System.Int64 WriteTextWriterLineObject(System.Int64 instance, System.Int64* args)
 		{
 			((System.IO.TextWriter)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).WriteLine((System.Object)WinRTBridge.GCHandledObjects.GCHandleToObject(*args));
-			return (System.Int64)-1;
+			return (System.Int64)(-1);
 		}
 		public static unsafe System.Int64 WriteTextWriterLineFloat(System.Int64 instance, System.Int64* args)
 		{
-			((System.IO.TextWriter)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).WriteLine((System.Single)*(System.Single*)args);
-			return (System.Int64)-1;
+			((System.IO.TextWriter)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).WriteLine((System.Single)(*(System.Single*)args));
+			return (System.Int64)(-1);
 		}
 		public static unsafe System.Int64 WriteTextWriterLineAsync(System.Int64 instance, System.Int64* args)
 		{

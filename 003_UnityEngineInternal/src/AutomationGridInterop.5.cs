@@ -13,7 +13,7 @@ namespace UnityEngine.Internal
     /// in exactly the order of the factory's parameters. The instance handle is read only by the
     /// property getters, and every factory helper ignores it.
     /// </summary>
-    public static class AutomationGridInterop 
+    public static partial class AutomationGridInterop 
     {
         public unsafe static long CreateContinue2(long instance, long* args)
         {

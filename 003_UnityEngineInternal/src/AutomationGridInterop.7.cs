@@ -403,21 +403,21 @@ namespace UnityEngine.Internal
 
 		public unsafe static long RandomNext(long instance, long* args)
 		{
-			return WinRTBridge.GCHandledObjects.ObjectToGCHandle(((Random)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Next());
+			return WinRTBridge.GCHandledObjects.ObjectToGCHandle(((System.Random)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Next());
 		}
 
 		public unsafe static long RandomNextWithMax(long instance, long* args)
 		{
 			// The result runs from zero up to but not including the slot 0 maximum. A maximum of 0
 			// returns 0, and a negative one throws.
-			return WinRTBridge.GCHandledObjects.ObjectToGCHandle(((Random)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Next(*(int*)args));
+			return WinRTBridge.GCHandledObjects.ObjectToGCHandle(((System.Random)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Next(*(int*)args));
 		}
 
 		public unsafe static long RandomNextWithRange(long instance, long* args)
 		{
 			// Slot 0 is the inclusive minimum and slot 1 the exclusive maximum, so 5 and 8 yield
 			// 5, 6 or 7. Equal bounds return the minimum, and a minimum above the maximum throws.
-			return WinRTBridge.GCHandledObjects.ObjectToGCHandle(((Random)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Next(*(int*)args, *(int*)(args + 1)));
+			return WinRTBridge.GCHandledObjects.ObjectToGCHandle(((System.Random)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Next(*(int*)args, *(int*)(args + 1)));
 		}
 
 		public unsafe static long ArrayBinarySearch(long instance, long* args)

@@ -4,6 +4,7 @@ namespace UnityEngine.Internal
 
 	public static partial class AutomationGridInterop
 	{
+#if MISSING_PLUGIN_TYPES // Facebook.Reflection / Prime31.WinPhoneStore are defined by no part of the project (README)
 		/// <summary>
 		/// Every entry point in this class has the same shape. instance is a GC handle that
 		/// WinRTBridge.GCHandledObjects resolves to the managed collection, and args points at the
@@ -50,6 +51,7 @@ namespace UnityEngine.Internal
 			})
 			) ();
 		}
+#endif
 		/// <summary>
 		/// Empties a collection of string-to-object pairs. Under the ICollection contract, Clear on
 		/// a read-only collection throws NotSupportedException, so the matching IsReadOnly method

@@ -10,7 +10,7 @@ namespace UnityEngine.Internal
     /// per method which kind of return it gets. Exceptions from the wrapped calls are not caught
     /// here and pass straight to whatever invoked the entry point.
     /// </summary>
-    public static class AutomationGridInterop
+    public static partial class AutomationGridInterop
     {
         public unsafe static long RemoveMemberBindingAt(long instance, long* args)
         {
@@ -224,6 +224,7 @@ namespace UnityEngine.Internal
             return WinRTBridge.GCHandledObjects.ObjectToGCHandle(WinRTBridge.GCHandledObjects.GCHandleToObject<System.Collections.Generic.IReadOnlyCollection<System.Collections.Generic.KeyValuePair<System.String, Prime31.MetroStore.ProductListing>>>(instance).Count);
         }
 
+#if MISSING_PLUGIN_TYPES // Facebook.Reflection / Prime31.WinPhoneStore are defined by no part of the project (README)
         public unsafe static long GetWinPhoneLicenseEntryCount(long instance, long* args)
         {
             return WinRTBridge.GCHandledObjects.ObjectToGCHandle(WinRTBridge.GCHandledObjects.GCHandleToObject<System.Collections.Generic.IReadOnlyCollection<System.Collections.Generic.KeyValuePair<System.String, Prime31.WinPhoneStore.ProductLicense>>>(instance).Count);
@@ -233,6 +234,7 @@ namespace UnityEngine.Internal
         {
             return WinRTBridge.GCHandledObjects.ObjectToGCHandle(WinRTBridge.GCHandledObjects.GCHandleToObject<System.Collections.Generic.IReadOnlyCollection<System.Collections.Generic.KeyValuePair<System.String, Prime31.WinPhoneStore.ProductListing>>>(instance).Count);
         }
+#endif
 
         public unsafe static long GetActionEntryCount(long instance, long* args)
         {

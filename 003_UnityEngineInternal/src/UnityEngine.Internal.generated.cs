@@ -3,7 +3,9 @@ namespace UnityEngine.Internal
     using System;
     using System.Collections;
     using System.Collections.Generic;
+#if MISSING_PLUGIN_TYPES // Facebook.Reflection / Prime31.WinPhoneStore are defined by no part of the project (README)
     using Facebook.Reflection;
+#endif
     using UnityEngine;
     using WinRTBridge;
 
@@ -231,6 +233,7 @@ namespace UnityEngine.Internal
         public static unsafe long MetroListingsClear(long instance, long* args) { ((ICollection<KeyValuePair<string, Prime31.MetroStore.ProductListing>>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Clear(); return -1; }
         public static unsafe long MetroListingsCount(long instance, long* args) { return WinRTBridge.GCHandledObjects.ObjectToGCHandle(((ICollection<KeyValuePair<string, Prime31.MetroStore.ProductListing>>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Count); }
         public static unsafe long MetroListingsIsReadOnly(long instance, long* args) { return WinRTBridge.GCHandledObjects.ObjectToGCHandle(((ICollection<KeyValuePair<string, Prime31.MetroStore.ProductListing>>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).IsReadOnly); }
+#if MISSING_PLUGIN_TYPES // Facebook.Reflection / Prime31.WinPhoneStore are defined by no part of the project (README)
         public static unsafe long PhoneLicensesClear(long instance, long* args) { ((ICollection<KeyValuePair<string, Prime31.WinPhoneStore.ProductLicense>>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Clear(); return -1; }
         public static unsafe long PhoneLicensesCount(long instance, long* args) { return WinRTBridge.GCHandledObjects.ObjectToGCHandle(((ICollection<KeyValuePair<string, Prime31.WinPhoneStore.ProductLicense>>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Count); }
         public static unsafe long PhoneLicensesIsReadOnly(long instance, long* args) { return WinRTBridge.GCHandledObjects.ObjectToGCHandle(((ICollection<KeyValuePair<string, Prime31.WinPhoneStore.ProductLicense>>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).IsReadOnly); }
@@ -240,12 +243,15 @@ namespace UnityEngine.Internal
         public static unsafe long GetDelegatePairsClear(long instance, long* args) { ((ICollection<KeyValuePair<string, ReflectionUtils.GetDelegate>>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Clear(); return -1; }
         public static unsafe long GetDelegatePairsCount(long instance, long* args) { return WinRTBridge.GCHandledObjects.ObjectToGCHandle(((ICollection<KeyValuePair<string, ReflectionUtils.GetDelegate>>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Count); }
         public static unsafe long GetDelegatePairsIsReadOnly(long instance, long* args) { return WinRTBridge.GCHandledObjects.ObjectToGCHandle(((ICollection<KeyValuePair<string, ReflectionUtils.GetDelegate>>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).IsReadOnly); }
+#endif
         public static unsafe long ActionPairsClear(long instance, long* args) { ((ICollection<KeyValuePair<string, System.Action<object>>>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Clear(); return -1; }
         public static unsafe long ActionPairsCount(long instance, long* args) { return WinRTBridge.GCHandledObjects.ObjectToGCHandle(((ICollection<KeyValuePair<string, System.Action<object>>>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Count); }
         public static unsafe long ActionPairsIsReadOnly(long instance, long* args) { return WinRTBridge.GCHandledObjects.ObjectToGCHandle(((ICollection<KeyValuePair<string, System.Action<object>>>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).IsReadOnly); }
+#if MISSING_PLUGIN_TYPES // Facebook.Reflection / Prime31.WinPhoneStore are defined by no part of the project (README)
         /// <summary>
         /// Each value is itself a pair of a Type and a setter delegate.
         /// </summary>
         public static unsafe long SetDelegatePairsClear(long instance, long* args) { ((ICollection<KeyValuePair<string, KeyValuePair<Type, ReflectionUtils.SetDelegate>>>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Clear(); return -1; }
+#endif
     }
 }

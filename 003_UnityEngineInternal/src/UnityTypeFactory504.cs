@@ -5,7 +5,7 @@ using UnityEngine;
 namespace UnityEngine.Internal
 {
 	/// <summary>
-	/// Covers ids 504 through 510, NativeBindingBlock19 to NativeBindingBlock25, still numbered id
+	/// Covers ids 504 through 510, NativeBindingBlock192 to NativeBindingBlock252, still numbered id
 	/// minus 485.
 	/// </summary>
 	public static class UnityTypeFactory504
@@ -15,19 +15,19 @@ namespace UnityEngine.Internal
 			switch (id)
 			{
 				case 504:
-					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingBlock19()));
+					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingBlock192()));
 				case 505:
-					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingBlock20()));
+					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingBlock202()));
 				case 506:
-					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingBlock21()));
+					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingBlock212()));
 				case 507:
-					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingBlock22()));
+					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingBlock222()));
 				case 508:
-					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingBlock23()));
+					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingBlock232()));
 				case 509:
-					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingBlock24()));
+					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingBlock242()));
 				case 510:
-					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingBlock25()));
+					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingBlock252()));
 				// Ids below 504 or above 510 get zero here. 511 onward belongs to
 				// UnityTypeFactory511.
 				default:

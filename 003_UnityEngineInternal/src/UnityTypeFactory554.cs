@@ -5,7 +5,7 @@ using UnityEngine;
 namespace UnityEngine.Internal
 {
 	/// <summary>
-	/// Covers ids 554 through 561, NativeBindingGroup29 to NativeBindingGroup36 (id minus 525).
+	/// Covers ids 554 through 561, NativeBindingGroup293 to NativeBindingGroup363 (id minus 525).
 	/// </summary>
 	public static class UnityTypeFactory554
 	{
@@ -18,21 +18,21 @@ namespace UnityEngine.Internal
 			switch (id)
 			{
 				case 554:
-					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup29()));
+					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup293()));
 				case 555:
-					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup30()));
+					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup303()));
 				case 556:
-					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup31()));
+					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup313()));
 				case 557:
-					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup32()));
+					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup323()));
 				case 558:
-					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup33()));
+					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup333()));
 				case 559:
-					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup34()));
+					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup343()));
 				case 560:
-					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup35()));
+					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup353()));
 				case 561:
-					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup36()));
+					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup363()));
 				default:
 					return IntPtr.Zero;
 			}

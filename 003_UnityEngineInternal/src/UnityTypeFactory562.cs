@@ -5,7 +5,7 @@ using UnityEngine;
 namespace UnityEngine.Internal
 {
 	/// <summary>
-	/// Covers 562 and 563 only, NativeBindingGroup37 and 38, with the group number id minus 525.
+	/// Covers 562 and 563 only, NativeBindingGroup373 and 383, with the group number id minus 525.
 	/// </summary>
 	public static class UnityTypeFactory562
 	{
@@ -14,9 +14,9 @@ namespace UnityEngine.Internal
 			switch (id)
 			{
 				case 562:
-					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup37()));
+					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup373()));
 				case 563:
-					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup38()));
+					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup383()));
 				default:
 					return IntPtr.Zero;
 			}

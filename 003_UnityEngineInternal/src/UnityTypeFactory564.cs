@@ -5,8 +5,8 @@ using UnityEngine;
 namespace UnityEngine.Internal
 {
 	/// <summary>
-	/// Covers ids 564 through 572, NativeBindingGroup39 to NativeBindingGroup47, numbered id minus
-	/// 525.
+	/// Covers ids 564 through 572, NativeBindingGroup393 to NativeBindingGroup47, numbered id minus
+	/// 525; groups 40 to 45 are NativeBindingGroup403 to 453.
 	/// </summary>
 	public static class UnityTypeFactory564
 	{
@@ -19,23 +19,25 @@ namespace UnityEngine.Internal
 			switch (id)
 			{
 				case 564:
-					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup39()));
+					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup393()));
 				case 565:
-					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup40()));
+					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup403()));
 				case 566:
-					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup41()));
+					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup413()));
 				case 567:
-					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup42()));
+					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup423()));
 				case 568:
-					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup43()));
+					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup433()));
 				case 569:
-					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup44()));
+					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup443()));
 				case 570:
-					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup45()));
+					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup453()));
+#if UNIDENTIFIED_BINDING_CLASSES // no class for groups 46 and 47 is defined (README)
 				case 571:
 					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup46()));
 				case 572:
 					return GCHandle.ToIntPtr(GCHandle.Alloc(new UnityEngine.Internal.Types.NativeBindingGroup47()));
+#endif
 				default:
 					return IntPtr.Zero;
 			}

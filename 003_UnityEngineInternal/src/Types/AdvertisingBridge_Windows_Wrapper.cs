@@ -1,4 +1,6 @@
+#if MISSING_PLUGIN_TYPES // no part of the project defines namespace P31; nothing here uses it (README)
 using P31;
+#endif
 using System;
 using UnityEngine.Internal.Types;
 

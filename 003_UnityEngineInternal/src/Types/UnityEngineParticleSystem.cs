@@ -20,7 +20,7 @@ namespace UnityEngine.Internal.Types
 				// 65 slots, from 388732 through 390524. The next binding starts at 390552, which
 				// is 390524 + 28. Adding an entry here without shifting every later offset would
 				// overwrite that binding's first slot.
-				byte* userlogic = (byte*)NativeFunctionTable2.data;
+				byte* userlogic = (byte*)NativeHeap.data;
 				*(nint*)(userlogic + 388732) = (nint)(delegate*<long, long*, long>)(&ParticleSystem.DefaultConstructor);
 				*(nint*)(userlogic + 388760) = (nint)(delegate*<long, long*, long>)(&ParticleSystem.IsAlive);
 				*(nint*)(userlogic + 388788) = (nint)(delegate*<long, long*, long>)(&ParticleSystem.IsAlive2);
@@ -35,16 +35,22 @@ namespace UnityEngine.Internal.Types
 				*(nint*)(userlogic + 389040) = (nint)(delegate*<long, long*, long>)(&ParticleSystem.Simulate1);
 				*(nint*)(userlogic + 389068) = (nint)(delegate*<long, long*, long>)(&ParticleSystem.Simulate2);
 				*(nint*)(userlogic + 389096) = (nint)(delegate*<long, long*, long>)(&ParticleSystem.Emit1);
+#if UNIDENTIFIED_BINDING_SLOTS // the member or overload this binds is not shown by the code (README)
 				*(nint*)(userlogic + 389124) = (nint)(delegate*<long, long*, long>)(&ParticleSystem.Emit2);
 				*(nint*)(userlogic + 389152) = (nint)(delegate*<long, long*, long>)(&ParticleSystem.Emit5);
+#endif
 				*(nint*)(userlogic + 389180) = (nint)(delegate*<long, long*, long>)(&ParticleSystem.TriggerSubEmitter);
+#if UNIDENTIFIED_BINDING_SLOTS // the member or overload this binds is not shown by the code (README)
 				*(nint*)(userlogic + 389208) = (nint)(delegate*<long, long*, long>)(&ParticleSystem.TriggerSubEmitter2);
 				*(nint*)(userlogic + 389236) = (nint)(delegate*<long, long*, long>)(&ParticleSystem.TriggerSubEmitter1);
 				*(nint*)(userlogic + 389264) = (nint)(delegate*<long, long*, long>)(&ParticleSystem.IntersectsTransform);
+#endif
 				*(nint*)(userlogic + 389292) = (nint)(delegate*<long, long*, long>)(&ParticleSystem.get_totalParticles);
 				*(nint*)(userlogic + 389320) = (nint)(delegate*<long, long*, long>)(&ParticleSystem.set_playbackSpeed);
+#if UNIDENTIFIED_BINDING_SLOTS // the member or overload this binds is not shown by the code (README)
 				*(nint*)(userlogic + 389348) = (nint)(delegate*<long, long*, long>)(&ParticleSystem.get_gravity);
 				*(nint*)(userlogic + 389376) = (nint)(delegate*<long, long*, long>)(&ParticleSystem.set_gravity);
+#endif
 				*(nint*)(userlogic + 389404) = (nint)(delegate*<long, long*, long>)(&ParticleSystem.get_emission);
 				*(nint*)(userlogic + 389432) = (nint)(delegate*<long, long*, long>)(&ParticleSystem.get_isPlaying);
 				*(nint*)(userlogic + 389460) = (nint)(delegate*<long, long*, long>)(&ParticleSystem.get_main);
@@ -75,6 +81,7 @@ namespace UnityEngine.Internal.Types
 				*(nint*)(userlogic + 390160) = (nint)(delegate*<long, long*, long>)(&ParticleSystem.get_textureSheetAnimation);
 				*(nint*)(userlogic + 390188) = (nint)(delegate*<long, long*, long>)(&ParticleSystem.get_lights);
 				*(nint*)(userlogic + 390216) = (nint)(delegate*<long, long*, long>)(&ParticleSystem.get_trails);
+#if UNIDENTIFIED_BINDING_SLOTS // the member or overload this binds is not shown by the code (README)
 				*(nint*)(userlogic + 390244) = (nint)(delegate*<long, long*, long>)(&ParticleSystem.get_main1);
 				*(nint*)(userlogic + 390272) = (nint)(delegate*<long, long*, long>)(&ParticleSystem.get_emission1);
 				*(nint*)(userlogic + 390300) = (nint)(delegate*<long, long*, long>)(&ParticleSystem.get_shape1);
@@ -86,6 +93,7 @@ namespace UnityEngine.Internal.Types
 				*(nint*)(userlogic + 390468) = (nint)(delegate*<long, long*, long>)(&ParticleSystem.get_colorBySpeed1);
 				*(nint*)(userlogic + 390496) = (nint)(delegate*<long, long*, long>)(&ParticleSystem.get_sizeOverLifetime1);
 				*(nint*)(userlogic + 390524) = (nint)(delegate*<long, long*, long>)(&ParticleSystem.get_sizeBySpeed1);
+#endif
 			}
 		}
 
@@ -120,7 +128,7 @@ namespace UnityEngine.Internal.Types
 				// Fills 12 slots, from 390552 through 390860, at the same 28-byte stride. That is
 				// (390860 - 390552) / 28 + 1 = 12. The run picks up right after the last
 				// ParticleSystem slot, and PhysicMaterial begins at the next slot, 390888.
-				byte* userlogic = (byte*)NativeFunctionTable2.data;
+				byte* userlogic = (byte*)NativeHeap.data;
 				*(nint*)(userlogic + 390552) = (nint)(delegate*<long, long*, long>)(&ParticleSystemRenderer.get_maxParticleSize);
 				*(nint*)(userlogic + 390580) = (nint)(delegate*<long, long*, long>)(&ParticleSystemRenderer.set_maxParticleSize);
 				*(nint*)(userlogic + 390608) = (nint)(delegate*<long, long*, long>)(&ParticleSystemRenderer.get_cameraVelocityScale);
@@ -186,7 +194,7 @@ namespace UnityEngine.Internal.Types
 				// 21. The three constructor entries sit in the middle of the run, so their slot
 				// positions depend on the order shown here and not on their names. The Physics run
 				// starts at 391476, which is 391448 + 28.
-				byte* userlogic = (byte*)NativeFunctionTable2.data;
+				byte* userlogic = (byte*)NativeHeap.data;
 				*(nint*)(userlogic + 390888) = (nint)(delegate*<long, long*, long>)(&PhysicMaterial.get_bounciness);
 				*(nint*)(userlogic + 390916) = (nint)(delegate*<long, long*, long>)(&PhysicMaterial.set_bounciness);
 				*(nint*)(userlogic + 390944) = (nint)(delegate*<long, long*, long>)(&PhysicMaterial.get_frictionDirection2);
@@ -197,9 +205,13 @@ namespace UnityEngine.Internal.Types
 				*(nint*)(userlogic + 391084) = (nint)(delegate*<long, long*, long>)(&PhysicMaterial.set_staticFriction2);
 				*(nint*)(userlogic + 391112) = (nint)(delegate*<long, long*, long>)(&PhysicMaterial.get_frictionDirection);
 				*(nint*)(userlogic + 391140) = (nint)(delegate*<long, long*, long>)(&PhysicMaterial.set_frictionDirection);
+#if UNIDENTIFIED_BINDING_SLOTS // the member or overload this binds is not shown by the code (README)
 				*(nint*)(userlogic + 391168) = (nint)(delegate*<long, long*, long>)(&PhysicMaterial.DefaultConstructor0);
+#endif
 				*(nint*)(userlogic + 391196) = (nint)(delegate*<long, long*, long>)(&PhysicMaterial.DefaultConstructor);
+#if UNIDENTIFIED_BINDING_SLOTS // the member or overload this binds is not shown by the code (README)
 				*(nint*)(userlogic + 391224) = (nint)(delegate*<long, long*, long>)(&PhysicMaterial.DefaultConstructor1);
+#endif
 				*(nint*)(userlogic + 391252) = (nint)(delegate*<long, long*, long>)(&PhysicMaterial.set_dynamicFriction);
 				*(nint*)(userlogic + 391280) = (nint)(delegate*<long, long*, long>)(&PhysicMaterial.get_dynamicFriction);
 				*(nint*)(userlogic + 391308) = (nint)(delegate*<long, long*, long>)(&PhysicMaterial.set_staticFriction);
@@ -244,7 +256,8 @@ namespace UnityEngine.Internal.Types
 				// taking (long, long*) and returning long. The cast to delegate*<long, long*,
 				// long> is checked when compiling, so a method with a different shape cannot be
 				// placed in a slot.
-				byte* userlogic = (byte*)NativeFunctionTable2.data;
+				byte* userlogic = (byte*)NativeHeap.data;
+#if UNIDENTIFIED_BINDING_SLOTS // the member or overload this binds is not shown by the code (README)
 				*(nint*)(userlogic + 391476) = (nint)(delegate*<long, long*, long>)(&Physics.Raycast0);
 				*(nint*)(userlogic + 391504) = (nint)(delegate*<long, long*, long>)(&Physics.Raycast);
 				*(nint*)(userlogic + 391532) = (nint)(delegate*<long, long*, long>)(&Physics.RaycastAll0);
@@ -304,6 +317,7 @@ namespace UnityEngine.Internal.Types
 				*(nint*)(userlogic + 393044) = (nint)(delegate*<long, long*, long>)(&Physics.queriesHitTriggers);
 				*(nint*)(userlogic + 393072) = (nint)(delegate*<long, long*, long>)(&Physics.queriesHitBackfaces);
 				*(nint*)(userlogic + 393100) = (nint)(delegate*<long, long*, long>)(&Physics.bounceThreshold);
+#endif
 			}
 		}
 

@@ -158,9 +158,11 @@ namespace UnityEngine.Internal.Types
 		public TripleHookBinder11()
 		{
 			nint data = NativeHeap.data;
+#if UNIDENTIFIED_BINDING_SLOTS // the element type is not shown by the code (README)
 			*(nint*)(data+268920) = (nint)(delegate*<long,long*,long>)(&AutomationGridInterop.ClearValues);
 			*(nint*)(data+268948) = (nint)(delegate*<long,long*,long>)(&AutomationGridInterop.CountValues);
 			*(nint*)(data+268976) = (nint)(delegate*<long,long*,long>)(&AutomationGridInterop.IsReadOnlyValues);
+#endif
 		}
 	}
 	/// <summary>
@@ -1015,21 +1017,27 @@ namespace UnityEngine.Internal.Types
 	{
 		public SingleHookBinder10()
 		{
+#if UNIDENTIFIED_BINDING_SLOTS // the element type is not shown by the code (README)
 			*(nint*)(NativeHeap.data+270768) = (nint)(delegate*<long,long*,long>)(&AutomationGridInterop.RemoveItemAt);
+#endif
 		}
 	}
 	public sealed unsafe class SingleHookBinder11 : NativeBindingBase
 	{
 		public SingleHookBinder11()
 		{
+#if UNIDENTIFIED_BINDING_SLOTS // the element type is not shown by the code (README)
 			*(nint*)(NativeHeap.data+270796) = (nint)(delegate*<long,long*,long>)(&AutomationGridInterop.RemoveItemArrayAt);
+#endif
 		}
 	}
 	public sealed unsafe class SingleHookBinder12 : NativeBindingBase
 	{
 		public SingleHookBinder12()
 		{
+#if UNIDENTIFIED_BINDING_SLOTS // the element type is not shown by the code (README)
 			*(nint*)(NativeHeap.data+270824) = (nint)(delegate*<long,long*,long>)(&AutomationGridInterop.RemoveItemPairAt);
+#endif
 		}
 	}
 	public sealed unsafe class SingleHookBinder13 : NativeBindingBase
@@ -1113,7 +1121,9 @@ namespace UnityEngine.Internal.Types
 	{
 		public SingleHookBinder24()
 		{
+#if UNIDENTIFIED_BINDING_SLOTS // the element type is not shown by the code (README)
 			*(nint*)(NativeHeap.data+271160) = (nint)(delegate*<long,long*,long>)(&AutomationGridInterop.RemoveValueAt);
+#endif
 		}
 	}
 	public sealed unsafe class SingleHookBinder25 : NativeBindingBase
@@ -1316,7 +1326,9 @@ namespace UnityEngine.Internal.Types
 	{
 		public SingleHookBinder52()
 		{
+#if UNIDENTIFIED_BINDING_SLOTS // the element type is not shown by the code (README)
 			*(nint*)(NativeHeap.data+271944) = (nint)(delegate*<long,long*,long>)(&AutomationGridInterop.GetItemCount);
+#endif
 		}
 	}
 	/// <summary>
@@ -1355,14 +1367,18 @@ namespace UnityEngine.Internal.Types
 	{
 		public SingleHookBinder57()
 		{
+#if MISSING_PLUGIN_TYPES // Facebook.Reflection / Prime31.WinPhoneStore are defined by no part of the project (README)
 			*(nint*)(NativeHeap.data+272084) = (nint)(delegate*<long,long*,long>)(&AutomationGridInterop.GetWinPhoneLicenseEntryCount);
+#endif
 		}
 	}
 	public sealed unsafe class SingleHookBinder58 : NativeBindingBase
 	{
 		public SingleHookBinder58()
 		{
+#if MISSING_PLUGIN_TYPES // Facebook.Reflection / Prime31.WinPhoneStore are defined by no part of the project (README)
 			*(nint*)(NativeHeap.data+272112) = (nint)(delegate*<long,long*,long>)(&AutomationGridInterop.GetWinPhoneListingEntryCount);
+#endif
 		}
 	}
 	public sealed unsafe class SingleHookBinder59 : NativeBindingBase
@@ -1467,7 +1483,9 @@ namespace UnityEngine.Internal.Types
 	{
 		public SingleHookBinder73()
 		{
+#if UNIDENTIFIED_BINDING_SLOTS // the element type is not shown by the code (README)
 			*(nint*)(NativeHeap.data+272532) = (nint)(delegate*<long,long*,long>)(&AutomationGridInterop.GetValueCount);
+#endif
 		}
 	}
 	public sealed unsafe class SingleHookBinder74 : NativeBindingBase

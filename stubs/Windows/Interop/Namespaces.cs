@@ -1,0 +1,17 @@
+// Stand-in for the Windows Runtime: namespaces that AutomationGridInterop.14.cs (003) imports but calls nothing in.
+
+namespace Windows.Storage.AccessCache
+{
+	/// <summary>Present so the namespace exists.</summary>
+	public static partial class StorageApplicationPermissions
+	{
+	}
+}
+
+namespace Windows.Storage.Provider
+{
+	/// <summary>Present so the namespace exists.</summary>
+	public static partial class CachedFileUpdater
+	{
+	}
+}
