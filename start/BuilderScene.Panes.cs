@@ -50,6 +50,7 @@ namespace Start
 			gui.helpController = MakeHelp(gui.aboutGUI);
 			gui.snapshotPane = MakeSnapshot(state.skyboxCameraSet.gameObject);
 			gui.buyPane = MakeBuy();
+			MakeScreens(gui);
 		}
 
 		private static UndoGUI MakeUndo(string name, float x, float y, bool undo)

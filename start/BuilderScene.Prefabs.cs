@@ -19,10 +19,11 @@ namespace Start
 				int partID = id;
 				Player.RegisterPrefab("Kits/0/Parts/L0/" + id, () => MakePart(partID));
 			}
+			Player.RegisterPrefab("Poser/ContextSphere", MakeContextSphere);
 			Player.RegisterPrefab("Scene/GridTile", () => Add<GridTile>(MakeBox("GridTile", null, Vector3.zero, Vector3.one)).gameObject);
 			Player.RegisterPrefab("Scene/SelectorCube", MakeSelectorCube);
 			Player.RegisterPrefab("Scene/Overlay", () => MakeGUITexture("Overlay", null, 0f, 0f, 0f, 0f, Tex("Overlay")).gameObject);
-			Player.RegisterPrefab("Scene/Splash", () => MakeGUITexture("Splash", null, 0f, 0f, Screen.width, Screen.height, Tex("Splash")).gameObject);
+			Player.RegisterPrefab("Scene/Splash", MakeSplash);
 			Player.RegisterPrefab("Scene/Gizmo", MakeGizmo);
 			Player.RegisterPrefab("Scene/DrawerLevel", () => Add<DrawerLevel>(new GameObject("DrawerLevel")).gameObject);
 			Player.RegisterPrefab("Scene/DrawerOverlay", () => MakeBox("DrawerOverlay", null, Vector3.zero, new Vector3(1f, 1f, 0.01f)));
@@ -39,23 +40,98 @@ namespace Start
 			return root;
 		}
 
+		/// <summary>The type of each placeholder part by id - 1, as the PartFilters/type lists give them.</summary>
+		private static readonly string[] PartTypes = { "head", "torso", "waist", "limb", "terminal", "gadget", "weapon", "connector", "head", "weapon", "limb", "terminal", "head", "torso", "waist" };
+
 		/// <summary>
-		/// A blank part named by its id: a box collider on the part, and a child with the mesh and
-		/// the Displacer (the inventory takes the first child with a MeshFilter as the part's mesh).
+		/// The connection points of a part type, sockets (what other parts' joints go into) here
+		/// and joints below: a point on the unit box's side (its y picks the top or bottom, else
+		/// its x the left or right side; x also places a point along the top or bottom). A joint
+		/// attaches by turning its direction against a socket's.
+		/// </summary>
+		private static Vector3[] Sockets(string type)
+		{
+			switch (type)
+			{
+				case "torso":
+					return new[] { Vector3.up, -Vector3.right, Vector3.right };
+				case "waist":
+					return new[] { Vector3.up };
+				case "limb":
+					return new[] { -Vector3.up };
+				default:
+					return new Vector3[0];
+			}
+		}
+
+		private static Vector3[] Joints(string type)
+		{
+			switch (type)
+			{
+				case "waist":
+					return new[] { new Vector3(-0.3f, -1f, 0f), new Vector3(0.3f, -1f, 0f) };
+				case "limb":
+				case "terminal":
+					return new[] { Vector3.up };
+				case "connector":
+					return new[] { Vector3.up, -Vector3.up };
+				default:
+					return new[] { -Vector3.up };
+			}
+		}
+
+		/// <summary>
+		/// A blank part named by its id: a box collider on the part (inside the unit box, so the
+		/// part does not block the line of sight to a socket on its own side), a child with the
+		/// mesh and the Displacer (the inventory takes the first child with a MeshFilter as the
+		/// part's mesh), and a child transform for each socket and joint of its type.
 		/// </summary>
 		private static GameObject MakePart(int id)
 		{
+			string type = PartTypes[id - 1];
 			GameObject part = new GameObject(id.ToString());
-			Add<BoxCollider>(part);
+			Add<BoxCollider>(part).size = Vector3.one * 0.8f;
 			PartControl control = Add<PartControl>(part);
-			control.sockets = new Transform[0];
-			control.jointTransforms = new Transform[0];
+			Vector3[] sockets = Sockets(type);
+			control.sockets = new Transform[sockets.Length];
+			control.socketDirections = new Vector3[sockets.Length];
+			control.socketDirectionsUp = new Vector3[sockets.Length];
+			control.socketConnections = new PartControl[sockets.Length];
+			control.pinSockets = new int[0];
+			for (int i = 0; i < sockets.Length; i++)
+			{
+				control.sockets[i] = ConnectionPoint("Socket" + i, part.transform, sockets[i], out control.socketDirections[i], out control.socketDirectionsUp[i]);
+			}
+			Vector3[] joints = Joints(type);
+			control.jointTransforms = new Transform[joints.Length];
+			control.jointDirections = new Vector3[joints.Length];
+			control.jointDirectionsUp = new Vector3[joints.Length];
+			control.jointConnections = new PartControl[joints.Length];
+			control.initialJointRotations = new Quaternion[joints.Length];
+			control.joints = new ConfigurableJoint[0];
+			control.slotJoints = new int[0];
+			control.insetJoints = new int[0];
+			for (int i = 0; i < joints.Length; i++)
+			{
+				control.jointTransforms[i] = ConnectionPoint("Joint" + i, part.transform, joints[i], out control.jointDirections[i], out control.jointDirectionsUp[i]);
+			}
 			GameObject mesh = MakeBox("Mesh", part.transform, Vector3.zero, Vector3.one, false);
 			mesh.GetComponent<MeshRenderer>().sharedMaterial = MakeMaterial("defaultMat");
 			Displacer displacer = Add<Displacer>(mesh);
 			displacer.wTiles = 4;
 			displacer.hTiles = 4;
 			return part;
+		}
+
+		/// <summary>A socket or joint: its transform on the unit box's side, its direction out of that side and an up across it.</summary>
+		private static Transform ConnectionPoint(string name, Transform part, Vector3 point, out Vector3 direction, out Vector3 up)
+		{
+			direction = Mathf.Abs(point.y) >= 1f ? new Vector3(0f, Mathf.Sign(point.y), 0f) : new Vector3(Mathf.Sign(point.x), 0f, 0f);
+			up = direction.y != 0f ? Vector3.forward : Vector3.up;
+			Transform t = new GameObject(name).transform;
+			t.parent = part;
+			t.localPosition = direction.y != 0f ? new Vector3(point.x, direction.y * 0.5f, 0f) : direction * 0.5f;
+			return t;
 		}
 
 		/// <summary>

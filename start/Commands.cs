@@ -40,22 +40,22 @@ namespace Start
 					Player.Step();
 					break;
 				case "press":
-					Player.TouchDown(0, Number(words[1]), Number(words[2]));
+					Player.TouchDown(words.Length > 3 ? Int(words[3]) : 0, Number(words[1]), Number(words[2]));
 					Player.Step();
 					break;
 				case "move":
-					Player.TouchMove(0, Number(words[1]), Number(words[2]));
+					Player.TouchMove(words.Length > 3 ? Int(words[3]) : 0, Number(words[1]), Number(words[2]));
 					Player.Step();
 					break;
 				case "release":
-					Player.TouchUp(0);
+					Player.TouchUp(words.Length > 1 ? Int(words[1]) : 0);
 					Player.Step();
 					break;
 				case "drag":
 					Drag(Number(words[1]), Number(words[2]), Number(words[3]), Number(words[4]), words.Length > 5 ? Int(words[5]) : 10);
 					break;
 				case "pinch":
-					Pinch(Number(words[1]), Number(words[2]), Number(words[3]), Number(words[4]));
+					Pinch(Number(words[1]), Number(words[2]), Number(words[3]), Number(words[4]), words.Length > 6 ? Number(words[5]) : 0f, words.Length > 6 ? Number(words[6]) : 0f);
 					break;
 				case "key":
 					KeyCode key = (KeyCode)Enum.Parse(typeof(KeyCode), words[1], true);
@@ -138,8 +138,8 @@ namespace Start
 			Player.Step();
 		}
 
-		/// <summary>Two fingers either side of (x, y), from dist1 apart to dist2 apart.</summary>
-		private static void Pinch(float x, float y, float dist1, float dist2)
+		/// <summary>Two fingers either side of (x, y), from dist1 apart to dist2 apart, their midpoint moving by (dx, dy).</summary>
+		private static void Pinch(float x, float y, float dist1, float dist2, float dx, float dy)
 		{
 			const int steps = 10;
 			Player.TouchDown(0, x - dist1 / 2f, y);
@@ -148,8 +148,10 @@ namespace Start
 			for (int i = 1; i <= steps; i++)
 			{
 				float d = dist1 + (dist2 - dist1) * i / steps;
-				Player.TouchMove(0, x - d / 2f, y);
-				Player.TouchMove(1, x + d / 2f, y);
+				float mx = x + dx * i / steps;
+				float my = y + dy * i / steps;
+				Player.TouchMove(0, mx - d / 2f, my);
+				Player.TouchMove(1, mx + d / 2f, my);
 				Player.Step();
 			}
 			Player.TouchUp(0);
@@ -157,6 +159,10 @@ namespace Start
 			Player.Step();
 		}
 
+		/// <summary>
+		/// What the app host does when the window is snapped narrow or restored: the window takes
+		/// its new width, and the host tells the game through WindowsSnapHandler.paused.
+		/// </summary>
 		private static void Snap(bool snapped)
 		{
 			if (snapped && Screen.width != SnappedWidth)
@@ -168,6 +174,7 @@ namespace Start
 			{
 				Player.SetScreen(unsnappedWidth, Screen.height, Screen.dpi);
 			}
+			WindowsSnapHandler.paused = snapped;
 			Player.Step();
 		}
 

@@ -41,10 +41,11 @@ namespace WinRTBridge
 		private IsDebuggerAttachedDelegate isDebuggerAttachedDelegate;
 
 		/// <summary>
-		/// The table address arrives as an int, so this assumes native pointers fit in 32 bits.
+		/// The table address arrives as a pointer-sized IntPtr, so it holds on 64-bit processes.
 		/// </summary>
-		public unsafe void InitializeFunctionTable(int table) {
-			Type methodUtility = AssemblyLocator.UnityEngineAssembly.GetType("UnityEngine.Internal.$MethodUtility");
+		public unsafe void InitializeFunctionTable(IntPtr table) {
+			// Unity's $MethodUtility can't be named in C#; its members stand in AutomationGridInterop.
+			Type methodUtility = AssemblyLocator.UnityEngineAssembly.GetType("UnityEngine.Internal.AutomationGridInterop");
 			Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
 			foreach (MethodInfo method in methodUtility.GetTypeInfo().DeclaredMethods) {
 				// Names starting with '$' are skipped. For overloaded names the last declared
@@ -154,17 +155,17 @@ namespace WinRTBridge
 		public long CreateArray(int typeId, int size) {
 			Type type = TypeHandles.GetTypeFromTypeId(typeId);
 			PinnedArray pinnedArray = new PinnedArray(Array.CreateInstance(type, size));
-			return GCHandles.ObjectToGCHandle(pinnedArray);
+			return GCHandledObjects.ObjectToGCHandle(pinnedArray);
 		}
 		public long CreateArray2D(int typeId, int size1, int size2) {
 			Type type = TypeHandles.GetTypeFromTypeId(typeId);
 			PinnedArray pinnedArray = new PinnedArray(Array.CreateInstance(type, size1, size2));
-			return GCHandles.ObjectToGCHandle(pinnedArray);
+			return GCHandledObjects.ObjectToGCHandle(pinnedArray);
 		}
 		public long CreateArray3D(int typeId, int size1, int size2, int size3) {
 			Type type = TypeHandles.GetTypeFromTypeId(typeId);
 			PinnedArray pinnedArray = new PinnedArray(Array.CreateInstance(type, size1, size2, size3));
-			return GCHandles.ObjectToGCHandle(pinnedArray);
+			return GCHandledObjects.ObjectToGCHandle(pinnedArray);
 		}
 		/// <summary>
 		/// The type needs a public parameterless constructor, otherwise Activator throws. The
@@ -173,7 +174,7 @@ namespace WinRTBridge
 		public static long CreateObjectFromTypeId([In] int typeId) {
 			Type type = TypeHandles.GetTypeFromTypeId(typeId);
 			object instance = Activator.CreateInstance(type);
-			return GCHandles.ObjectToGCHandle(instance);
+			return GCHandledObjects.ObjectToGCHandle(instance);
 		}
 	}
 
@@ -276,7 +277,7 @@ namespace WinRTBridge
 	/// <summary>
 	/// Every Read pulls a fixed number of bytes from the native stream in call order, so callers
 	/// must read fields in the same order and with the same sizes as they were serialized.
-	/// Addresses are passed as int, which assumes 32-bit pointers.
+	/// Addresses are passed as pointer-sized IntPtr.
 	/// </summary>
 	internal class SerializationWeaverReader : ISerializedStateReader {
 		private SerializationWeaverReader_Align _serializationReader_Align;
@@ -310,74 +311,74 @@ namespace WinRTBridge
 
 		public unsafe sbyte ReadSByte() {
 			sbyte value;
-			_serializationReader_Read((int)(&value), 1);
+			_serializationReader_Read((IntPtr)(&value), 1);
 			return value;
 		}
 
 		public unsafe byte ReadByte() {
 			byte value;
-			_serializationReader_Read((int)(&value), 1);
+			_serializationReader_Read((IntPtr)(&value), 1);
 			return value;
 		}
 
 		public unsafe char ReadChar() {
 			char value;
 			// Two bytes, one UTF-16 code unit.
-			_serializationReader_Read((int)(&value), 2);
+			_serializationReader_Read((IntPtr)(&value), 2);
 			return value;
 		}
 
 		public unsafe short ReadInt16() {
 			short value;
-			_serializationReader_Read((int)(&value), 2);
+			_serializationReader_Read((IntPtr)(&value), 2);
 			return value;
 		}
 
 		public unsafe ushort ReadUInt16() {
 			ushort value;
-			_serializationReader_Read((int)(&value), 2);
+			_serializationReader_Read((IntPtr)(&value), 2);
 			return value;
 		}
 
 		public unsafe int ReadInt32() {
 			int value;
-			_serializationReader_Read((int)(&value), 4);
+			_serializationReader_Read((IntPtr)(&value), 4);
 			return value;
 		}
 
 		public unsafe uint ReadUInt32() {
 			uint value;
-			_serializationReader_Read((int)(&value), 4);
+			_serializationReader_Read((IntPtr)(&value), 4);
 			return value;
 		}
 
 		public unsafe long ReadInt64() {
 			long value;
-			_serializationReader_Read((int)(&value), 8);
+			_serializationReader_Read((IntPtr)(&value), 8);
 			return value;
 		}
 
 		public unsafe ulong ReadUInt64() {
 			ulong value;
-			_serializationReader_Read((int)(&value), 8);
+			_serializationReader_Read((IntPtr)(&value), 8);
 			return value;
 		}
 
 		public unsafe float ReadSingle() {
 			float value;
-			_serializationReader_Read((int)(&value), 4);
+			_serializationReader_Read((IntPtr)(&value), 4);
 			return value;
 		}
 
 		public unsafe double ReadDouble() {
 			double value;
-			_serializationReader_Read((int)(&value), 8);
+			_serializationReader_Read((IntPtr)(&value), 8);
 			return value;
 		}
 
 		public unsafe bool ReadBoolean() {
 			byte value;
-			_serializationReader_Read((int)(&value), 1);
+			_serializationReader_Read((IntPtr)(&value), 1);
 			// Any nonzero byte reads as true.
 			return value != 0;
 		}
@@ -391,7 +392,7 @@ namespace WinRTBridge
 			byte[] array = new byte[length];
 			// The buffer stays pinned only while the native read writes into it.
 			GCHandle gchandle = GCHandle.Alloc(array, GCHandleType.Pinned);
-			_serializationReader_Read((int)gchandle.AddrOfPinnedObject(), length);
+			_serializationReader_Read(gchandle.AddrOfPinnedObject(), length);
 			gchandle.Free();
 			_serializationReader_Align();
 			return Encoding.UTF8.GetString(array, 0, length);
@@ -399,38 +400,38 @@ namespace WinRTBridge
 
 		public object ReadUnityEngineObject() {
 			// The native reader returns a GC handle, which is turned back into the managed object.
-			return GCHandles.GCHandleToObject(_serializationReaderReadPPtr());
+			return GCHandledObjects.GCHandleToObject(_serializationReaderReadPPtr());
 		}
 
 		public object ReadGUIStyle() {
 			// The native reader fills the native object behind the new instance's m_Ptr rather
 			// than returning a value.
 			GUIStyle guiStyle = new GUIStyle();
-			_serializationReaderReadGUIStyle(guiStyle.m_Ptr.ToInt32());
+			_serializationReaderReadGUIStyle(guiStyle.m_Ptr);
 			return guiStyle;
 		}
 
 		public object ReadRectOffset() {
 			RectOffset rectOffset = new RectOffset();
-			_serializationReaderReadRectOffset(rectOffset.m_Ptr.ToInt32());
+			_serializationReaderReadRectOffset(rectOffset.m_Ptr);
 			return rectOffset;
 		}
 
 		public object ReadAnimationCurve() {
 			AnimationCurve animationCurve = new AnimationCurve();
-			_serializationReaderReadAnimationCurve(animationCurve.m_Ptr.ToInt32());
+			_serializationReaderReadAnimationCurve(animationCurve.m_Ptr);
 			return animationCurve;
 		}
 
 		public object ReadGradient() {
 			Gradient gradient = new Gradient();
-			_serializationReaderReadGradient(gradient.m_Ptr.ToInt32());
+			_serializationReaderReadGradient(gradient.m_Ptr);
 			return gradient;
 		}
 
 		public unsafe Matrix4x4 ReadMatrix4x4() {
 			Matrix4x4 output = Matrix4x4.zero;
-			_serializationReader_Read((int)(&output), sizeof(Matrix4x4));
+			_serializationReader_Read((IntPtr)(&output), sizeof(Matrix4x4));
 			// The stored element order is the transpose of Matrix4x4's field order, so the raw 64
 			// bytes are read and then transposed.
 			return output.transpose;
@@ -438,7 +439,7 @@ namespace WinRTBridge
 
 		public unsafe Color32 ReadColor32() {
 			Color32 value;
-			_serializationReader_Read((int)(&value), sizeof(Color32));
+			_serializationReader_Read((IntPtr)(&value), sizeof(Color32));
 			return value;
 		}
 
@@ -449,7 +450,7 @@ namespace WinRTBridge
 			int length = ReadInt32();
 			byte[] data = new byte[length];
 			fixed (byte* p = data) {
-				_serializationReader_Read((int)p, length);
+				_serializationReader_Read((IntPtr)p, length);
 			}
 			return data;
 		}
@@ -476,7 +477,7 @@ namespace WinRTBridge
 			// replacement object.
 			UnityEngine.Object op = value as UnityEngine.Object;
 			if (op != null) {
-				return GCHandles.GCHandleToObject(remapper(op.m_InstanceID));
+				return GCHandledObjects.GCHandleToObject(remapper(op.m_InstanceID));
 			}
 			return null;
 		}

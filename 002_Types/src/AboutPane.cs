@@ -215,4 +215,10 @@ public class AboutPane : SlidePane
 		// A cancelled touch releases scrolling the same way an ended one does.
 		return End(finger, catchOrder);
 	}
+
+	public AboutPane() {
+	}
+
+	protected internal AboutPane(System.UIntPtr dummy) : base(dummy) {
+	}
 }

@@ -221,6 +221,10 @@ public class AlphaFader
 	{
 	}
 
+	protected internal AlphaFader(System.UIntPtr dummy)
+	{
+	}
+
 	/// <summary>
 	/// Writes the curves, then alpha and color; Unity_Deserialize reads them in the same order.
 	/// </summary>

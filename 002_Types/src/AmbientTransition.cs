@@ -62,4 +62,12 @@ public class AmbientTransition : MonoBehaviour
         // The colour just reached becomes the start of the next fade.
         sourceColor = targetColor;
     }
+
+    public AmbientTransition()
+    {
+    }
+
+    protected internal AmbientTransition(System.UIntPtr dummy) : base(dummy)
+    {
+    }
 }

@@ -42,6 +42,9 @@ public class PartItem : DrawerItem{
 		partID = id;
 	}
 
+	protected internal PartItem(System.UIntPtr dummy) {
+	}
+
 	public override void SetPosition (int x, int y, int width, int height, Vector2 rootPosition){
 		bool created = false;
 		if(part == null){	//creates new Part

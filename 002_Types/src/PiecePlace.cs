@@ -23,6 +23,9 @@ public class PiecePlace : UnityEngine.IUnitySerializable
 	public bool rotated;
 	public PiecePlace(){}
 
+	protected internal PiecePlace(System.UIntPtr dummy) {
+	}
+
 	/// <summary>
 	/// Field order must match Unity_Deserialize. Each boolean is followed by Align so the next int
 	/// or vector starts aligned. The vectors are skipped past depth 7 on both sides, which keeps

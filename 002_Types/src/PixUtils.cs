@@ -8,6 +8,10 @@ public class PixUtils : MonoBehaviour
 	{
 	}
 
+	protected internal PixUtils(System.UIntPtr dummy) : base(dummy)
+	{
+	}
+
 	[NonSerialized]
 	private static object[] bilinearWeights = new object[32];
 

@@ -24,4 +24,12 @@ public class PopulateYearPanel : MonoBehaviour
     public virtual void Update()
     {
     }
+
+    public PopulateYearPanel()
+    {
+    }
+
+    protected internal PopulateYearPanel(System.UIntPtr dummy) : base(dummy)
+    {
+    }
 }

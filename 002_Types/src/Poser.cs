@@ -1450,4 +1450,12 @@ public class Poser : MonoBehaviour
             Destroy(contextSphere);
         }
     }
+
+    public Poser()
+    {
+    }
+
+    protected internal Poser(System.UIntPtr dummy) : base(dummy)
+    {
+    }
 }

@@ -256,4 +256,11 @@ public class ProceduralGeoGen : MonoBehaviour
         return null;
     }
 
+    public ProceduralGeoGen()
+    {
+    }
+
+    protected internal ProceduralGeoGen(System.UIntPtr dummy) : base(dummy)
+    {
+    }
 }

@@ -213,4 +213,12 @@ public class ProceduralTexGen : MonoBehaviour
 
             }
     }
+
+    public ProceduralTexGen()
+    {
+    }
+
+    protected internal ProceduralTexGen(System.UIntPtr dummy) : base(dummy)
+    {
+    }
 }

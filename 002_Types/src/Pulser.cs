@@ -16,6 +16,10 @@ public class Pulser : LinearInterpol
 		this.sharpness = sharpness;
 	}
 
+	protected internal Pulser(System.UIntPtr dummy)
+	{
+	}
+
 	public override Vector3 VVector3(float t)
 	{
 		float l = Mathf.Max(end-start, 0.0001f);

@@ -87,4 +87,12 @@ public class RealizerCamera : MonoBehaviour
         m[3, 0] = 0; m[3, 1] = 0; m[3, 2] = e; m[3, 3] = 0;
         return m;
     }
+
+    public RealizerCamera()
+    {
+    }
+
+    protected internal RealizerCamera(System.UIntPtr dummy) : base(dummy)
+    {
+    }
 }

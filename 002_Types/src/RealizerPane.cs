@@ -1786,4 +1786,10 @@ public class RealizerPane : Controller {
 			"}";
 		return System.Text.Encoding.UTF8.GetBytes(text);
 	}
+
+	public RealizerPane() {
+	}
+
+	protected internal RealizerPane(System.UIntPtr dummy) : base(dummy) {
+	}
 }

@@ -34,6 +34,10 @@ public class RectInterpol : Curve
 		size = new LinearInterpol(new Vector2(value.width, value.height));
 	}
 
+	protected internal RectInterpol(System.UIntPtr dummy)
+	{
+	}
+
 	public virtual void Set(Rect from, Rect to, float length, float start)
 	{
 		pos = new LinearInterpol(new Vector2(from.x,from.y), new Vector2(to.x,to.y), length, start);

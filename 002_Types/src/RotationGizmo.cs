@@ -262,4 +262,12 @@ public class RotationGizmo : MonoBehaviour
 	public virtual void Main()
 	{
 	}
+
+	public RotationGizmo()
+	{
+	}
+
+	protected internal RotationGizmo(System.UIntPtr dummy) : base(dummy)
+	{
+	}
 }

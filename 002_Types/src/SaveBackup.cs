@@ -15,6 +15,10 @@ public class SaveBackup : MonoBehaviour
 	{
 	}
 
+	protected internal SaveBackup(System.UIntPtr dummy) : base(dummy)
+	{
+	}
+
 	/// <summary>
 	/// Coroutine: the state data goes first, then each structure entry. Each request finishes
 	/// before the next starts.

@@ -42,4 +42,7 @@ public class SelectedListItem : IconItem
 	
 	 public  SelectedListItem (  ) {
      }
+
+	protected internal SelectedListItem(System.UIntPtr dummy) : base(dummy) {
+	}
 }

@@ -330,4 +330,10 @@ public class Selector : MonoBehaviour
 			((SelectorCube) cube.GetComponent(typeof(SelectorCube))).FrameOn();
 		}
 	}
+
+	public Selector() {
+	}
+
+	protected internal Selector(System.UIntPtr dummy) : base(dummy) {
+	}
 }

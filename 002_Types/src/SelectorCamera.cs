@@ -117,4 +117,12 @@ public class SelectorCamera : MonoBehaviour
 
         return outWidth;
     }
+
+    public SelectorCamera()
+    {
+    }
+
+    protected internal SelectorCamera(System.UIntPtr dummy) : base(dummy)
+    {
+    }
 }

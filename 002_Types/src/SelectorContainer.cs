@@ -254,4 +254,12 @@ public class SelectorContainer : MonoBehaviour
         }
         this.transform.position = new Vector3(this.transform.position.x + distance, this.transform.position.y, this.transform.position.z);
     }
+
+    public SelectorContainer()
+    {
+    }
+
+    protected internal SelectorContainer(System.UIntPtr dummy) : base(dummy)
+    {
+    }
 }

@@ -124,6 +124,10 @@ public class SelectorController : Controller
 		zOffsetAddition = 1f;
 	}
 
+	protected internal SelectorController(System.UIntPtr dummy) : base(dummy)
+	{
+	}
+
 	public virtual void Start()
 	{
 		activeSelector = creationSelector;

@@ -1828,11 +1828,23 @@ public class SettingsPane : SlidePane {
         SaveSettings();
     }
 
+    public SettingsPane() {
+    }
+
+    protected internal SettingsPane(System.UIntPtr dummy) : base(dummy) {
+    }
+
     [Serializable]
     public class DropState {
         public int selected;
         public bool open;
         public Rect rect = new Rect(0, 0, 0, 0);
+
+        public DropState() {
+        }
+
+        protected internal DropState(System.UIntPtr dummy) {
+        }
 
         /// <summary>
         /// A closed list never claims a touch, even if a stale rect is still stored.

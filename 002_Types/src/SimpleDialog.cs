@@ -7,6 +7,10 @@ public class SimpleDialog : UnityEngine.MonoBehaviour, UnityEngine.IUnitySeriali
     {
     }
 
+    protected internal SimpleDialog(System.UIntPtr dummy) : base(dummy)
+    {
+    }
+
     [NonSerialized()] private static float padding = 0.1f;
 
     public virtual void Start()

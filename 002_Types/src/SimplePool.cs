@@ -26,6 +26,9 @@ public class SimplePool{
 		threads = new LegacySystem.Threading.Thread[numThreads];
 	}
 
+	protected internal SimplePool(System.UIntPtr dummy) {
+	}
+
 	public virtual bool Started() {
 		return started;
 	}

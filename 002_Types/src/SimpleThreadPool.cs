@@ -57,5 +57,11 @@ public class SimpleThreadPool : MonoBehaviour {
 	virtual public void Main() {
 	}
 
+	public SimpleThreadPool() {
+	}
+
+	protected internal SimpleThreadPool(System.UIntPtr dummy) : base(dummy) {
+	}
+
 #pragma warning disable 414
 }

@@ -8,6 +8,9 @@ public class SizePulse : MonoBehaviour {
 	
 	public SizePulse() {
 	}
+
+	protected internal SizePulse(System.UIntPtr dummy) : base(dummy) {
+	}
 	
 	public virtual void Start() {
 		// Only x is read, and the pulse scales all three axes equally from it.

@@ -15,6 +15,10 @@ public class SnapTexture : MonoBehaviour
         shotSize = 0;
     }
 
+    protected internal SnapTexture(System.UIntPtr dummy) : base(dummy)
+    {
+    }
+
     public void  Start()
     {
         // A GUITexture is needed on this object. Each shot is shown in it at 256 by 256 pixels.

@@ -75,4 +75,11 @@ public class SnapshotCamera : MonoBehaviour
     {
     }
     
+    public SnapshotCamera()
+    {
+    }
+
+    protected internal SnapshotCamera(System.UIntPtr dummy) : base(dummy)
+    {
+    }
 }

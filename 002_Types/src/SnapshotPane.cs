@@ -17,6 +17,10 @@ public class SnapshotPane : SlidePane
 		this.TWITTER_HANDLE = "ExampleHandle";
 	}
 
+	protected internal SnapshotPane(System.UIntPtr dummy) : base(dummy)
+	{
+	}
+
 	public override void Start()
 	{
 		// Swap in the Windows share button before its texture is cached, so shareTex is the

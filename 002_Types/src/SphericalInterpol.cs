@@ -85,6 +85,9 @@ public class SphericalInterpol : Curve, IUnitySerializable {
 	public SphericalInterpol(IUnitySerializable self) {
 		/* nop */
 	}
+
+	protected internal SphericalInterpol(System.UIntPtr dummy) {
+	}
 	/* Ioc */
 	public override void Unity_Serialize(int depth) {
 		SerializedStateWriter.Instance.WriteSingle(start);

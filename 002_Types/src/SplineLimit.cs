@@ -271,4 +271,12 @@ public class SplineLimit : MonoBehaviour
 	public virtual void Main()
 	{
 	}
+
+	public SplineLimit()
+	{
+	}
+
+	protected internal SplineLimit(System.UIntPtr dummy) : base(dummy)
+	{
+	}
 }

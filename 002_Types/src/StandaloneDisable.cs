@@ -14,4 +14,11 @@ public class StandaloneDisable : MonoBehaviour
     {
     }
     
+    public StandaloneDisable()
+    {
+    }
+
+    protected internal StandaloneDisable(System.UIntPtr dummy) : base(dummy)
+    {
+    }
 }

@@ -53,4 +53,11 @@ public class Starter : MonoBehaviour
     {
     }
     
+    public Starter()
+    {
+    }
+
+    protected internal Starter(System.UIntPtr dummy) : base(dummy)
+    {
+    }
 }

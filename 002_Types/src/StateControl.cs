@@ -24,6 +24,10 @@ public class StateControl : MonoBehaviour, IUnitySerializable
         animationCounter = ((float) 1);
     }
 
+    protected internal StateControl(System.UIntPtr dummy) : base(dummy)
+    {
+    }
+
     [NonSerialized]
     public static int SUBDIVLEV_DETAIL = 4;
 

@@ -655,8 +655,9 @@ public class StructureLoader: MonoBehaviour
 	}
 	
 	/// <summary>
-	/// The copy is placed at index + 1. These are reference assignments, so both entries point to
-	/// the same structure, otherData and history list objects.
+	/// The copy is placed at index + 1. The structure and otherData are reference assignments
+	/// (later saves replace them rather than change them); the history gets its own list, so the
+	/// two creations undo and redo apart.
 	/// </summary>
 	public static int CopyCreation(int index)
 	{
@@ -669,7 +670,7 @@ public class StructureLoader: MonoBehaviour
 			blueprintID = (int)metaData[index]["madeFromBlueprintID"];
 		}
 
-		structureDataHistory[index + 1] = structureDataHistory[index];
+		structureDataHistory[index + 1] = new List<List<Dictionary<string, object>>>(structureDataHistory[index]);
 		historyPosition[index + 1] = historyPosition[index];
 		FileControl.SaveStructure(index + 1, structureData[index + 1], modelID, blueprintID, otherData[index + 1]);
 		metaData = new List<Dictionary<string, object>>(FileControl.GetMetaData(false));
@@ -943,7 +944,7 @@ public class StructureLoader: MonoBehaviour
 		{
 			fromBlueprintID = -1;
 		}
-		FileControl.SaveStructure(index, structureData[index], modelID, fromBlueprintID);
+		FileControl.SaveStructure(index, structureData[index], modelID, fromBlueprintID, otherData[index]);
 
 		return true;
 	}
@@ -958,5 +959,13 @@ public class StructureLoader: MonoBehaviour
 		structureDataHistory[index] = new List<List<Dictionary<string, object>>>();
 		structureDataHistory[index].Add(structureData[index]);
 		historyPosition[index] = 0;
+	}
+
+	public StructureLoader()
+	{
+	}
+
+	protected internal StructureLoader(System.UIntPtr dummy) : base(dummy)
+	{
 	}
 }

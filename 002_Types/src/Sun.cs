@@ -17,4 +17,10 @@ public class Sun : MonoBehaviour
 		float factor = Mathf.Clamp(dirFactor, 0f, 1f);
 		StateControl.environmentBounce.intensity = factor * maxBounceIntensity;
 	}
+
+	public Sun() {
+	}
+
+	protected internal Sun(System.UIntPtr dummy) : base(dummy) {
+	}
 }

@@ -422,4 +422,12 @@ public class ThumbnailContainer : MonoBehaviour
     }
 
     #endregion
+
+    public ThumbnailContainer()
+    {
+    }
+
+    protected internal ThumbnailContainer(System.UIntPtr dummy) : base(dummy)
+    {
+    }
 }

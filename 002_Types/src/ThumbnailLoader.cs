@@ -201,7 +201,7 @@ public class ThumbnailLoader : MonoBehaviour, IUnitySerializable
 	{
 	}
 
-	protected ThumbnailLoader(UIntPtr dummy) : base(dummy)
+	protected internal ThumbnailLoader(UIntPtr dummy) : base(dummy)
 	{
 	}
 }

@@ -10,6 +10,9 @@ public class Transmitter{
 	public Transmitter() {
 	}
 
+	protected internal Transmitter(System.UIntPtr dummy) {
+	}
+
 	/// <summary>
 	/// The base version only logs; subclasses do the transfer.
 	/// </summary>

@@ -54,4 +54,11 @@ public class URLInvoker : MonoBehaviour
 		SimpleThreadPool.Log("Got url invoked with params: " + @params);
 	}
 
+	public URLInvoker()
+	{
+	}
+
+	protected internal URLInvoker(System.UIntPtr dummy) : base(dummy)
+	{
+	}
 }

@@ -233,7 +233,7 @@ public class UndoGUI : ButtonPane, IUnitySerializable
 		}
 	}
 
-	protected UndoGUI(UIntPtr dummy) : base(dummy)
+	protected internal UndoGUI(UIntPtr dummy) : base(dummy)
 	{
 	}
 }

@@ -127,7 +127,7 @@ public class UndoRedoGUI : MonoBehaviour, IUnitySerializable
 		}
 	}
 
-	protected UndoRedoGUI(UIntPtr dummy) : base(dummy)
+	protected internal UndoRedoGUI(UIntPtr dummy) : base(dummy)
 	{
 	}
 }

@@ -682,4 +682,12 @@ public class Util : MonoBehaviour
 		}
 		return true;
 	}
+
+	public Util()
+	{
+	}
+
+	protected internal Util(System.UIntPtr dummy) : base(dummy)
+	{
+	}
 }

@@ -24,6 +24,9 @@ public class WebServer : MonoBehaviour
 		{
 			this.data = data;
 		}
+		protected internal FileTransmitter(System.UIntPtr dummy) : base(dummy)
+		{
+		}
 		public override void Handle(Http request, string fileName)
 		{
 			// A name with no dot yields its whole lowercased name as the extension. Only ".html"
@@ -298,5 +301,13 @@ public class WebServer : MonoBehaviour
 		if (extension == "html" || extension == "txt" || extension == "css")
 			return "text/" + extension;
 		return ((extension == "jpg" || extension == "gif" || extension == "png") ? "image/" : "application/") + extension;
+	}
+
+	public WebServer()
+	{
+	}
+
+	protected internal WebServer(System.UIntPtr dummy) : base(dummy)
+	{
 	}
 }

@@ -77,7 +77,7 @@ public class WorldButton : MonoBehaviour, IUnitySerializable
 	{
 	}
 
-	protected WorldButton(UIntPtr dummy) : base(dummy)
+	protected internal WorldButton(UIntPtr dummy) : base(dummy)
 	{
 	}
 }

@@ -16,6 +16,9 @@ namespace UnityEngine.Internal
         {
             switch (id)
             {
+                case 0x18f:
+                    // Allocates a new handle on every call, and nothing here frees it.
+                    return System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(new UnityEngine.Internal.Types.UnityTypeHandle()));
                 // Ids 400, 405 and 406 return proxies that do not override CreateInstance, so they
                 // get UnityTypeFactoryBase's behaviour.
                 case 400:
@@ -70,8 +73,8 @@ namespace UnityEngine.Internal
             }
             }
 
-            // Ids outside 400–409 allocate nothing and return IntPtr.Zero, so a zero result means
-            // no factory.
+            // Ids other than 399 and 400–409 allocate nothing and return IntPtr.Zero, so a zero
+            // result means no factory.
             return IntPtr.Zero;
         }
     }

@@ -62,11 +62,13 @@ namespace UnityEngine.Internal.Types {
         }
     }
     
+#if MISSING_ACTIVATED_CLASSES // the class it creates exists nowhere (README)
     public sealed class PlayerRelativeControlActivator : global::UnityEngine.Internal.TypeFactoryBase {
         public override object CreateInstance() {
             return new global::PlayerRelativeControl((global::System.UIntPtr) 0U);
         }
     }
+#endif
     
     public sealed class PopulateYearPanelActivator : global::UnityEngine.Internal.TypeFactoryBase {
         public override object CreateInstance() {
@@ -121,6 +123,7 @@ namespace UnityEngine.Internal.Types {
         }
     }
     
+#if MISSING_ACTIVATED_CLASSES // the class it creates exists nowhere (README)
     /// <summary>
     /// A nested type is a separate type. The activator for RealizerPane never builds
     /// RealizerPane.SeparatorClosure, so each nested type needs its own factory.
@@ -180,6 +183,7 @@ namespace UnityEngine.Internal.Types {
             return new global::RealizerPane.PlateSaveContext((global::System.UIntPtr) 0U);
         }
     }
+#endif
     
     public sealed class RectInterpolActivator : global::UnityEngine.Internal.TypeFactoryBase {
         public override object CreateInstance() {
@@ -199,11 +203,13 @@ namespace UnityEngine.Internal.Types {
         }
     }
     
+#if MISSING_ACTIVATED_CLASSES // the class it creates exists nowhere (README)
     public sealed class RotationConstraintActivator : global::UnityEngine.Internal.TypeFactoryBase {
         public override object CreateInstance() {
             return new global::RotationConstraint((global::System.UIntPtr) 0U);
         }
     }
+#endif
     
     public sealed class RotationGizmoActivator : global::UnityEngine.Internal.TypeFactoryBase {
         public override object CreateInstance() {
@@ -217,6 +223,7 @@ namespace UnityEngine.Internal.Types {
         }
     }
     
+#if MISSING_ACTIVATED_CLASSES // the class it creates exists nowhere (README)
     /// <summary>
     /// Builds the nested SaveBackup.UploadRoutine. SaveBackupActivator never creates it.
     /// </summary>
@@ -235,6 +242,7 @@ namespace UnityEngine.Internal.Types {
             return new global::SaveBackup.UploadRoutine.UploadEnumerator((global::System.UIntPtr) 0U);
         }
     }
+#endif
     
     public sealed class SelectedListItemActivator : global::UnityEngine.Internal.TypeFactoryBase {
         public override object CreateInstance() {
@@ -324,6 +332,7 @@ namespace UnityEngine.Internal.Types {
         }
     }
     
+#if MISSING_ACTIVATED_CLASSES // the class it creates exists nowhere (README)
     /// <summary>
     /// Builds SettingsPane.OAuthCallbackDispatcher, which is nested in SettingsPane and so is
     /// outside the reach of SettingsPaneActivator.
@@ -339,6 +348,7 @@ namespace UnityEngine.Internal.Types {
             return new global::SettingsPane.OAuthReply((global::System.UIntPtr) 0U);
         }
     }
+#endif
     
     /// <summary>
     /// DropState is nested in SettingsPane, so it needs its own factory, like the other
@@ -350,11 +360,13 @@ namespace UnityEngine.Internal.Types {
         }
     }
     
+#if MISSING_ACTIVATED_CLASSES // the class it creates exists nowhere (README)
     public sealed class SidescrollControlActivator : global::UnityEngine.Internal.TypeFactoryBase {
         public override object CreateInstance() {
             return new global::SidescrollControl((global::System.UIntPtr) 0U);
         }
     }
+#endif
     
     public sealed class SimpleDialogActivator : global::UnityEngine.Internal.TypeFactoryBase {
         public override object CreateInstance() {
@@ -396,6 +408,7 @@ namespace UnityEngine.Internal.Types {
         }
     }
     
+#if MISSING_ACTIVATED_CLASSES // the class it creates exists nowhere (README)
     /// <summary>
     /// SimplePool has two nested types, TaskMatcher and TaskCapture. Each has its own factory here.
     /// </summary>
@@ -410,6 +423,7 @@ namespace UnityEngine.Internal.Types {
             return new global::SimplePool.TaskCapture((global::System.UIntPtr) 0U);
         }
     }
+#endif
     
     public sealed class SimpleThreadPoolActivator : global::UnityEngine.Internal.TypeFactoryBase {
         public override object CreateInstance() {
@@ -463,6 +477,7 @@ namespace UnityEngine.Internal.Types {
         }
     }
     
+#if MISSING_ACTIVATED_CLASSES // the class it creates exists nowhere (README)
     /// <summary>
     /// SnapshotPane has two generators, each with a nested enumerator, which gives four factories
     /// after SnapshotPaneActivator.
@@ -490,6 +505,7 @@ namespace UnityEngine.Internal.Types {
             return new global::SnapshotPane.SnapshotGenerator.SnapshotEnumerator((global::System.UIntPtr) 0U);
         }
     }
+#endif
     
     public sealed class ParameterlessActivator06 : global::UnityEngine.Internal.TypeFactoryBase {
         public ParameterlessActivator06() {
@@ -574,6 +590,7 @@ namespace UnityEngine.Internal.Types {
         }
     }
     
+#if MISSING_ACTIVATED_CLASSES // the class it creates exists nowhere (README)
     /// <summary>
     /// One factory for the nested generator and another for the enumerator nested inside it.
     /// </summary>
@@ -588,6 +605,7 @@ namespace UnityEngine.Internal.Types {
             return new global::ThumbnailContainer.UpdateThumbnailGenerator.UpdateThumbnailEnumerator((global::System.UIntPtr) 0U);
         }
     }
+#endif
     
     public sealed class ThumbnailLoaderActivator : global::UnityEngine.Internal.TypeFactoryBase {
         public override object CreateInstance() {
@@ -687,6 +705,7 @@ namespace UnityEngine.Internal.Types {
         }
     }
     
+#if MISSING_ACTIVATED_CLASSES // the class it creates exists nowhere (README)
     /// <summary>
     /// Util has two nested types, LambdaInvoker and LambdaState. Each needs a separate factory.
     /// </summary>
@@ -701,6 +720,7 @@ namespace UnityEngine.Internal.Types {
             return new global::Util.LambdaState((global::System.UIntPtr) 0U);
         }
     }
+#endif
     
     public sealed class WebServerActivator : global::UnityEngine.Internal.TypeFactoryBase {
         public override object CreateInstance() {
@@ -724,6 +744,7 @@ namespace UnityEngine.Internal.Types {
         }
     }
     
+#if MISSING_ACTIVATED_CLASSES // the class it creates exists nowhere (README)
     public sealed class ZoomCameraActivator : global::UnityEngine.Internal.TypeFactoryBase {
         public override object CreateInstance() {
             return new global::ZoomCamera((global::System.UIntPtr) 0U);
@@ -741,6 +762,7 @@ namespace UnityEngine.Internal.Types {
             return new global::tapcontrol((global::System.UIntPtr) 0U);
         }
     }
+#endif
     
     /// <summary>
     /// Builds a type from the CompilerGenerated namespace. The activator name does not follow the

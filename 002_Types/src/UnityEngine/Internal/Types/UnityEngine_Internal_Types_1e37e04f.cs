@@ -1,5 +1,6 @@
 namespace UnityEngine.Internal.Types
 {
+#if MISSING_ACTIVATED_CLASSES // no value type DgValue..DlValue exists (README)
 	/// <summary>
 	/// Each factory returns a boxed default value of its type.
 	/// </summary>
@@ -74,6 +75,7 @@ namespace UnityEngine.Internal.Types
 			return default(global::DiValue);
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Builds the object through its handle constructor with zero, skipping the normal constructor.
