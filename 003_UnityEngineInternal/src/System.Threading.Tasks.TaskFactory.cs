@@ -561,7 +561,6 @@ namespace UnityEngine.Internal
             return WinRTBridge.GCHandledObjects.ObjectToGCHandle(((global::Windows.ApplicationModel.DataTransfer.DataRequestedEventArgs)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Request);
         }
 
-#if RAW_DATAREQUESTED_EVENT // the share stand-in's DataTransferManager.DataRequested is a C# event (004 uses it), so add_/-= token do not compile against it (README)
         public static unsafe long
             AddDataTransferManagerDataRequestedHandler(long instance, long* args)
         {
@@ -569,7 +568,6 @@ namespace UnityEngine.Internal
             // address in slot 0, not this handle.
             return WinRTBridge.GCHandledObjects.ObjectToGCHandle(((global::Windows.ApplicationModel.DataTransfer.DataTransferManager)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).add_DataRequested((global::Windows.Foundation.TypedEventHandler<global::Windows.ApplicationModel.DataTransfer.DataTransferManager, global::Windows.ApplicationModel.DataTransfer.DataRequestedEventArgs>)WinRTBridge.GCHandledObjects.GCHandleToObject(*args)));
         }
-#endif
 
         public static unsafe long
             AddDataTransferManagerTargetApplicationChosenHandler(long instance, long* args)
@@ -585,14 +583,12 @@ namespace UnityEngine.Internal
             return WinRTBridge.GCHandledObjects.ObjectToGCHandle(global::Windows.ApplicationModel.DataTransfer.DataTransferManager.GetForCurrentView());
         }
 
-#if RAW_DATAREQUESTED_EVENT // the share stand-in's DataTransferManager.DataRequested is a C# event (004 uses it), so add_/-= token do not compile against it (README)
         public static unsafe long
             RemoveDataTransferManagerDataRequestedHandler(long instance, long* args)
         {
             ((global::Windows.ApplicationModel.DataTransfer.DataTransferManager)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).DataRequested -= *((global::Windows.Foundation.EventRegistrationToken*)(*(args)));
             return -1L;
         }
-#endif
 
         public static unsafe long
             RemoveDataTransferManagerTargetApplicationChosenHandler(long instance, long* args)

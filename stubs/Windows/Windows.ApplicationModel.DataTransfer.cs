@@ -10,7 +10,13 @@ namespace Windows.ApplicationModel.DataTransfer
 	{
 		private static readonly DataTransferManager current = new DataTransferManager();
 
-		public event TypedEventHandler<DataTransferManager, DataRequestedEventArgs> DataRequested;
+		/// <summary>Registered in the raw form too: add_DataRequested gives a token that -= takes back.</summary>
+		public WinRTEvent<TypedEventHandler<DataTransferManager, DataRequestedEventArgs>> DataRequested { get; set; } = new WinRTEvent<TypedEventHandler<DataTransferManager, DataRequestedEventArgs>>();
+
+		public EventRegistrationToken add_DataRequested(TypedEventHandler<DataTransferManager, DataRequestedEventArgs> handler)
+		{
+			return DataRequested.Add(handler);
+		}
 
 		/// <summary>
 		/// There is one view, so one manager.
@@ -28,8 +34,7 @@ namespace Windows.ApplicationModel.DataTransfer
 		{
 			Console.WriteLine("Share UI: shown");
 			var request = new DataRequest();
-			TypedEventHandler<DataTransferManager, DataRequestedEventArgs> handler = current.DataRequested;
-			if (handler != null)
+			foreach (TypedEventHandler<DataTransferManager, DataRequestedEventArgs> handler in current.DataRequested.Handlers)
 			{
 				handler(current, new DataRequestedEventArgs(request));
 			}
