@@ -1,5 +1,6 @@
 // The program's start: plays the engine's part. It builds the builder scene, then runs the
-// frame loop from a script of commands (a file, or standard input).
+// frame loop from a script of commands (a file, or standard input). With --host it plays the
+// native player's part of the bridge instead (Host.cs).
 using System;
 using System.Globalization;
 using System.IO;
@@ -17,6 +18,7 @@ namespace Start
 			float dpi = 96f;
 			string save = null;
 			string script = null;
+			bool host = false;
 			for (int i = 0; i < args.Length; i++)
 			{
 				switch (args[i])
@@ -32,6 +34,9 @@ namespace Start
 					case "--save":
 						save = args[++i];
 						break;
+					case "--host":
+						host = true;
+						break;
 					default:
 						script = args[i];
 						break;
@@ -40,6 +45,10 @@ namespace Start
 			save = Path.GetFullPath(save ?? Path.Combine(Path.GetTempPath(), "builder-save"));
 			Directory.CreateDirectory(save);
 			Console.WriteLine("persistentDataPath=" + save);
+			if (host)
+			{
+				return Host.Run(save, Console.Out);
+			}
 			Player.SetScreen(width, height, dpi);
 			BuilderScene.Start(save);
 			TextReader input = script == null ? Console.In : new StreamReader(script);
