@@ -32,10 +32,8 @@ namespace Start
 			gui.constructionGUI.reference = MakeGUITexture("Reference", construction.transform, 0f, 0f, 200f, 200f, null);
 
 			gui.partDrawer = MakeDrawer<PartDrawerRoot>("PartDrawer", DrawerRoot.AnchorPosition.BotLeft);
+			// Its paints, textures and details are set in BuilderScene.Pose.cs.
 			ModDrawerRoot modify = MakeDrawer<ModDrawerRoot>("ModifyDrawer", DrawerRoot.AnchorPosition.BotRight);
-			modify.paintMaterials = new[] { MakeMaterial("Paint0"), MakeMaterial("Paint1"), MakeMaterial("Paint2") };
-			modify.textureIDs = new[] { 1, 2 };
-			modify.detailIDs = new[] { 1 };
 			gui.modifyDrawer = modify;
 			EnvironDrawerRoot environ = MakeDrawer<EnvironDrawerRoot>("EnvironmentDrawer", DrawerRoot.AnchorPosition.TopRight);
 			environ.environmentTransition = state.environmentTransitionSet;
@@ -115,19 +113,7 @@ namespace Start
 			return settings;
 		}
 
-		/// <summary>The print view's pane; its Ferris wheel and layout panes come with the print work.</summary>
-		private static RealizerPane MakeRealizer(SettingsPane settings, GameObject skyboxCamera)
-		{
-			GameObject go = new GameObject("RealizerPane");
-			RealizerPane realizer = Add<RealizerPane>(go);
-			Add<WebServer>(go);
-			realizer.settings = settings;
-			realizer.skyboxCamera = skyboxCamera;
-			realizer.partMaterial = MakeMaterial("RealizerPart");
-			realizer.plateMaterial = MakeMaterial("Plate");
-			realizer.makeButtonGrayed = Tex("MakeButtonGrayed");
-			return realizer;
-		}
+		// The print view's pane (MakeRealizer) is in BuilderScene.Realizer.cs.
 
 		private static AboutPane MakeAbout(SettingsPane settings)
 		{

@@ -117,9 +117,13 @@ namespace Start
 			}
 			GameObject mesh = MakeBox("Mesh", part.transform, Vector3.zero, Vector3.one, false);
 			mesh.GetComponent<MeshRenderer>().sharedMaterial = MakeMaterial("defaultMat");
+			StandOnPlate(mesh);
 			Displacer displacer = Add<Displacer>(mesh);
 			displacer.wTiles = 4;
 			displacer.hTiles = 4;
+			// The print estimates at 100%: grams, and hours.minutes (0.30 is half an hour).
+			displacer.weight = 6f;
+			displacer.time = 0.30f;
 			return part;
 		}
 
@@ -168,14 +172,14 @@ namespace Start
 			return cube;
 		}
 
-		/// <summary>The rotation gizmo shown on a posed part, with its x, y and z rings.</summary>
+		/// <summary>The rotation gizmo shown on a posed part, with its x, y and z rings (flat discs across their axes).</summary>
 		private static GameObject MakeGizmo()
 		{
 			GameObject gizmo = new GameObject("Gizmo");
 			Add<Animator>(gizmo);
 			foreach (string axis in new[] { "x", "y", "z" })
 			{
-				MakeBox(axis, gizmo.transform, Vector3.zero, new Vector3(1f, 1f, 0.01f));
+				MakeBox(axis, gizmo.transform, Vector3.zero, new Vector3(axis == "x" ? 0.01f : 1f, axis == "y" ? 0.01f : 1f, axis == "z" ? 0.01f : 1f));
 			}
 			Add<RotationGizmo>(gizmo);
 			return gizmo;

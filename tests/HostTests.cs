@@ -129,7 +129,7 @@ namespace Tests
 			Assert.Equal("5 Directory.cn -> Boolean task, result True", run.Line("5 Directory.cn"));
 			Assert.Equal("5 Directory.cp -> Boolean task, result True", run.Line("5 Directory.cp"));
 			Assert.Equal("5 Directory.cs -> String[] task, result [\"" + Path.Combine(run.Save, "HostFolder", "a.txt") + "\"]", run.Line("5 Directory.cs"));
-			Assert.Equal("Share UI: sharing \"Tinkerplay\" (app \"\"): " + Path.Combine(run.Save, "Snapshots", "shot.png"), run.Line("Share UI: sharing"));
+			Assert.Equal("Share UI: sharing \"" + SettingsPane.APPNAME + "\" (app \"\"): " + Path.Combine(run.Save, "Snapshots", "shot.png"), run.Line("Share UI: sharing"));
 			Assert.EndsWith("(WindowsPlugin.ShowShareUI) -> -1", run.Line("5 UIHelper.InvokeRunOnUiThread"));
 			Assert.EndsWith("-> -1, ran invoker then ClearToken, token \"\"", run.Line("5 UIHelper.InvokeRunOnUnityThread"));
 		}

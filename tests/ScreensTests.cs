@@ -79,7 +79,7 @@ namespace Tests
 				Assert.Contains("GUITexture Snapshot rect=(303, 184, 760, 480) texture=" + Environment.NewLine, shown);
 				Assert.Contains("GUITexture ShareButton ", shown);
 
-				Assert.Contains("Share UI: sharing \"Tinkerplay\" (app \"\"): " + png, run.Do(ShareButton, "frames 2"));
+				Assert.Contains("Share UI: sharing \"" + SettingsPane.APPNAME + "\" (app \"\"): " + png, run.Do(ShareButton, "frames 2"));
 
 				Assert.Contains("MessageDialog \"Saved\": Image saved to photo library. [OK] -> OK", run.Do(SaveButton, "frames 5"));
 				Assert.Equal(File.ReadAllBytes(png), File.ReadAllBytes(Path.Combine(folder, "Pictures", Path.GetFileName(png))));
@@ -120,8 +120,8 @@ namespace Tests
 				PassGates(run, 2000);
 				string shown = run.Do(HelpButton, "wait 1", AboutButton, "wait 1", "screen");
 				Assert.Contains("GUITexture AboutPane rect=(283, 84, 800, 600)", shown);
-				Assert.Contains("Label rect=(303, 640, 722, 24) text=\"Tinkerplay for Windows.", shown);
-				Assert.Contains("text=\"Send anonymous usage data to help improve Tinkerplay.\"", shown);
+				Assert.Contains("Label rect=(303, 640, 722, 24) text=\"" + SettingsPane.APPNAME + " for Windows.", shown);
+				Assert.Contains("text=\"Send anonymous usage data to help improve " + SettingsPane.APPNAME + ".\"", shown);
 				Assert.Contains("GUITexture PrivacyCheckbox rect=(1013, 134, 40, 40) texture=Checked", shown);
 
 				shown = run.Do(PrivacyCheckbox, "frames 2", "screen");

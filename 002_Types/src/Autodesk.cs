@@ -11,11 +11,17 @@ public class Autodesk : MonoBehaviour
 	[System.NonSerialized]
 	public static string LIBNAME = "Autodesk";
 	/// <summary>
-	/// Sign-in replies come back to the app through this address (URLInvoker dispatches on it). It
-	/// must not start with Dropbox.DISPATCH_URI, or Dropbox's handler would take the reply.
+	/// 123D sign-in replies come back to the app through this address (URLInvoker dispatches on
+	/// it). It must not start with Dropbox.DISPATCH_URI, or Dropbox's handler would take the reply.
 	/// </summary>
 	[System.NonSerialized]
-	public static string REDIRECT_URI = "tinkerplay-autodesk://oauth";
+	public static string REDIRECT_URI = "autodesk-signin://oauth";
+	/// <summary>
+	/// Spark signs in through the Windows auth broker, whose end URI is http://localhost
+	/// (WindowsPlugin.OpenOAuthBroker), so its replies are sent there.
+	/// </summary>
+	[System.NonSerialized]
+	public static string SPARK_REDIRECT_URI = "http://localhost";
 
 	[System.NonSerialized]
 	public static string A123D_API_HOST = "api.123dapp.com";
@@ -51,10 +57,10 @@ public class Autodesk : MonoBehaviour
 	[System.NonSerialized]
 	public static string SPARK_BASIC_KEY = "AUTODESK_SPARK_BASIC_KEY";
 	/// <summary>
-	/// The authorization page redirects to REDIRECT_URI with a "code" parameter.
+	/// The authorization page redirects to SPARK_REDIRECT_URI with a "code" parameter.
 	/// </summary>
 	[System.NonSerialized]
-	public static string SPARK_OAUTH_URL = "https://" + SPARK_API_HOST + SPARK_API_PATH + "/oauth/authorize?response_type=code&client_id=" + SPARK_CLIENT_ID + "&redirect_uri=" + REDIRECT_URI;
+	public static string SPARK_OAUTH_URL = "https://" + SPARK_API_HOST + SPARK_API_PATH + "/oauth/authorize?response_type=code&client_id=" + SPARK_CLIENT_ID + "&redirect_uri=" + SPARK_REDIRECT_URI;
 
 	/// <summary>
 	/// Sent as the "publish" parameter of a new asset; uploaded models stay private.

@@ -223,7 +223,8 @@ public class BuyPane : SlidePane
 		{
 			Etcetera.OneButtonAlert("Purchases Restored", 
 									"Your previous purchases have been restored.", "Ok");
-			Close(true);
+			// The pane's kit counts as bought only if the restored licences unlock it.
+			Close(InventoryPermissions.IsKitPermitted(kitId));
 		}
 		else
 		{

@@ -4,6 +4,8 @@ using UnityEngine;
 using System;
 using System.Runtime.InteropServices;
 using WinRTBridge;
+using WindowsStorePlugin;
+using Windows.UI.Popups;
 
 
 [Serializable]
@@ -18,10 +20,23 @@ public class Etcetera : MonoBehaviour, IUnitySerializable
 
 	public static void OneButtonAlert(string title, string message, string button)
 	{
+		UnityEngine.WSA.Application.InvokeOnUIThread(() => WindowsPlugin.Instance.OKDialog(title, message), false);
 	}
 
+	/// <summary>
+	/// The answer comes back through AlertButtonClicked, on the app thread.
+	/// </summary>
 	public static void OkCancelAlert(string title, string message, ICallable callback)
 	{
+		okCallback = callback;
+		UnityEngine.WSA.Application.InvokeOnUIThread(async () =>
+		{
+			var dialog = new MessageDialog(message, title);
+			dialog.Commands.Add(new UICommand("Ok"));
+			dialog.Commands.Add(new UICommand("Cancel"));
+			var command = await dialog.ShowAsync();
+			UnityEngine.WSA.Application.InvokeOnAppThread(() => AlertButtonClicked(command == null ? null : command.Label), false);
+		}, false);
 	}
 
 	public static void AlertButtonClicked(string button)

@@ -1386,7 +1386,7 @@ public class RealizerPane : Controller {
 		List<Dictionary<string, object>> result = new List<Dictionary<string, object>>();
 		for (int i = 0; i < structs.Count; i++) {
 			Dictionary<string, object> pStruct = structs[i] as Dictionary<string, object>;
-			if (!pStruct.ContainsKey("floating") || !(bool) pStruct["floating"]) result.Add(pStruct);
+			if (!pStruct.ContainsKey("floating") || !Convert.ToBoolean(pStruct["floating"])) result.Add(pStruct);
 		}
 		return result;
 	}
@@ -1714,9 +1714,9 @@ public class RealizerPane : Controller {
 	/// </summary>
 	public static string GetPartColorName(PiecePlace part, string[] matNames) {
 		string matName = matNames[part.index];									// something like PrintPaint_Default_Black, referring to Materials/PrintPaint/Default
-		// The material name is expected to start with COLOR_MATERIALS_PREFIX, and whatever follows
-		// it is the color.
-		string colorMat = matName.Substring(COLOR_MATERIALS_PREFIX.Length); 	// ditch the "PrintPaint_Default_" prefix
+		// Whatever follows COLOR_MATERIALS_PREFIX is the color. A name without it (such as the ""
+		// saved for a part with no material) is taken whole.
+		string colorMat = matName.StartsWith(COLOR_MATERIALS_PREFIX) ? matName.Substring(COLOR_MATERIALS_PREFIX.Length) : matName; 	// ditch the "PrintPaint_Default_" prefix
 		if (colorMat == "_AcidGreen") colorMat = "_MintGreen";	// every good deed...
 		return colorMat;
 	}

@@ -71,7 +71,9 @@ public class SettingsPane : SlidePane {
         "MakerBot Cloud Library",
         "Dropbox",
         "Google Drive",
-        "Autodesk 123D"
+        "Autodesk 123D",
+        "Autodesk Spark",
+        "Local Folder"
     };
     [NonSerialized]
     public static string[] OUTPUT_KEYS = new string[] {
@@ -80,7 +82,8 @@ public class SettingsPane : SlidePane {
         "dropbox",
         "googledrive",
         "autodesk123d",
-        "autodeskspark"
+        "autodeskspark",
+        "localfile"
     };
     [NonSerialized]
     public static int[] OUTPUT_TYPES = new int[] {
@@ -152,7 +155,9 @@ public class SettingsPane : SlidePane {
 
     public virtual Vector3 PrinterSize {
         get {
-            return fieldSize;
+            // A listed printer gives its size, as OnGUI shows it; fieldSize follows it only while
+            // the pane is drawn.
+            return printerNames.Length != 0 ? printerSizes[fieldPrinter.selected] : fieldSize;
         }
     }
 
@@ -543,6 +548,8 @@ public class SettingsPane : SlidePane {
                         reply = reply.Substring(hashPos + 1);
                     }
                     DropboxOAuthHandler(reply);
+                } else if (selectedOutput == OUTPUT_AUTODESKSPARK) {
+                    AutodeskOAuthHandler(reply);
                 } else {
                     SimpleThreadPool.Log("Got token but current output is: " + fieldOutput.selected);
                 }
@@ -1329,13 +1336,13 @@ public class SettingsPane : SlidePane {
             SimpleThreadPool.Log("Making DB account info request");
             Dictionary<string, object> info = NetUtils.JSONRequest(
                 AuthHttp.SSLConnect(
-                    Dropbox.TOKEN_HOST,
+                    Dropbox.API_HOST,
                     443,
                     Dropbox.TIMEOUT
                 ),
                 "GET " + Dropbox.API_PATH + "account/info HTTP/1.1\r\n" +
                 "User-Agent: " + APPAGENT + "\r\n" +
-                "Host: " + Dropbox.TOKEN_HOST + "\r\n" +
+                "Host: " + Dropbox.API_HOST + "\r\n" +
                 "Connection: close\r\n" +
                 "Authorization: Bearer " + NetUtils.Muddle(dropboxToken, false) + "\r\n" +
                 "\r\n",
@@ -1532,15 +1539,13 @@ public class SettingsPane : SlidePane {
                 googleToken = token;
                 googleRefreshToken = refreshToken;
                 googleUsername = "(Anonymous User)";
-                // The token connection is reused if it is still open; otherwise a new connection
-                // is made to the API host.
-                if (AuthHttp.connection == null) {
-                    AuthHttp.SSLConnect(
-                        GoogleDrive.API_HOST,
-                        443,
-                        GoogleDrive.TIMEOUT
-                    );
-                }
+                // The token came from the token host; the account lookup goes to the API host on
+                // a connection of its own.
+                AuthHttp.SSLConnect(
+                    GoogleDrive.API_HOST,
+                    443,
+                    GoogleDrive.TIMEOUT
+                );
                 info = NetUtils.RESTRequest(
                     AuthHttp,
                     "GET " + GoogleDrive.API_PATH + "/about HTTP/1.1\r\n" +
@@ -1606,7 +1611,7 @@ public class SettingsPane : SlidePane {
                     "\r\n",
                     "code=" + qsParams["code"] +
                     "&response_type=code" +
-                    "&redirect_uri=" + Autodesk.REDIRECT_URI +
+                    "&redirect_uri=" + Autodesk.SPARK_REDIRECT_URI +
                     "&grant_type=authorization_code",
                     MAX_RESPONSE
                 );
@@ -1847,10 +1852,11 @@ public class SettingsPane : SlidePane {
         }
 
         /// <summary>
-        /// A closed list never claims a touch, even if a stale rect is still stored.
+        /// A closed list never claims a touch, even if a stale rect is still stored. The rect is in
+        /// GUI coordinates (from the top), the touch from the bottom.
         /// </summary>
         public virtual bool HitTest(Vector2 pt) {
-            return open && rect.Contains(pt);
+            return open && rect.Contains(new Vector2(pt.x, Util.screen.height - pt.y));
         }
     }
 }

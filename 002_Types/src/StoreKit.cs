@@ -67,11 +67,18 @@ public class StoreKit : MonoBehaviour, IUnitySerializable
 				}
 			}
 			var kitProduct = new KitProduct();
-			kitProduct.productIdentifier = productListing.name;
+			kitProduct.productIdentifier = productTitle;
 			kitProduct.formattedPrice = productListing.formattedPrice;
-			kitProduct.title = productTitle;
+			kitProduct.title = productListing.name;
 			cachedProductList.Add(kitProduct);
             Debug.Log(kitProduct.productIdentifier);
+		}
+		haveReceivedProductList = true;
+		waitingForProductRequest = false;
+		if (requestCallback != null)
+		{
+			requestCallback.Call(new object[] { true });
+			requestCallback = null;
 		}
 	}
 
@@ -87,9 +94,12 @@ public class StoreKit : MonoBehaviour, IUnitySerializable
 		}
         else
         {
+            // Only the licence the Store now reports unlocks the kit, as a restore does.
+            RestoreTransactions(null);
             if (purchaseCallback != null)
             {
-                purchaseCallback.Call(new object[] { PurchaseState.Success });
+                var purchased = pResult.status == ProductPurchaseStatus.Succeeded || pResult.status == ProductPurchaseStatus.AlreadyPurchased;
+                purchaseCallback.Call(new object[] { purchased ? PurchaseState.Success : PurchaseState.Failed });
                 purchaseCallback = null;
             }
         }
@@ -115,10 +125,39 @@ public class StoreKit : MonoBehaviour, IUnitySerializable
 		{
 			Debug.Log("Restore");
 		}
+		// The Windows Store keeps the licences: restoring reads them again for every listed kit.
+		if (cachedProductList != null)
+		{
+			var enumerator = cachedProductList.GetEnumerator();
+			while (enumerator.MoveNext())
+			{
+				var productId = enumerator.Current.productIdentifier;
+				if (Store.getProductLicense(productId) != null)
+				{
+					InventoryPermissions.AddKit(productId.Substring(productId.LastIndexOf('.') + 1));
+				}
+			}
+		}
+		if (callback != null)
+		{
+			callback.Call(new object[] { cachedProductList != null });
+		}
 	}
 
 	public static bool CanPurchase(string kitId)
 	{
+		// A kit can be bought once the Store lists its product.
+		if (cachedProductList != null)
+		{
+			var enumerator = cachedProductList.GetEnumerator();
+			while (enumerator.MoveNext())
+			{
+				if (enumerator.Current.productIdentifier == productPrefix.ToLower() + kitId)
+				{
+					return true;
+				}
+			}
+		}
 		return false;
 	}
 
@@ -138,8 +177,8 @@ public class StoreKit : MonoBehaviour, IUnitySerializable
 
 	public static bool PurchaseKit(string kitId, ICallable callback)
 	{
-        Store.requestProductPurchase(productPrefix + kitId, StorePurchaseHandler);
 		purchaseCallback = callback;
+        Store.requestProductPurchase(productPrefix + kitId, StorePurchaseHandler);
 	    return true;
 	}
 

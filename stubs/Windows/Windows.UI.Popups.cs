@@ -40,15 +40,15 @@ namespace Windows.UI.Popups
 		}
 
 		/// <summary>
-		/// No one is there to choose, so the answer is the default command (the first when the index is
+		/// Unless a test chose (ChooseNext), no one is there to choose, so the answer is the default command (the first when the index is
 		/// out of range), or null when the dialog has no commands.
 		/// </summary>
 		public IAsyncOperation<IUICommand> ShowAsync()
 		{
 			return TaskAsyncOperation<IUICommand>.Run(() =>
 			{
-				IUICommand chosen = null;
-				if (commands.Count > 0)
+				IUICommand chosen = Chosen(commands);
+				if (chosen == null && commands.Count > 0)
 				{
 					chosen = DefaultCommandIndex < commands.Count ? commands[(int)DefaultCommandIndex] : commands[0];
 				}

@@ -213,9 +213,20 @@ namespace UnityEngine
 			return TransformPoint(new Vector3(x, y, z));
 		}
 
+		/// <summary>
+		/// A zero scale has no inverse: then the point is taken back one level at a time, and an
+		/// axis scaled to zero maps to 0 (as a child placed under a zero-scale GUI parent).
+		/// </summary>
 		public Vector3 InverseTransformPoint(Vector3 position)
 		{
-			return worldToLocalMatrix.MultiplyPoint(position);
+			Vector3 scale = lossyScale;
+			if (scale.x != 0f && scale.y != 0f && scale.z != 0f)
+			{
+				return worldToLocalMatrix.MultiplyPoint(position);
+			}
+			Vector3 local = parentTransform == null ? position : parentTransform.InverseTransformPoint(position);
+			local = Quaternion.Inverse(localRotationValue) * (local - localPositionValue);
+			return new Vector3(localScaleValue.x == 0f ? 0f : local.x / localScaleValue.x, localScaleValue.y == 0f ? 0f : local.y / localScaleValue.y, localScaleValue.z == 0f ? 0f : local.z / localScaleValue.z);
 		}
 
 		public Vector3 InverseTransformPoint(float x, float y, float z)

@@ -31,10 +31,11 @@ namespace Prime31.MetroStore
 
 		/// <summary>
 		/// Exceptions are logged and swallowed, so a failed read leaves the fields after it null or
-		/// default.
+		/// default, and the status NotPurchased: a result that cannot be read is no purchase.
 		/// </summary>
 		public PurchaseResults( Windows.ApplicationModel.Store.PurchaseResults source )
 		{
+			status = ProductPurchaseStatus.NotPurchased;
 			try
 			{
 				offerId = source.OfferId;
@@ -44,8 +45,9 @@ namespace Prime31.MetroStore
 				// convert the status to our enum as well
 				ProductPurchaseStatus status;
 				// The local shadows the property, hence this.status below. An unmatched name
-				// leaves the default enum value.
-				Enum.TryParse( source.Status.ToString(), out status );
+				// counts as not purchased.
+				if( !Enum.TryParse( source.Status.ToString(), out status ) )
+					status = ProductPurchaseStatus.NotPurchased;
 				this.status = status;
 			}
 			catch( Exception ex )
