@@ -120,7 +120,8 @@ override public void SendBuildPlates() { // thread
 			break;
 		}
 	}
-	httpConn.Reset();
+	// Closed, not reset: a failed creation's status is still read below.
+	httpConn.Close();
 
 	if (thingID != null) {
 		// finesser has one thread, so the collection move and the image upload run one after the
@@ -220,6 +221,8 @@ override public void SendBuildPlates() { // thread
 		SimpleThreadPool.Log("Partial upload, "+plate+"/"+platesA);
 	}
 	http.Reset();
+	// A refused creation leaves its status for the realizer: 401/403 asks to connect again.
+	if (thingID == null) http.statusCode = httpConn.statusCode;
 }
 
 private void MoveToCollection(object thingID) { // finesse thread

@@ -1539,13 +1539,15 @@ public class SettingsPane : SlidePane {
                 googleToken = token;
                 googleRefreshToken = refreshToken;
                 googleUsername = "(Anonymous User)";
-                // The token came from the token host; the account lookup goes to the API host on
-                // a connection of its own.
-                AuthHttp.SSLConnect(
-                    GoogleDrive.API_HOST,
-                    443,
-                    GoogleDrive.TIMEOUT
-                );
+                // The token connection is reused if it is still open; otherwise a new connection
+                // is made to the API host.
+                if (AuthHttp.connection == null) {
+                    AuthHttp.SSLConnect(
+                        GoogleDrive.API_HOST,
+                        443,
+                        GoogleDrive.TIMEOUT
+                    );
+                }
                 info = NetUtils.RESTRequest(
                     AuthHttp,
                     "GET " + GoogleDrive.API_PATH + "/about HTTP/1.1\r\n" +
