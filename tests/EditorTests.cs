@@ -368,41 +368,8 @@ namespace Tests
 
 	/// <summary>The rules under the editor's jobs that go through engine state.</summary>
 	[Collection("Engine")]
-	public class EditorRulesTests : IDisposable
+	public class EditorRulesTests : EngineTests
 	{
-		readonly string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "editortests-" + Guid.NewGuid().ToString("N"));
-		readonly string data;
-
-		public EditorRulesTests()
-		{
-			Player.Reset();
-			string save = System.IO.Path.Combine(folder, "save");
-			data = System.IO.Path.Combine(folder, "data");
-			Directory.CreateDirectory(save);
-			Directory.CreateDirectory(System.IO.Path.Combine(data, "Resources"));
-			Player.SetFolders(save, data);
-			Windows.Storage.ApplicationData.LocalFolderPath = save;
-		}
-
-		public void Dispose()
-		{
-			InventoryPermissions.permittedItems = new string[0];
-			InventoryPermissions.addedKits = new List<string>();
-			InventoryPermissions.permissionListeners = new List<ICallable>();
-			Player.Reset();
-			string program = AppContext.BaseDirectory.TrimEnd('/', '\\');
-			Player.SetFolders(program, program);
-			Windows.Storage.ApplicationData.LocalFolderPath = null;
-			Directory.Delete(folder, true);
-		}
-
-		void Resource(string path, string text)
-		{
-			string file = System.IO.Path.Combine(data, "Resources", path);
-			Directory.CreateDirectory(System.IO.Path.GetDirectoryName(file));
-			File.WriteAllText(file, text);
-		}
-
 		// ---- the drawer's filters ----
 
 		static string Ids(DrawerItem[] items)
@@ -422,9 +389,7 @@ namespace Tests
 			Resource("Kits/KitLists/elf.txt", "{\"KitList\":[\"kit_elf\",\"part_9\"]}");
 			Resource("PartFilters/type/head/partlist.txt", "{\"Parts\":[\"1\",\"9\",\"2\"]}");
 			Resource("PartFilters/kit/elf/partlist.txt", "{\"Parts\":[\"9\",\"1\"]}");
-			InventoryPermissions.permittedItems = new string[0];
-			InventoryPermissions.addedKits = new List<string>();
-			InventoryPermissions.permissionListeners = new List<ICallable>();
+			ClearPermissions();
 			InventoryPermissions.AddKit("default");
 
 			DrawerItem[] kits = new MetaFilter("kit", new[] { "elf", "default" }).GetSubItems();

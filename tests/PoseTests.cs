@@ -409,27 +409,8 @@ namespace Tests
 
 	/// <summary>The rules under the pose, texture and environment jobs that go through engine state.</summary>
 	[Collection("Engine")]
-	public class PoseRulesTests : IDisposable
+	public class PoseRulesTests : EngineTests
 	{
-		readonly string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "posetests-" + Guid.NewGuid().ToString("N"));
-		readonly string data;
-
-		public PoseRulesTests()
-		{
-			Player.Reset();
-			data = System.IO.Path.Combine(folder, "data");
-			Directory.CreateDirectory(System.IO.Path.Combine(data, "Resources"));
-			Player.SetFolders(System.IO.Path.Combine(folder, "save"), data);
-		}
-
-		public void Dispose()
-		{
-			Player.Reset();
-			string program = AppContext.BaseDirectory.TrimEnd('/', '\\');
-			Player.SetFolders(program, program);
-			Directory.Delete(folder, true);
-		}
-
 		// ---- IK: a chain bent toward a target within its joints' limits ----
 
 		/// <summary>

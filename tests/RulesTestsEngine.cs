@@ -17,14 +17,17 @@ namespace Tests
 	{
 	}
 
-	[Collection("Engine")]
-	public class RulesTestsEngine : IDisposable
+	/// <summary>
+	/// For tests that go through engine state: a temporary save folder and data folder (with its
+	/// Resources/), the kit permissions cleared, and all put back afterwards.
+	/// </summary>
+	public abstract class EngineTests : IDisposable
 	{
-		readonly string folder = Path.Combine(Path.GetTempPath(), "rulestests-" + Guid.NewGuid().ToString("N"));
-		readonly string save;
-		readonly string data;
+		protected readonly string folder = Path.Combine(Path.GetTempPath(), "enginetests-" + Guid.NewGuid().ToString("N"));
+		protected readonly string save;
+		protected readonly string data;
 
-		public RulesTestsEngine()
+		protected EngineTests()
 		{
 			Player.Reset();
 			save = Path.Combine(folder, "save");
@@ -37,9 +40,7 @@ namespace Tests
 
 		public void Dispose()
 		{
-			InventoryPermissions.permittedItems = new string[0];
-			InventoryPermissions.addedKits = new List<string>();
-			InventoryPermissions.permissionListeners = new List<ICallable>();
+			ClearPermissions();
 			Player.Reset();
 			string program = AppContext.BaseDirectory.TrimEnd('/', '\\');
 			Player.SetFolders(program, program);
@@ -47,12 +48,25 @@ namespace Tests
 			Directory.Delete(folder, true);
 		}
 
-		void Resource(string path, string text)
+		/// <summary>No kit added, nothing permitted, no listener: as before the game's first AddKit.</summary>
+		protected static void ClearPermissions()
+		{
+			InventoryPermissions.permittedItems = new string[0];
+			InventoryPermissions.addedKits = new List<string>();
+			InventoryPermissions.permissionListeners = new List<ICallable>();
+		}
+
+		protected void Resource(string path, string text)
 		{
 			string file = Path.Combine(data, "Resources", path);
 			Directory.CreateDirectory(Path.GetDirectoryName(file));
 			File.WriteAllText(file, text);
 		}
+	}
+
+	[Collection("Engine")]
+	public class RulesTestsEngine : EngineTests
+	{
 
 		// ---- InventoryPermissions ----
 
@@ -61,9 +75,7 @@ namespace Tests
 		{
 			Resource("Kits/KitLists/Rocks.txt", "{\"KitList\":[\"kit_Rocks\",\"part_12\",\"\",7,\"blueprint_Tower\"]}");
 			Resource("Kits/KitLists/Trees.txt", "{\"KitList\":[\"kit_Trees\",\"part_40\"]}");
-			InventoryPermissions.permittedItems = new string[0];
-			InventoryPermissions.addedKits = new List<string>();
-			InventoryPermissions.permissionListeners = new List<ICallable>();
+			ClearPermissions();
 			List<string> heard = new List<string>();
 			InventoryPermissions.AddPermissionListener((Action<string>)(kit => heard.Add(kit + "=" + InventoryPermissions.IsKitPermitted(kit))));
 
