@@ -21,6 +21,8 @@ namespace Tests
 		const string SaveButton = "tap 751 134";
 		const string DetailButton = "tap 1306 508";
 		const string RealizeButton = "tap 1306 608";
+		/// <summary>The print view's Settings element, which opens the settings pane.</summary>
+		const string PrintSettings = "tap 610 70";
 		const string HelpButton = "tap 130 50";
 		const string AboutButton = "tap 615 182";
 		const string SupportButton = "tap 750 182";
@@ -254,12 +256,15 @@ namespace Tests
 				Assert.Contains("GUITexture DetailButton ", shown);
 				NoFaults(run);
 
-				// Escape in the print view goes back to the editor.
+				// Escape in the print view, its settings pane open, closes the pane and goes back to the editor.
 				Assert.DoesNotContain("GUITexture RealizeButton ", run.Do(RealizeButton, "wait 2", "screen"));
+				Assert.Contains("GUITexture SettingsPane ", run.Do(PrintSettings, "wait 1", "screen"));
 				shown = run.Do("key Escape", "wait 2", "screen", "objects Root");
 				Assert.Contains("GUITexture RealizeButton ", shown);
+				Assert.DoesNotContain("GUITexture SettingsPane ", shown);
 				Assert.Contains("Root(Clone)", shown);
 				run.Quit();
+				NoFaults(run);
 			}
 		}
 	}
