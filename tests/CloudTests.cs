@@ -404,9 +404,12 @@ namespace Tests
 			{
 				Connect(run, "dropbox");
 				// Each plate of eight parts takes a frame a part to make; the cancel button answers
-				// once its pane has faded in.
+				// once its pane has faded in, and it is pressed once the upload thread has begun
+				// (its first message shows).
 				int mark = run.Output.Length;
-				run.Do(Outside, "wait 1", MakeOrCancel, "frames 5", MakeOrCancel);
+				run.Do(Outside, "wait 1", MakeOrCancel, "frames 5");
+				Until(run, "build plate 1 of 3", "frames 1");
+				run.Do(MakeOrCancel);
 				Stopwatch clock = Stopwatch.StartNew();
 				while (!run.Output.Substring(mark).Contains("Upload done, status: ") && clock.Elapsed < TimeSpan.FromSeconds(30))
 				{

@@ -3,6 +3,7 @@
 // rest on: an unfinished archive, the plate colour names.
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.IO.Compression;
@@ -350,7 +351,13 @@ namespace Tests
 			{
 				// The output is chosen in the settings pane: its list's last entry, below the pane.
 				run.Do(Settings, "wait 1", OutputField, "wait 1", LocalFolder, "wait 1", Outside, "wait 1");
+				// The plates are written on an upload thread, their meshes made on the frame loop.
 				string shown = run.Do(MakeOrCancel, "wait 2", "screen");
+				Stopwatch clock = Stopwatch.StartNew();
+				while (!shown.Contains("text=\"Saved to ") && clock.Elapsed < TimeSpan.FromSeconds(30))
+				{
+					shown = run.Do("wait 0.5", "screen");
+				}
 				string folder = Regex.Match(Text(shown, "Text"), "^Saved to (" + SettingsPane.APPNAME + @"_\d{4}_\d{4})$").Groups[1].Value;
 				Assert.NotEmpty(folder);
 				string documents = Path.Combine(Path.GetDirectoryName(save), "Documents", SettingsPane.APPNAME);
