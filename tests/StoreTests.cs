@@ -163,6 +163,10 @@ namespace Tests
 				Assert.DoesNotContain("BuyPane", shown);
 				Assert.DoesNotContain("Overlay(Clone)", shown);
 				Assert.Contains("texture=cobra" + Environment.NewLine, shown);
+				// The app takes taps again: the tile, still a kit for sale, opens its pane.
+				shown = run.Do(CobraTile, "wait 1", "screen");
+				Assert.DoesNotMatch(new Regex("^transition$", RegexOptions.Multiline), shown);
+				Assert.Contains("text=\"Cobra Kit\"", shown);
 				run.Quit();
 				NoFaults(run);
 			}
@@ -182,11 +186,13 @@ namespace Tests
 	{
 		const string Elf = "com.modio.modio.elf";
 		// The home screen's new button, its blueprint row and its third tile (the elf kit), the
-		// part drawer's kit filter, the buy pane's buy and restore buttons and a point outside it.
+		// part drawer's kit and type filters and the kit ring's second kit, the buy pane's buy and restore buttons and a point outside it.
 		const string NewButton = "tap 1306 708";
 		const string BlueprintRow = "tap 683 162";
 		const string ElfTile = "tap 951 384";
 		const string KitFilter = "tap 48 98";
+		const string TypeFilter = "tap 98 48";
+		const string NinjaKit = "tap 142 115";
 		const string Buy = "tap 933 134";
 		const string Restore = "tap 400 134";
 		const string Outside = "tap 100 400";
@@ -327,6 +333,24 @@ namespace Tests
 			Assert.True(Player.Errors.Count == 0, string.Join("\n", Player.Errors));
 		}
 
+		/// <summary>The kit filter's ring: each locked kit's pane, closed unpaid, leaves the ring as it is, and another filter can be chosen.</summary>
+		[Fact]
+		public void KitRing_AClosedPaneStaysClosed_TheTypeFilterCanBeChosen()
+		{
+			Launch(save);
+			Run(NewButton, "wait 3", KitFilter, "wait 1", Outside, "wait 1", NinjaKit, "wait 1");
+			Assert.True(Pane.open);
+			Assert.Equal("Ninja Kit", Pane.kitText.text);
+			Run(Outside, "wait 1");
+			Assert.False(Pane.open);
+			Run(TypeFilter, "wait 1");
+			Assert.False(Pane.open);
+			MetaFilter type = (MetaFilter)StateControl.gui.partDrawer.OpenLevels[0][0];
+			Assert.Equal("type", type.key);
+			Assert.True(type.selected);
+			Assert.True(Player.Errors.Count == 0, string.Join("\n", Player.Errors));
+		}
+
 		/// <summary>A licence the Store holds but the app has not read (bought elsewhere): cancelled, nothing is read; confirmed, it unlocks.</summary>
 		[Fact]
 		public void Restore_CancelReadsNothing_ConfirmUnlocksTheKitTheStoreHasALicenceFor()
@@ -366,6 +390,9 @@ namespace Tests
 			List<bool> answers = new List<bool>();
 			StoreKit.RequestProductData((BoolCallback)(ready => answers.Add(ready)));
 			StoreKit.RestoreTransactions((BoolCallback)(restored => answers.Add(restored)));
+			// The restore answers on a later frame, as the Store does.
+			Assert.Empty(answers);
+			Player.Step(1);
 			Assert.Equal(new[] { false }, answers);
 			Assert.False(StoreKit.CanPurchase("elf"));
 			Assert.Equal("elf", StoreKit.GetTitle("elf"));

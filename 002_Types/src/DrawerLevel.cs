@@ -387,6 +387,7 @@ public class DrawerLevel:MonoBehaviour
 				item.Clear();
 			}
 			items=null;
+			lastSelectedItem=null;
 		}
 	}
 	/// <summary>

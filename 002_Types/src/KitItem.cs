@@ -33,13 +33,16 @@ public class KitItem : PartFilter
 	{
 		if (success)
 		{
-			// Success selects this kit and unlocks it; failure restores the previous selection.
+			// Success selects this kit and unlocks it; failure restores the previous selection,
+			// unless that is a kit still locked, which would open its pane again.
 			level.root.SelectItem(this);
 			StateControl.selectorController.UnlockKit(kitId);
 		}
 		else
 		{
-			level.root.SelectItem(level.lastSelectedItem);
+			KitItem last = level.lastSelectedItem as KitItem;
+			if (last == null || InventoryPermissions.IsKitPermitted(last.name))
+				level.root.SelectItem(level.lastSelectedItem);
 		}
 	}
 }

@@ -140,7 +140,9 @@ public class StoreKit : MonoBehaviour, IUnitySerializable
 		}
 		if (callback != null)
 		{
-			callback.Call(new object[] { cachedProductList != null });
+			// The answer comes on the app thread after the request returns, as the Store's does.
+			var restored = cachedProductList != null;
+			UnityEngine.WSA.Application.InvokeOnAppThread(() => callback.Call(new object[] { restored }), false);
 		}
 	}
 

@@ -90,7 +90,7 @@ namespace Windows.ApplicationModel.Store
 
 	/// <summary>
 	/// The app's licence as the account holds it now. The app itself is not bought (IsActive and
-	/// IsTrial are false); ProductLicenses holds only the products that are owned.
+	/// IsTrial are false); ProductLicenses holds every listed product, active only where owned.
 	/// </summary>
 	public sealed partial class LicenseInformation
 	{
@@ -243,6 +243,10 @@ namespace Windows.ApplicationModel.Store
 			lock (sync)
 			{
 				var licenses = new Dictionary<string, ProductLicense>();
+				foreach (string id in catalogue.Keys)
+				{
+					licenses[id] = new ProductLicense(id, false, default(DateTimeOffset));
+				}
 				foreach (string id in owned)
 				{
 					licenses[id] = new ProductLicense(id, true, DateTimeOffset.MaxValue);

@@ -44,13 +44,14 @@ namespace Prime31.MetroStore
 
 
 		/// <summary>
-		/// The licence the user holds for the product, or null when there is none.
+		/// The licence the user holds for the product, or null when there is none. The store lists a
+		/// licence for every product, active only once it is bought.
 		/// </summary>
 		public static ProductLicense getProductLicense( string productId )
 		{
 			var licenseInfo = useSimulator ? CurrentAppSimulator.LicenseInformation : CurrentApp.LicenseInformation;
 			Windows.ApplicationModel.Store.ProductLicense license;
-			if( licenseInfo.ProductLicenses.TryGetValue( productId, out license ) )
+			if( licenseInfo.ProductLicenses.TryGetValue( productId, out license ) && license.IsActive )
 				return new ProductLicense( license );
 			return null;
 		}
