@@ -2,6 +2,7 @@
 // drag parts out onto the bot), the undo and redo buttons, and the context sphere a placed part
 // shows. The placeholder parts the drawer serves are in BuilderScene.Prefabs.cs.
 using UnityEngine;
+using UnityEngine.StandIn;
 
 namespace Start
 {
@@ -31,13 +32,13 @@ namespace Start
 
 		/// <summary>
 		/// The context sphere a placed part shows for a while (Poser.OpenContextSphere): its
-		/// animator, the touch sphere and the sprite that ContextSphere keeps 40 px up and right
+		/// animator (its contract clip ends in EndContract), the touch sphere and the sprite that ContextSphere keeps 40 px up and right
 		/// of the part on screen.
 		/// </summary>
 		private static GameObject MakeContextSphere()
 		{
 			GameObject go = new GameObject("ContextSphere");
-			Add<Animator>(go);
+			Player.DeclareClip(Add<Animator>(go), "Contract", true, At(0.25f, "EndContract"));
 			ContextSphere context = Add<ContextSphere>(go);
 			GameObject sphere = new GameObject("Sphere");
 			sphere.transform.parent = go.transform;

@@ -38,6 +38,7 @@ namespace Start
 			EnvironDrawerRoot environ = MakeDrawer<EnvironDrawerRoot>("EnvironmentDrawer", DrawerRoot.AnchorPosition.TopRight);
 			environ.environmentTransition = state.environmentTransitionSet;
 			environ.kitBackgrounds = new[] { 1, 2, 4 };
+			environ.noAutoSelect = true;
 			gui.environDrawer = environ;
 			gui.gameObject.GetComponent<TexPaint>().selWheel = modify;
 

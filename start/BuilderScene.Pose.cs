@@ -93,7 +93,8 @@ namespace Start
 		}
 
 		/// <summary>
-		/// A background piece: the animator its "activate" flag goes to and, for the props that can
+		/// A background piece: the animator its "activate" flag goes to (cleared, its clip ends in
+		/// Finished) and, for the props that can
 		/// be dragged round the stage (all but the stars), an EnvironmentController with the prop's
 		/// collider, in a row behind and above the bot, inside the cube's walls (which would
 		/// block a touch). The sun also turns the scene's sun light.
@@ -101,7 +102,7 @@ namespace Start
 		private static GameObject MakeBackground(string name)
 		{
 			GameObject piece = new GameObject("Background_" + name);
-			Add<Animator>(piece);
+			Player.DeclareClip(Add<Animator>(piece), "activate", false, At(0.5f, "Finished"));
 			Add<DestroyWhenFinished>(piece);
 			if (name == "stars")
 			{

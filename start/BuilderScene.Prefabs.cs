@@ -81,8 +81,9 @@ namespace Start
 		}
 
 		/// <summary>
-		/// A blank part named by its id: a box collider on the part (inside the unit box, so the
-		/// part does not block the line of sight to a socket on its own side), a child with the
+		/// A blank part named by its id: a box collider on the part (small enough that a ray to a
+		/// socket on its own side hits it within the socket radius 0.4 that the game's line of
+		/// sight to a socket allows), a child with the
 		/// mesh and the Displacer (the inventory takes the first child with a MeshFilter as the
 		/// part's mesh), and a child transform for each socket and joint of its type.
 		/// </summary>
@@ -90,7 +91,7 @@ namespace Start
 		{
 			string type = PartTypes[id - 1];
 			GameObject part = new GameObject(id.ToString());
-			Add<BoxCollider>(part).size = Vector3.one * 0.8f;
+			Add<BoxCollider>(part).size = Vector3.one * 0.6f;
 			PartControl control = Add<PartControl>(part);
 			Vector3[] sockets = Sockets(type);
 			control.sockets = new Transform[sockets.Length];
@@ -172,11 +173,13 @@ namespace Start
 			return cube;
 		}
 
-		/// <summary>The rotation gizmo shown on a posed part, with its x, y and z rings (flat discs across their axes).</summary>
+		/// <summary>The rotation gizmo shown on a posed part, with its animator (expand and contract clips) and its x, y and z rings (flat discs across their axes).</summary>
 		private static GameObject MakeGizmo()
 		{
 			GameObject gizmo = new GameObject("Gizmo");
-			Add<Animator>(gizmo);
+			Animator animator = Add<Animator>(gizmo);
+			Player.DeclareClip(animator, "Expand", true, At(0.25f, "EndExpand"));
+			Player.DeclareClip(animator, "Contract", true, At(0.25f, "EndContract"));
 			foreach (string axis in new[] { "x", "y", "z" })
 			{
 				MakeBox(axis, gizmo.transform, Vector3.zero, new Vector3(axis == "x" ? 0.01f : 1f, axis == "y" ? 0.01f : 1f, axis == "z" ? 0.01f : 1f));

@@ -191,7 +191,7 @@ namespace Tests
 
 				// Let go slowly away from the bot, a limb floats 6 units out along the view and grounds.
 				run.Do(LimbFilter, "wait 1");
-				run.Do(Path(SlotX, SlotY, 350, 350, 250, 550, 255, 550));
+				run.Do(Path(SlotX, SlotY, 350, 350, 350, 550, 355, 550));
 				bot = run.Do("wait 3", "objects (Clone)");
 				Assert.Equal(6f, (At(bot, "4(Clone)") - At(bot, "Root(Clone)")).magnitude, 2);
 				file = Creation(run);
@@ -199,9 +199,33 @@ namespace Tests
 				Assert.Matches("\"partName\":\"4\",[^}]*\"jointConnectedParts\":\\[-1\\],\"socketConnectedParts\":\\[-1\\],[^}]*\\},\"floating\":1\\}", file);
 
 				// Thrown fast, it leaves the screen and is gone from the bot and its file.
-				run.Do("press 244 570", "move 260 570", "move 400 570", "move 550 570", "release", "wait 3");
+				run.Do("press 343 570", "move 359 570", "move 500 570", "move 650 570", "release", "wait 3");
 				Assert.DoesNotContain("\n4(Clone) [Default]", run.Do("objects (Clone)"));
 				Assert.Equal("2,1,3", Parts(Creation(run)));
+				run.Quit();
+				NoFaults(run);
+			}
+		}
+
+		/// <summary>
+		/// A limb on the torso's right socket, then a terminal (the type ring turned to it) onto
+		/// the limb's far socket, out from the screen's centre: the camera sees that socket, so the
+		/// terminal snaps there.
+		/// </summary>
+		[Fact]
+		public void Parts_SnapToASideSocketAwayFromTheScreensCentre()
+		{
+			using (StartRun run = NewCreation())
+			{
+				BuildBot(run);
+				run.Do(LimbFilter, "wait 1");
+				run.Do(Path(SlotX, SlotY, 350, 350, 900, 300, 906, 384));
+				run.Do("wait 4", "drag 30 180 160 60 10", "wait 1", "tap 180 30", "wait 1");
+				run.Do(Path(SlotX, SlotY, 350, 350, 1100, 300, 1126, 384));
+				string bot = run.Do("wait 2", "objects (Clone)");
+				Near(new Vector3(1, 2.3f, -5), At(bot, "Root(Clone)/4(Clone)"));
+				Near(new Vector3(2, 2.3f, -5), At(bot, "Root(Clone)/5(Clone)"));
+				Assert.Contains("Mixpanel: Part Added From Scratch {part=5, floating=False, otherDrawer=False}", run.Output);
 				run.Quit();
 				NoFaults(run);
 			}

@@ -19,11 +19,11 @@ namespace Tests
 		// Screen points at the start's 1366x768: the home screen's new button, the editor's back
 		// and detail buttons, the part drawer's filters and slot, the modify drawer (bottom right:
 		// its root, the colour and texture filters, the second colour) and the environment drawer
-		// (top right: its root and its parts and box items).
+		// (top right: its root, its parts and box items and the ground filter).
 		const string NewButton = "tap 1306 708", BackButton = "tap 60 708", DetailButton = "tap 1306 508";
 		const string HeadFilter = "tap 174 57", WaistFilter = "tap 92 158", LimbFilter = "tap 30 180";
 		const string ModifyDrawer = "tap 1350 15", TextureFilter = "tap 1287 77", BlueColour = "tap 1235 129";
-		const string EnvironmentDrawer = "tap 1356 758", EnvironmentParts = "tap 1228 715", EnvironmentBox = "tap 1264 660";
+		const string EnvironmentDrawer = "tap 1356 758", EnvironmentParts = "tap 1228 715", EnvironmentBox = "tap 1264 660", GroundFilter = "tap 1153 704";
 
 		readonly List<string> saves = new List<string>();
 
@@ -218,7 +218,8 @@ namespace Tests
 				Assert.Single(At(run.Do("objects ContextSphere(Clone)"), "Root(Clone)/4(Clone)/ContextSphere(Clone)"));
 				run.Do("tap 927 424", "frames 2");
 				Near(root + new Vector3(2, 0, 0), Assert.Single(At(run.Do("objects Gizmo(Clone)"), "Gizmo(Clone)")));
-				Assert.Empty(At(run.Do("objects ContextSphere(Clone)"), "Root(Clone)/4(Clone)/ContextSphere(Clone)"));
+				// The sphere contracts, and its clip's end removes it.
+				Assert.DoesNotContain("ContextSphere(Clone) [", run.Do("wait 1", "objects ContextSphere(Clone)"));
 
 				// The ring facing the camera (showing left of the part), dragged a quarter turn round
 				// the lower limb, turns it about its socket on the upper limb; the turn is saved as
@@ -230,20 +231,19 @@ namespace Tests
 				Vector3 turned = LocalPosition(Parts(Creation(run))[4]) - new Vector3(1.5f, 0, 0);
 				Assert.Equal(110f, Mathf.Atan2(turned.y, turned.x) * Mathf.Rad2Deg, 0);
 
-				// Three seconds after the last turn it closes; it is put under the bot to play its
-				// closing animation, and the engine's animation calls no end event, so it stays.
-				string closed = run.Do("wait 4", "objects Gizmo(Clone)");
+				// Three seconds after the last turn it closes: put under the bot, it plays its
+				// closing clip, whose end removes it.
+				string closed = run.Do("wait 3", "objects Gizmo(Clone)");
 				Assert.Empty(At(closed, "Gizmo(Clone)"));
 				Assert.Single(At(closed, "Root(Clone)/Gizmo(Clone)"));
+				Assert.DoesNotContain("Gizmo(Clone) [", run.Do("wait 1", "objects Gizmo(Clone)"));
 				// A tap on the part opens the next; a camera move closes it, and a mode change
 				// (detail) the one after.
 				Assert.Single(At(run.Do(Tap(At(run.Do("objects 4(Clone)"), "Root(Clone)/4(Clone)")[1]), "frames 2", "objects Gizmo(Clone)"), "Gizmo(Clone)"));
 				run.Do("drag 300 300 400 300 5", "frames 2");
-				Assert.Equal(2, At(run.Do("wait 2", "objects Gizmo(Clone)"), "Root(Clone)/Gizmo(Clone)").Length);
+				Assert.DoesNotContain("Gizmo(Clone) [", run.Do("wait 2", "objects Gizmo(Clone)"));
 				Assert.Single(At(run.Do(Tap(At(run.Do("objects 4(Clone)"), "Root(Clone)/4(Clone)")[1]), "frames 2", "objects Gizmo(Clone)"), "Gizmo(Clone)"));
-				string detail = run.Do(DetailButton, "frames 2", "objects Gizmo(Clone)");
-				Assert.Empty(At(detail, "Gizmo(Clone)"));
-				Assert.Equal(3, At(detail, "Root(Clone)/Gizmo(Clone)").Length);
+				Assert.DoesNotContain("Gizmo(Clone) [", run.Do(DetailButton, "wait 1", "objects Gizmo(Clone)"));
 				run.Quit();
 				NoFaults(run);
 			}
@@ -362,19 +362,23 @@ namespace Tests
 		{
 			using (StartRun run = NewBot())
 			{
-				// The drawer's parts item opens the environment; then ice ground, blue sky, and
-				// the moon on and the sun off among the backgrounds (planet and sun are shown at
-				// first).
+				// The drawer's parts item opens the environment on its kits, changing nothing; then
+				// ice ground, blue sky, and the moon on and the sun off among the backgrounds
+				// (planet and sun are shown at first), each in the scene once its clip has run.
 				string opened = run.Do(EnvironmentDrawer, "wait 1", EnvironmentParts, "wait 1", "screen");
 				Assert.Contains("texture=parts_selected", opened);
-				Assert.Contains("texture=ground_selected", opened);
-				run.Do("tap 1112 615", "wait 1", "tap 1226 595", "wait 1", "tap 1103 632", "wait 1");
+				Assert.Contains("texture=kits_selected", opened);
+				Assert.DoesNotContain("Environment Modified", run.Output);
+				run.Do(GroundFilter, "wait 1", "tap 1112 615", "wait 1", "tap 1226 595", "wait 1", "tap 1103 632", "wait 1");
 				string backgrounds = run.Do("tap 1181 644", "wait 1", "screen");
 				Assert.Contains("texture=planet_selected", backgrounds);
 				Assert.Contains("texture=sun_selected", backgrounds);
-				string shown = run.Do("tap 1079 693", "wait 1", "tap 1188 531", "wait 1", "objects Prop");
+				string shown = run.Do("tap 1079 693", "wait 1", "tap 1188 531", "wait 1", "objects Prop", "objects Ground_");
 				Assert.Contains("Mixpanel: Environment Modified {part=Foreground, name=ice}", run.Output);
 				Assert.Contains("Mixpanel: Environment Modified {part=Sky, name=blue}", run.Output);
+				Assert.Single(At(shown, "GridCube/EnvironmentPieces/Ground_ice(Clone)"));
+				Assert.DoesNotContain("Ground_desert", shown);
+				Assert.DoesNotContain("Background_sun", shown);
 				Assert.Single(At(shown, "GridCube/EnvironmentPieces/Background_moon(Clone)/Prop"));
 				Assert.Equal("{\"environmentActive\":true,\"skyIndex\":1,\"backgroundIndex\":3,\"foregroundIndex\":1}", Creation(run).GetProperty("Other").ToString());
 
@@ -392,7 +396,8 @@ namespace Tests
 				run.Quit();
 				NoFaults(run);
 			}
-			// Reopened, the creation's ground and backgrounds are put in place at once.
+			// Reopened, the creation's ground and backgrounds are put in place at once; opening the
+			// drawer changes none of them.
 			using (StartRun run = new StartRun(saves[0]))
 			{
 				string pieces = run.Do("wait 1", "tap 683 384", "wait 3", "objects (Clone)");
@@ -401,6 +406,9 @@ namespace Tests
 				Assert.Contains("GridCube/EnvironmentPieces/Background_planet(Clone) [", pieces);
 				Assert.DoesNotContain("Background_sun", pieces);
 				Assert.DoesNotContain("Ground_desert", pieces);
+				run.Do(EnvironmentDrawer, "wait 1", EnvironmentParts, "wait 2");
+				Assert.DoesNotContain("Environment Modified", run.Output);
+				Assert.Equal("{\"environmentActive\":true,\"skyIndex\":1,\"backgroundIndex\":3,\"foregroundIndex\":1}", Creation(run).GetProperty("Other").ToString());
 				run.Quit();
 				NoFaults(run);
 			}

@@ -1,8 +1,10 @@
 // Stand-in for the Unity engine (UnityEngine.dll): animation. Animator and Animation keep their
-// parameters, clips and current state; nothing is animated, and a clip that ends calls nothing
-// (its events are kept, never sent).
+// parameters, clips and current state; nothing is animated. An Animator's clips are the scene's
+// animator-controller data that the host declares (Player.DeclareClip): setting a parameter plays
+// its clip, whose events are sent to the animator's object at their times in the frame loop.
 using System;
 using System.Collections.Generic;
+using UnityEngine.StandIn;
 
 namespace UnityEngine
 {
@@ -23,22 +25,91 @@ namespace UnityEngine
 
 	/// <summary>
 	/// Keeps its parameters and, per layer, the state last given to Play (0 until then). There is
-	/// no state machine, so a trigger stays set: SetTrigger(n) then GetBool(n) is true.
+	/// no state machine, so a trigger stays set: SetTrigger(n) then GetBool(n) is true. Setting a
+	/// parameter to a value that a declared clip starts on plays that clip in place of the one
+	/// playing.
 	/// </summary>
 	public sealed partial class Animator : Behaviour
 	{
+		private sealed class Clip
+		{
+			public string parameter;
+
+			public bool value;
+
+			public AnimationEvent[] events;
+		}
+
+		private static readonly List<Animator> running = new List<Animator>();
+
 		private Dictionary<string, bool> bools = new Dictionary<string, bool>();
 
 		private Dictionary<int, int> layerStates = new Dictionary<int, int>();
 
+		private List<Clip> clips = new List<Clip>();
+
+		private Clip playing;
+
+		private float playStart;
+
+		private int sent;
+
 		public void SetTrigger(string name)
 		{
-			bools[name] = true;
+			SetBool(name, true);
 		}
 
 		public void SetBool(string name, bool value)
 		{
 			bools[name] = value;
+			Clip clip = clips.Find(c => c.parameter == name && c.value == value);
+			if (clip != null)
+			{
+				playing = clip;
+				playStart = Time.time;
+				sent = 0;
+				if (!running.Contains(this))
+				{
+					running.Add(this);
+				}
+			}
+		}
+
+		internal void Declare(string parameter, bool value, AnimationEvent[] events)
+		{
+			clips.Add(new Clip { parameter = parameter, value = value, events = events });
+		}
+
+		/// <summary>Sends each playing clip's events that are due; a clip is over once its last event is sent.</summary>
+		internal static void SendEvents()
+		{
+			foreach (Animator animator in running.ToArray())
+			{
+				if (animator == null)
+				{
+					running.Remove(animator);
+					continue;
+				}
+				if (!animator.enabled || !animator.gameObject.activeInHierarchy)
+				{
+					continue;
+				}
+				while (animator.playing != null && animator.sent < animator.playing.events.Length && animator.playing.events[animator.sent].time <= Time.time - animator.playStart)
+				{
+					AnimationEvent e = animator.playing.events[animator.sent++];
+					animator.gameObject.SendMessage(e.functionName, e.messageOptions);
+				}
+				if (animator.playing == null || animator.sent >= animator.playing.events.Length)
+				{
+					animator.playing = null;
+					running.Remove(animator);
+				}
+			}
+		}
+
+		internal static void ResetState()
+		{
+			running.Clear();
 		}
 
 		public bool GetBool(string name)
@@ -64,6 +135,8 @@ namespace UnityEngine
 			Animator from = (Animator)source;
 			bools = new Dictionary<string, bool>(from.bools);
 			layerStates = new Dictionary<int, int>(from.layerStates);
+			clips = from.clips;
+			playing = null;
 		}
 	}
 
@@ -97,7 +170,7 @@ namespace UnityEngine
 		}
 	}
 
-	/// <summary>An event of a clip: the message to send at a time. Kept, never sent.</summary>
+	/// <summary>An event of a clip: the message to send at a time. An Animation's are kept, never sent.</summary>
 	public sealed partial class AnimationEvent
 	{
 		public float time { get; set; }
@@ -230,6 +303,26 @@ namespace UnityEngine
 			}
 			copy.events = new List<AnimationEvent>(events);
 			return copy;
+		}
+	}
+}
+
+namespace UnityEngine.StandIn
+{
+	public static partial class Player
+	{
+		/// <summary>
+		/// The scene's animator-controller data: setting the parameter (a trigger, or a bool to
+		/// value) plays a clip that sends each event's message to the animator's object at its time.
+		/// </summary>
+		public static void DeclareClip(Animator animator, string parameter, bool value, params AnimationEvent[] events)
+		{
+			animator.Declare(parameter, value, events);
+		}
+
+		static partial void RunAnimators()
+		{
+			Animator.SendEvents();
 		}
 	}
 }

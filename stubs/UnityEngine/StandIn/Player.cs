@@ -66,7 +66,7 @@ namespace UnityEngine.StandIn
 			Scene.AwakeAll();
 		}
 
-		/// <summary>One frame: time, input, Start, Update, Invoke and coroutines, LateUpdate, rendering, OnGUI, end of frame.</summary>
+		/// <summary>One frame: time, input, Start, Update, Invoke and coroutines, animation events, LateUpdate, rendering, OnGUI, end of frame.</summary>
 		public static void Step()
 		{
 			Time.Advance(FrameTime);
@@ -75,6 +75,8 @@ namespace UnityEngine.StandIn
 			Scene.RunStarts();
 			Scene.CallAll("Update");
 			Scene.RunInvokesAndCoroutines(false);
+			Scene.FlushDestroys();
+			RunAnimators();
 			Scene.FlushDestroys();
 			Scene.CallAll("LateUpdate");
 			Scene.FlushDestroys();
@@ -97,6 +99,8 @@ namespace UnityEngine.StandIn
 		{
 			Step(Mathf.Max(1, Mathf.CeilToInt(seconds / FrameTime)));
 		}
+
+		static partial void RunAnimators();
 
 		static partial void RenderFrame();
 

@@ -11,6 +11,7 @@ namespace UnityEngine.StandIn
 			Shader.ResetState();
 			RenderSettings.ResetState();
 			Collider.ResetState();
+			Animator.ResetState();
 			GUIRun.ResetState();
 			UnityEngine.WSA.Application.ResetState();
 		}
