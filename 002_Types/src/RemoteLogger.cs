@@ -17,6 +17,7 @@ public class RemoteLogger : IUnitySerializable {
 	public string clientID;
 	public int logPeriod;
 	private bool uploading;
+	private bool putting;
 	private Queue<string> logs;
 	private System.Threading.Mutex logsLock;
 	private bool logsPending;
@@ -63,7 +64,7 @@ public class RemoteLogger : IUnitySerializable {
 	}
 
 	private void LogHook(string s) {
-		if (this.uploading) {
+		if (this.uploading && !this.putting) {
 			this.logsLock.WaitOne();
 			this.logs.Enqueue(s);
 			this.logsLock.ReleaseMutex();
@@ -93,7 +94,7 @@ public class RemoteLogger : IUnitySerializable {
 				var data = System.Text.Encoding.UTF8.GetBytes(sb.ToString());
 				this.numSent++;
 				var key = this.session + "_" + this.numSent.ToString("D3");
-				this.uploading = false;
+				this.putting = true;
 				Https https = null;
 				try {
 					https = new Https("s3.amazonaws.com", 443, 10000);
@@ -111,7 +112,7 @@ public class RemoteLogger : IUnitySerializable {
 				if (https != null) {
 					https.Close();
 				}
-				this.uploading = true;
+				this.putting = false;
 			}
 		}
 		SimpleThreadPool.Log("Log uploader thread ending");
