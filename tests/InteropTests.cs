@@ -155,17 +155,5 @@ namespace Tests
 			Assert.Equal(-1L, Call(484576, binding, Handle("fr-FR")));
 			Assert.Equal("fr-FR", Result(Call(484268, binding)));
 		}
-
-		[Fact]
-		public void NativeGroupReachesAGridThroughItsFrameworkElementInterface()
-		{
-			new NativeGroup01();
-			var grid = new Windows.UI.Xaml.Controls.Grid();
-			long instance = Handle(grid);
-			Assert.Equal(-1L, Call(470016, instance, Handle("root")));
-			Assert.Equal("root", Result(Call(469540, instance)));
-			Assert.IsType<EventRegistrationToken>(Result(Call(469260, instance, Handle(new RoutedEventHandler((sender, e) => { })))));
-			Assert.Single(grid.Loaded.Handlers);
-		}
 	}
 }

@@ -2,9 +2,8 @@ namespace UnityEngine.Internal
 {
 	/// <summary>
 	/// Entry points the binding tables name and no generated chunk holds: the string setters and
-	/// statics that sit between their neighbours, the IFrameworkElement slots of NativeGroup01 that
-	/// carried scrambled names, and two collection counts. Each has the shape of the neighbour it
-	/// follows; a string travels as a handle like any other object.
+	/// statics that sit between their neighbours, and two collection counts. Each has the shape of
+	/// the neighbour it follows; a string travels as a handle like any other object.
 	/// </summary>
 	public static partial class AutomationGridInterop
 	{
@@ -91,27 +90,6 @@ namespace UnityEngine.Internal
 		public static unsafe long FrameworkElementSetName(long instance, long* args)
 		{
 			((global::Windows.UI.Xaml.FrameworkElement)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).put_Name((string)WinRTBridge.GCHandledObjects.GCHandleToObject(*args));
-			return -1L;
-		}
-
-		/// <summary>
-		/// The same three on IFrameworkElement. NativeGroup01 bound them under scrambled names at
-		/// 469344, 469848 and 470016: the places in its IFrameworkElement run (before GetBaseUri,
-		/// SetMargin and SetResources) where the FrameworkElement run of NativeBindingGroup413 has
-		/// the ActualHeight getter, the Language setter and the Name setter.
-		/// </summary>
-		public static unsafe long FrameworkElementIfaceGetActualHeight(long instance, long* args)
-		{
-			return WinRTBridge.GCHandledObjects.ObjectToGCHandle(((global::Windows.UI.Xaml.IFrameworkElement)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).ActualHeight);
-		}
-		public static unsafe long FrameworkElementIfaceSetLanguage(long instance, long* args)
-		{
-			((global::Windows.UI.Xaml.IFrameworkElement)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).put_Language((string)WinRTBridge.GCHandledObjects.GCHandleToObject(*args));
-			return -1L;
-		}
-		public static unsafe long FrameworkElementIfaceSetName(long instance, long* args)
-		{
-			((global::Windows.UI.Xaml.IFrameworkElement)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).put_Name((string)WinRTBridge.GCHandledObjects.GCHandleToObject(*args));
 			return -1L;
 		}
 

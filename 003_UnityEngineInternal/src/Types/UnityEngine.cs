@@ -28,7 +28,9 @@ namespace UnityEngine.Internal.Types
 			*(nint*)(data + 469260L) = (nint)(delegate*<long, long*, long>)(&AutomationGridInterop.FrameworkElementIfaceAddLoaded);
 			*(nint*)(data + 469288L) = (nint)(delegate*<long, long*, long>)(&AutomationGridInterop.FrameworkElementIfaceAddSizeChanged);
 			*(nint*)(data + 469316L) = (nint)(delegate*<long, long*, long>)(&AutomationGridInterop.FrameworkElementIfaceAddUnloaded);
-			*(nint*)(data + 469344L) = (nint)(delegate*<long, long*, long>)(&AutomationGridInterop.FrameworkElementIfaceGetActualHeight);
+#if UNIDENTIFIED_BINDING_SLOTS // what mqi binds is not shown by the code (README)
+			*(nint*)(data + 469344L) = (nint)(delegate*<long, long*, long>)(&AutomationGridInterop.mqi);
+#endif
 			*(nint*)(data + 469372L) = (nint)(delegate*<long, long*, long>)(&AutomationGridInterop.FrameworkElementIfaceGetBaseUri);
 			*(nint*)(data + 469400L) = (nint)(delegate*<long, long*, long>)(&AutomationGridInterop.FrameworkElementIfaceGetDataContext);
 			*(nint*)(data + 469428L) = (nint)(delegate*<long, long*, long>)(&AutomationGridInterop.FrameworkElementIfaceGetFlowDirection);
@@ -46,13 +48,17 @@ namespace UnityEngine.Internal.Types
 			*(nint*)(data + 469764L) = (nint)(delegate*<long, long*, long>)(&AutomationGridInterop.FrameworkElementIfaceSetFlowDirection);
 			*(nint*)(data + 469792L) = (nint)(delegate*<long, long*, long>)(&AutomationGridInterop.FrameworkElementIfaceSetHeight);
 			*(nint*)(data + 469820L) = (nint)(delegate*<long, long*, long>)(&AutomationGridInterop.FrameworkElementIfaceSetHorizontalAlignment);
-			*(nint*)(data + 469848L) = (nint)(delegate*<long, long*, long>)(&AutomationGridInterop.FrameworkElementIfaceSetLanguage);
+#if UNIDENTIFIED_BINDING_SLOTS // what mra binds is not shown by the code (README)
+			*(nint*)(data + 469848L) = (nint)(delegate*<long, long*, long>)(&AutomationGridInterop.mra);
+#endif
 			*(nint*)(data + 469876L) = (nint)(delegate*<long, long*, long>)(&AutomationGridInterop.FrameworkElementIfaceSetMargin);
 			*(nint*)(data + 469904L) = (nint)(delegate*<long, long*, long>)(&AutomationGridInterop.FrameworkElementIfaceSetMaxHeight);
 			*(nint*)(data + 469932L) = (nint)(delegate*<long, long*, long>)(&AutomationGridInterop.FrameworkElementIfaceSetMaxWidth);
 			*(nint*)(data + 469960L) = (nint)(delegate*<long, long*, long>)(&AutomationGridInterop.FrameworkElementIfaceSetMinHeight);
 			*(nint*)(data + 469988L) = (nint)(delegate*<long, long*, long>)(&AutomationGridInterop.FrameworkElementIfaceSetMinWidth);
-			*(nint*)(data + 470016L) = (nint)(delegate*<long, long*, long>)(&AutomationGridInterop.FrameworkElementIfaceSetName);
+#if UNIDENTIFIED_BINDING_SLOTS // what mrg binds is not shown by the code (README)
+			*(nint*)(data + 470016L) = (nint)(delegate*<long, long*, long>)(&AutomationGridInterop.mrg);
+#endif
 			*(nint*)(data + 470044L) = (nint)(delegate*<long, long*, long>)(&AutomationGridInterop.FrameworkElementIfaceSetResources);
 			*(nint*)(data + 470072L) = (nint)(delegate*<long, long*, long>)(&AutomationGridInterop.FrameworkElementIfaceSetStyle);
 			*(nint*)(data + 470100L) = (nint)(delegate*<long, long*, long>)(&AutomationGridInterop.FrameworkElementIfaceSetTag);
