@@ -345,7 +345,6 @@ namespace Tests
 			string structure = File.ReadAllText(Path.Combine(save, "Structures", code + ".txt"));
 			Assert.Equal(MiniJSON.Json.Serialize(StructureLoader.GetStructureData(0)), structure);
 			Assert.Contains("\"partName\":\"2\"", structure);
-			Assert.Equal("     Upload is disabled.", pane.statusText.text);
 
 			// Staying open takes no other shot; closing and opening again takes a new one.
 			Player.Wait(1);

@@ -125,14 +125,9 @@ public class GameSnapshotPane : SlidePane, IUnitySerializable
 		}
 	}
 	
-	/// <summary>
-	/// Uploading is disabled: the result says so, and the next Update shows it in the status.
-	/// </summary>
 	public virtual void Upload(string filename, string code, string contentType, byte[] data)
 	{
 		Debug.Log("GameSnapshot Upload Disabled");
-		latestError = "     Upload is disabled.";
-		latestCodeUploaded = string.Empty;
 	}
 	
 	public override void Main()
