@@ -232,6 +232,18 @@ namespace Services
 			}
 		}
 
+		/// <summary>The caller and their asset: no asset after answering 401 (see Caller) or 404.</summary>
+		static async Task<(Account, Asset)> CallerAsset(HttpContext ctx, string service, long id)
+		{
+			Account user = await Caller(ctx, service);
+			if (user == null)
+				return (null, null);
+			Asset a = OwnAsset(service, user, id);
+			if (a == null)
+				await Fail(ctx, service, 404, "Asset not found");
+			return (user, a);
+		}
+
 		/// <summary>
 		/// Stores each file part of a multipart/form-data body under &lt;service&gt;/&lt;user&gt;/
 		/// &lt;file_id&gt;-&lt;name&gt; in the data folder, keeping the other fields with them: 200
@@ -291,15 +303,9 @@ namespace Services
 		/// <summary>Sets an asset's thumbnails from the "thumbnails" parameter (a JSON array of {id, caption, is_primary, description}, each id a file of the caller): 201.</summary>
 		static async Task Thumbnails(HttpContext ctx, string service, long id)
 		{
-			Account user = await Caller(ctx, service);
-			if (user == null)
-				return;
-			Asset a = OwnAsset(service, user, id);
+			(Account user, Asset a) = await CallerAsset(ctx, service, id);
 			if (a == null)
-			{
-				await Fail(ctx, service, 404, "Asset not found");
 				return;
-			}
 			var list = new List<Thumbnail>();
 			try
 			{
@@ -335,15 +341,9 @@ namespace Services
 		/// <summary>Attaches files (file_ids, comma-separated, each a file of the caller) to an asset as its model files: 201.</summary>
 		static async Task Previews(HttpContext ctx, string service, long id)
 		{
-			Account user = await Caller(ctx, service);
-			if (user == null)
-				return;
-			Asset a = OwnAsset(service, user, id);
+			(Account user, Asset a) = await CallerAsset(ctx, service, id);
 			if (a == null)
-			{
-				await Fail(ctx, service, 404, "Asset not found");
 				return;
-			}
 			var ids = new List<long>();
 			foreach (string s in ctx.Request.Query["file_ids"].ToString().Split(',', StringSplitOptions.RemoveEmptyEntries))
 			{

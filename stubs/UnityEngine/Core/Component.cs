@@ -196,8 +196,6 @@ namespace UnityEngine
 
 		internal readonly List<Scene.PendingInvoke> invokes = new List<Scene.PendingInvoke>();
 
-		public bool useGUILayout = true;
-
 		public MonoBehaviour()
 		{
 		}
@@ -272,11 +270,6 @@ namespace UnityEngine
 		public void Invoke(string methodName, float time)
 		{
 			invokes.Add(new Scene.PendingInvoke(methodName, Time.time + time, -1f));
-		}
-
-		public void InvokeRepeating(string methodName, float time, float repeatRate)
-		{
-			invokes.Add(new Scene.PendingInvoke(methodName, Time.time + time, repeatRate));
 		}
 
 		public void CancelInvoke()

@@ -10,16 +10,6 @@ namespace UnityEngine
 		DontRequireReceiver = 1
 	}
 
-	public enum PrimitiveType
-	{
-		Sphere = 0,
-		Capsule = 1,
-		Cylinder = 2,
-		Cube = 3,
-		Plane = 4,
-		Quad = 5
-	}
-
 	public sealed partial class GameObject : Object
 	{
 		internal readonly List<Component> components = new List<Component>();
@@ -116,15 +106,6 @@ namespace UnityEngine
 			}
 			selfActive = value;
 			Scene.ActivationChanged(changing, value);
-		}
-
-		public void SetActiveRecursively(bool state)
-		{
-			foreach (Transform child in transform)
-			{
-				child.gameObject.SetActiveRecursively(state);
-			}
-			SetActive(state);
 		}
 
 		/// <summary>Objects whose activeInHierarchy flips when this one's active flag becomes value.</summary>
@@ -389,30 +370,6 @@ namespace UnityEngine
 				}
 			}
 			return null;
-		}
-
-		public static GameObject FindWithTag(string tag)
-		{
-			return FindGameObjectWithTag(tag);
-		}
-
-		public static GameObject FindGameObjectWithTag(string tag)
-		{
-			GameObject[] found = FindGameObjectsWithTag(tag);
-			return found.Length > 0 ? found[0] : null;
-		}
-
-		public static GameObject[] FindGameObjectsWithTag(string tag)
-		{
-			List<GameObject> found = new List<GameObject>();
-			foreach (GameObject go in Scene.AllObjects())
-			{
-				if (go.tagName == tag && go.activeInHierarchy)
-				{
-					found.Add(go);
-				}
-			}
-			return found.ToArray();
 		}
 	}
 }

@@ -108,8 +108,6 @@ namespace UnityEngine
 
 		public static bool simulateMouseWithTouches = true;
 
-		public static bool multiTouchEnabled = true;
-
 		public static Vector3 acceleration = new Vector3(0f, 0f, -1f);
 
 		internal static readonly List<Finger> fingers = new List<Finger>();
@@ -139,11 +137,6 @@ namespace UnityEngine
 		public static Vector3 mousePosition
 		{
 			get { return mouse; }
-		}
-
-		public static bool mousePresent
-		{
-			get { return true; }
 		}
 
 		public static int touchCount

@@ -58,19 +58,5 @@ namespace UnityEngine
 			}
 			return -1;
 		}
-
-		public static int GetMask(params string[] layerNames)
-		{
-			int result = 0;
-			foreach (string name in layerNames)
-			{
-				int layer = NameToLayer(name);
-				if (layer >= 0)
-				{
-					result |= 1 << layer;
-				}
-			}
-			return result;
-		}
 	}
 }

@@ -123,15 +123,6 @@ namespace UnityEngine
 			DestroyImmediate(obj);
 		}
 
-		public static void DestroyObject(Object obj)
-		{
-			Destroy(obj);
-		}
-
-		public static void DontDestroyOnLoad(Object target)
-		{
-		}
-
 		/// <summary>
 		/// A GameObject or component is copied with its whole hierarchy ("X(Clone)"); references
 		/// inside the copied hierarchy point at the copies. Other objects are copied field by field.

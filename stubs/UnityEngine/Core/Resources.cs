@@ -162,10 +162,6 @@ namespace UnityEngine
 			return new AsyncOperation();
 		}
 
-		public static void UnloadAsset(Object assetToUnload)
-		{
-		}
-
 		private static Object LoadFile(string file)
 		{
 			Object asset;

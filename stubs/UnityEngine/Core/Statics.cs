@@ -52,24 +52,7 @@ namespace UnityEngine
 			get { return time; }
 		}
 
-		public static float timeSinceLevelLoad
-		{
-			get { return time; }
-		}
-
-		public static float unscaledTime
-		{
-			get { return time; }
-		}
-
-		public static float unscaledDeltaTime
-		{
-			get { return deltaTime; }
-		}
-
 		public static float fixedDeltaTime = 0.02f;
-
-		public static float timeScale = 1f;
 
 		public static int frameCount { get; internal set; }
 
@@ -101,8 +84,6 @@ namespace UnityEngine
 		public static ScreenOrientation orientation = ScreenOrientation.LandscapeLeft;
 
 		public static int sleepTimeout = SleepTimeout.SystemSetting;
-
-		public static bool fullScreen = true;
 	}
 
 	public static partial class Application
@@ -123,24 +104,11 @@ namespace UnityEngine
 			get { return true; }
 		}
 
-		public static bool isEditor
-		{
-			get { return false; }
-		}
-
-		public static bool runInBackground = true;
-
-		public static int targetFrameRate = -1;
-
 		/// <summary>Set by Quit; the host ends the run once the frame is over.</summary>
 		internal static bool quitRequested;
 
-		/// <summary>URLs the game asked the system to open, in order.</summary>
-		internal static readonly List<string> openedURLs = new List<string>();
-
 		public static void OpenURL(string url)
 		{
-			openedURLs.Add(url);
 			Console.WriteLine("[OpenURL] " + url);
 		}
 
@@ -154,11 +122,6 @@ namespace UnityEngine
 	{
 		/// <summary>Errors and exceptions logged so far, for the host to report.</summary>
 		internal static readonly List<string> errors = new List<string>();
-
-		public static bool isDebugBuild
-		{
-			get { return false; }
-		}
 
 		public static void Log(object message)
 		{

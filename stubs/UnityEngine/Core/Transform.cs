@@ -114,11 +114,6 @@ namespace UnityEngine
 			set { SetParent(value, true); }
 		}
 
-		public int childCount
-		{
-			get { return children.Count; }
-		}
-
 		public void SetParent(Transform newParent)
 		{
 			SetParent(newParent, true);

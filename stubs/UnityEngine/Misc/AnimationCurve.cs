@@ -128,14 +128,6 @@ namespace UnityEngine
 			return AddKey(new Keyframe(time, value));
 		}
 
-		/// <summary>Replaces the key at index and gives its index once the keys are back in time order.</summary>
-		public int MoveKey(int index, Keyframe key)
-		{
-			frames[index] = key;
-			Sort();
-			return frames.IndexOf(key);
-		}
-
 		/// <summary>A straight line through the two keys (both tangents the line's slope).</summary>
 		public static AnimationCurve Linear(float timeStart, float valueStart, float timeEnd, float valueEnd)
 		{

@@ -218,11 +218,6 @@ namespace UnityEngine
 		{
 		}
 
-		public void AddField(string fieldName, string value)
-		{
-			fields.Add(new Field { name = fieldName, content = Encoding.UTF8.GetBytes(value ?? string.Empty) });
-		}
-
 		/// <summary>A file part; without a file name it is "file.dat", without a type application/octet-stream.</summary>
 		public void AddBinaryData(string fieldName, byte[] contents, string fileName, string mimeType)
 		{

@@ -133,16 +133,6 @@ namespace UnityEngine.StandIn
 			}
 		}
 
-		public static void MouseMove(float x, float y)
-		{
-			Input.mousePending = new Vector3(x, y, 0f);
-		}
-
-		public static void MouseButton(int button, bool down)
-		{
-			Input.buttonsPending[button] = down;
-		}
-
 		public static void Scroll(float amount)
 		{
 			Input.scrollPending += amount;
@@ -156,11 +146,6 @@ namespace UnityEngine.StandIn
 		public static void KeyUp(KeyCode key)
 		{
 			Input.keysPending.Remove(key);
-		}
-
-		public static void SetAcceleration(Vector3 acceleration)
-		{
-			Input.acceleration = acceleration;
 		}
 
 		/// <summary>OnApplicationPause(paused) to every script, as when the app is suspended or resumed.</summary>
@@ -190,12 +175,6 @@ namespace UnityEngine.StandIn
 		public static IList<string> Errors
 		{
 			get { return Debug.errors; }
-		}
-
-		/// <summary>URLs the game asked the system to open.</summary>
-		public static IList<string> OpenedURLs
-		{
-			get { return Application.openedURLs; }
 		}
 
 		/// <summary>What is on screen: each visible GUI element and the IMGUI controls of the last frame.</summary>
@@ -245,7 +224,6 @@ namespace UnityEngine.StandIn
 			Time.Reset();
 			LayerMask.ResetNames();
 			Debug.errors.Clear();
-			Application.openedURLs.Clear();
 			Application.quitRequested = false;
 			ResetModules();
 		}
