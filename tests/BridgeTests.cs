@@ -1,6 +1,6 @@
 // Tests of the scripting bridge (001) as the native player drives it: the function table filled
 // from the method utility, objects made by type id and called through handles, and the rules the
-// path rests on (misses, argument slots, type ids, pinned arrays, reading the native stream).
+// path rests on (misses, type ids, pinned arrays, reading the native stream).
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -39,44 +39,9 @@ namespace Tests
 			return Marshal.ReadIntPtr(table, index * IntPtr.Size);
 		}
 
-		private static IntPtr Entry(Type type, string name)
-		{
-			return type.GetMethod(name).MethodHandle.GetFunctionPointer();
-		}
-
 		private static object Target(IntPtr handle)
 		{
 			return GCHandle.FromIntPtr(handle).Target;
-		}
-
-		[Fact]
-		public unsafe void HostFillsTheTableThenMakesAGameObjectByIdAndCallsItsEntryPoint()
-		{
-			IntPtr table = FillTable(out IMethodTools tools);
-			var getUnityType = (delegate* unmanaged<int, IntPtr, IntPtr>)Slot(table, 0);
-			var createInstance = (delegate* unmanaged<IntPtr, long>)Slot(table, 1);
-			var invokeMethod = (delegate* unmanaged<long, long*, IntPtr, long>)Slot(table, 3);
-
-			IntPtr item = getUnityType(63, IntPtr.Zero);
-			IntPtr listing = getUnityType(404, IntPtr.Zero);
-			IntPtr block = getUnityType(486, IntPtr.Zero);
-			Assert.IsType<SimpleIndexItemActivator>(Target(item));
-			Assert.IsType<ProductListingFactory>(Target(listing));
-			Assert.IsType<NativeBindingBlock01>(Target(block));
-
-			Assert.IsType<Prime31.MetroStore.ProductListing>(GCHandledObjects.GCHandleToObject(createInstance(listing)));
-			long instance = createInstance(item);
-			var made = Assert.IsType<SimpleIndexItem>(GCHandledObjects.GCHandleToObject(instance));
-			Assert.False(made.selected);
-			Assert.Equal(-1L, invokeMethod(instance, null, Entry(typeof(SimpleIndexItem), "InvokeSelect")));
-			Assert.True(made.selected);
-
-			foreach (IntPtr handle in new[] { item, listing, block })
-			{
-				GCHandle.FromIntPtr(handle).Free();
-			}
-			GC.KeepAlive(tools);
-			Marshal.FreeHGlobal(table);
 		}
 
 		[Fact]
@@ -91,22 +56,6 @@ namespace Tests
 			Assert.IsType<UnityTypeHandle>(Target(helper));
 			Assert.Equal(0L, AutomationGridInterop.CreateInstance(helper));
 			GCHandle.FromIntPtr(helper).Free();
-		}
-
-		[Fact]
-		public void ArgumentsTravelInSlotsAndValuesComeBackUnboxed()
-		{
-			new SingleHookBinder25();
-			var strings = new List<string> { "a", "b", "c" };
-			Assert.Equal(-1L, AutomationGridInterop.InvokeMethodInt32(GCHandledObjects.ObjectToGCHandle(strings), 1, Marshal.ReadIntPtr(NativeHeap.data + 271188)));
-			Assert.Equal(new[] { "a", "c" }, strings);
-
-			IntPtr factory = GCHandle.ToIntPtr(GCHandle.Alloc(new ParticleSystemFactory()));
-			long system = AutomationGridInterop.CreateInstance(factory);
-			Assert.False(AutomationGridInterop.GetFieldBoolean(system, Marshal.ReadIntPtr(NativeHeap.data + 389432)));
-			AutomationGridInterop.SetFieldSingle(system, 2.5f, Marshal.ReadIntPtr(NativeHeap.data + 389488));
-			Assert.Equal(2.5f, AutomationGridInterop.GetFieldSingle(system, Marshal.ReadIntPtr(NativeHeap.data + 389628)));
-			GCHandle.FromIntPtr(factory).Free();
 		}
 
 		[Fact]

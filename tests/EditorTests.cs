@@ -405,26 +405,6 @@ namespace Tests
 
 		// ---- the undo history ----
 
-		static GameObject Part(string id)
-		{
-			GameObject go = new GameObject(id);
-			PartControl part = go.AddComponent<PartControl>();
-			part.jointTransforms = new Transform[0];
-			part.jointConnections = new PartControl[0];
-			part.sockets = new Transform[0];
-			part.socketConnections = new PartControl[0];
-			return go;
-		}
-
-		static GameObject Root()
-		{
-			GameObject go = new GameObject("Root");
-			GameObject empty = new GameObject("EmptyBot");
-			empty.transform.SetParent(go.transform, false);
-			go.AddComponent<BotControl>().emptyRootObject = empty;
-			return go;
-		}
-
 		/// <summary>The bot as saved, after a change: the creation reloaded with one more part.</summary>
 		static BotControl Edit(BotControl bot, string id)
 		{
@@ -447,12 +427,6 @@ namespace Tests
 				names.Add((string)part["partName"]);
 			}
 			return string.Join(",", names);
-		}
-
-		/// <summary>Forgets the loader's cache, as a new start of the app does.</summary>
-		static void Restart()
-		{
-			typeof(StructureLoader).GetField("hasLoaded", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
 		}
 
 		[Fact]

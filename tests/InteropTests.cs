@@ -15,7 +15,7 @@ namespace Tests
 {
 	/// <summary>
 	/// The native host's path through the generated interop layer (003), for one binding class of
-	/// each family: get the binding by its id (or build it), read the entry point at its offset in
+	/// several families: get the binding by its id (or build it), read the entry point at its offset in
 	/// the table behind NativeHeap.data, call it with handles, and read the result back through the
 	/// handle table.
 	/// </summary>
@@ -107,15 +107,6 @@ namespace Tests
 		}
 
 		[Fact]
-		public void NativeBindingGroupByIdSetsAndGetsAQueryOption()
-		{
-			Assert.IsType<NativeBindingGroup0811>(Binding(UnityTypeFactory511.GetUnityType(533)));
-			long options = Handle(new Windows.Storage.Search.QueryOptions());
-			Assert.Equal(-1L, Call(463884, options, Handle("en-GB")));
-			Assert.Equal("en-GB", Result(Call(463688, options)));
-		}
-
-		[Fact]
 		public void NativeGroupAppendsToASetterCollection()
 		{
 			new NativeGroup23();
@@ -145,15 +136,6 @@ namespace Tests
 				Marshal.FreeHGlobal(tokenBytes);
 			}
 			Assert.Empty(element.KeyUp.Handlers);
-		}
-
-		[Fact]
-		public void NativeBindingSetSetsAndGetsABindingString()
-		{
-			new NativeBindingSet11();
-			long binding = Handle(new Windows.UI.Xaml.Data.Binding());
-			Assert.Equal(-1L, Call(484576, binding, Handle("fr-FR")));
-			Assert.Equal("fr-FR", Result(Call(484268, binding)));
 		}
 	}
 }

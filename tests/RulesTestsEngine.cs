@@ -62,6 +62,50 @@ namespace Tests
 			Directory.CreateDirectory(Path.GetDirectoryName(file));
 			File.WriteAllText(file, text);
 		}
+
+		/// <summary>A kit part with one joint (up, at the top) and one socket (down, at the bottom).</summary>
+		protected static GameObject Part(string id)
+		{
+			GameObject go = new GameObject(id);
+			PartControl part = go.AddComponent<PartControl>();
+			Transform joint = new GameObject("Joint0").transform;
+			joint.SetParent(go.transform, false);
+			joint.localPosition = Vector3.up;
+			Transform socket = new GameObject("Socket0").transform;
+			socket.SetParent(go.transform, false);
+			socket.localPosition = -Vector3.up;
+			part.jointTransforms = new[] { joint };
+			part.jointDirections = new[] { Vector3.up };
+			part.jointDirectionsUp = new[] { Vector3.forward };
+			part.jointConnections = new PartControl[1];
+			part.initialJointRotations = new Quaternion[1];
+			part.sockets = new[] { socket };
+			part.socketDirections = new[] { -Vector3.up };
+			part.socketDirectionsUp = new[] { Vector3.forward };
+			part.socketConnections = new PartControl[1];
+			part.symmetricJointIndex = new int[0];
+			part.symmetricSocketIndex = new int[0];
+			part.pinSockets = new int[0];
+			part.slotJoints = new int[0];
+			part.insetJoints = new int[0];
+			return go;
+		}
+
+		protected static GameObject Root()
+		{
+			GameObject go = new GameObject("Root");
+			BotControl bot = go.AddComponent<BotControl>();
+			GameObject empty = new GameObject("EmptyBot");
+			empty.transform.SetParent(go.transform, false);
+			bot.emptyRootObject = empty;
+			return go;
+		}
+
+		/// <summary>Forgets the loader's cache, as a new start of the app does.</summary>
+		internal static void Restart()
+		{
+			typeof(StructureLoader).GetField("hasLoaded", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+		}
 	}
 
 	[Collection("Engine")]
@@ -108,44 +152,6 @@ namespace Tests
 
 		// ---- StructureLoader and FileControl: a creation saved and read back ----
 
-		/// <summary>A kit part with one joint (up, at the top) and one socket (down, at the bottom).</summary>
-		static GameObject Part(string id)
-		{
-			GameObject go = new GameObject(id);
-			PartControl part = go.AddComponent<PartControl>();
-			Transform joint = new GameObject("Joint0").transform;
-			joint.SetParent(go.transform, false);
-			joint.localPosition = Vector3.up;
-			Transform socket = new GameObject("Socket0").transform;
-			socket.SetParent(go.transform, false);
-			socket.localPosition = -Vector3.up;
-			part.jointTransforms = new[] { joint };
-			part.jointDirections = new[] { Vector3.up };
-			part.jointDirectionsUp = new[] { Vector3.forward };
-			part.jointConnections = new PartControl[1];
-			part.initialJointRotations = new Quaternion[1];
-			part.sockets = new[] { socket };
-			part.socketDirections = new[] { -Vector3.up };
-			part.socketDirectionsUp = new[] { Vector3.forward };
-			part.socketConnections = new PartControl[1];
-			part.symmetricJointIndex = new int[0];
-			part.symmetricSocketIndex = new int[0];
-			part.pinSockets = new int[0];
-			part.slotJoints = new int[0];
-			part.insetJoints = new int[0];
-			return go;
-		}
-
-		static GameObject Root()
-		{
-			GameObject go = new GameObject("Root");
-			BotControl bot = go.AddComponent<BotControl>();
-			GameObject empty = new GameObject("EmptyBot");
-			empty.transform.SetParent(go.transform, false);
-			bot.emptyRootObject = empty;
-			return go;
-		}
-
 		static PartControl Add(BotControl bot, string id, int order, Vector3 position, Quaternion rotation)
 		{
 			GameObject go = (GameObject)UnityEngine.Object.Instantiate(PartSupplier.GetPart(id));
@@ -155,12 +161,6 @@ namespace Tests
 			go.transform.localPosition = position;
 			go.transform.localRotation = rotation;
 			return part;
-		}
-
-		/// <summary>Forgets the loader's cache, as a new start of the app does.</summary>
-		static void Restart()
-		{
-			typeof(StructureLoader).GetField("hasLoaded", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
 		}
 
 		static void SamePose(Transform expected, Transform actual)

@@ -286,7 +286,7 @@ namespace Tests
 			Directory.CreateDirectory(save);
 			Player.SetFolders(save, AppContext.BaseDirectory.TrimEnd('/', '\\'));
 			Windows.Storage.ApplicationData.LocalFolderPath = save;
-			Restart();
+			EngineTests.Restart();
 		}
 
 		public void Dispose()
@@ -297,14 +297,8 @@ namespace Tests
 			string program = AppContext.BaseDirectory.TrimEnd('/', '\\');
 			Player.SetFolders(program, program);
 			Windows.Storage.ApplicationData.LocalFolderPath = null;
-			Restart();
+			EngineTests.Restart();
 			Directory.Delete(save, true);
-		}
-
-		/// <summary>Forgets the loader's cache, as a new start of the app does.</summary>
-		static void Restart()
-		{
-			typeof(StructureLoader).GetField("hasLoaded", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
 		}
 
 		static T Child<T>(Transform parent, string name) where T : Component
