@@ -166,7 +166,6 @@ namespace Windows.UI.Xaml
 
 	public partial interface IFrameworkElement
 	{
-		object ActualHeight { get; }
 		object BaseUri { get; }
 		object DataContext { get; }
 		FlowDirection FlowDirection { get; }
@@ -198,13 +197,11 @@ namespace Windows.UI.Xaml
 		void put_FlowDirection(FlowDirection value);
 		void put_Height(double value);
 		void put_HorizontalAlignment(HorizontalAlignment value);
-		void put_Language(string value);
 		void put_Margin(Thickness value);
 		void put_MaxHeight(double value);
 		void put_MaxWidth(double value);
 		void put_MinHeight(double value);
 		void put_MinWidth(double value);
-		void put_Name(string value);
 		void put_Resources(ResourceDictionary value);
 		void put_Style(Style value);
 		void put_Tag(object value);
