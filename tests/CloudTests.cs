@@ -4,7 +4,7 @@
 // settings read back at the next start, connecting and disconnecting each output's account, making
 // with each cloud output (progress, the plates under the account, Cancel, a revoked token) and the
 // log upload; then the rules they rest on: the HTTP replies, the multipart form, the sign-in
-// replies' parameters and the muddled tokens.
+// replies' parameters, the muddled tokens and the log uploader's stop.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -16,6 +16,8 @@ using System.Net.Http;
 using System.Text;
 using System.Text.Json;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using UnityEngine;
 using Xunit;
 
 namespace Tests
@@ -539,6 +541,29 @@ namespace Tests
 			Assert.NotEqual(token, kept);
 			Assert.Equal(token, NetUtils.Muddle(kept, false));
 			Assert.Equal(string.Empty, NetUtils.Muddle("not muddled", false));
+		}
+	}
+
+	/// <summary>The log uploader's worker and the main thread's stop, on the engine's log pump.</summary>
+	[Collection("Engine")]
+	public class RemoteLoggerTests : EngineTests
+	{
+		/// <summary>
+		/// Stopped while the worker holds a line it has counted once (its own first, which the
+		/// log pump hands on): the worker sends it at its next wake, then ends, and Stop returns.
+		/// </summary>
+		[Fact]
+		public void Stop_WhileALineIsPending_EndsTheWorker()
+		{
+			SimpleThreadPool pump = new GameObject("Pump").AddComponent<SimpleThreadPool>();
+			RemoteLogger logger = new RemoteLogger();
+			logger.logPeriod = 1000;
+			Assert.True(logger.Start());
+			System.Threading.Thread.Sleep(200);
+			pump.Update();
+			System.Threading.Thread.Sleep(1300);
+			Task stop = Task.Run(() => logger.Stop());
+			Assert.True(stop.Wait(TimeSpan.FromSeconds(15)), "Stop did not return: the worker runs on");
 		}
 	}
 }
