@@ -456,19 +456,12 @@ namespace Tests
 		[Fact]
 		public void History_StepsBackAndForthKeepingTheEnvironment_ANewChangeDropsTheRedos_ACopyKeepsItsOwn()
 		{
-			Resource("SaveData/localstate.txt", "{\"Structures\":[],\"LastStructure\":0}");
 			SimpleInventory inventory = Inventory.global;
 			Inventory.global = new SimpleInventory();
 			try
 			{
-				Player.RegisterPrefab("Root", Root);
-				Player.RegisterPrefab("Kits/0/Parts/L0/5", () => Part("5"));
-				Player.RegisterPrefab("Kits/0/Parts/L0/7", () => Part("7"));
-				Restart();
-				Assert.Empty(StructureLoader.GetCreationIDs());
-				int id = StructureLoader.NewCreation(0);
-				StructureLoader.GetCreationIDs().Insert(0, id);
-				BotControl bot = StructureLoader.LoadCreation(id);
+				BotControl bot = LoadNewCreation();
+				int id = bot.modelID;
 				bot.activeSky = 3;
 				bot.environmentActive = true;
 				StructureLoader.SaveStructure(bot);

@@ -101,6 +101,23 @@ namespace Tests
 			return go;
 		}
 
+		/// <summary>
+		/// A new creation on an empty save, with the root and kit parts 5 and 7 served, loaded as the
+		/// editor opens it; its id is the bot's modelID.
+		/// </summary>
+		protected BotControl LoadNewCreation()
+		{
+			Resource("SaveData/localstate.txt", "{\"Structures\":[],\"LastStructure\":0}");
+			Player.RegisterPrefab("Root", Root);
+			Player.RegisterPrefab("Kits/0/Parts/L0/5", () => Part("5"));
+			Player.RegisterPrefab("Kits/0/Parts/L0/7", () => Part("7"));
+			Restart();
+			Assert.Empty(StructureLoader.GetCreationIDs());
+			int id = StructureLoader.NewCreation(0);
+			StructureLoader.GetCreationIDs().Insert(0, id);
+			return StructureLoader.LoadCreation(id);
+		}
+
 		/// <summary>Forgets the loader's cache, as a new start of the app does.</summary>
 		internal static void Restart()
 		{
@@ -172,21 +189,14 @@ namespace Tests
 		[Fact]
 		public void StructureLoader_ACreationSavedAndReadBackHasTheSamePartsConnectionsAndPoses()
 		{
-			Resource("SaveData/localstate.txt", "{\"Structures\":[],\"LastStructure\":0}");
 			SimpleInventory inventory = Inventory.global;
 			Inventory.global = new SimpleInventory();
 			GameObject activeBot = StateControl.activeBot, holder = StateControl.floatingHolder;
 			try
 			{
 				StateControl.floatingHolder = new GameObject("FloatingHolder");
-				Player.RegisterPrefab("Root", Root);
-				Player.RegisterPrefab("Kits/0/Parts/L0/5", () => Part("5"));
-				Player.RegisterPrefab("Kits/0/Parts/L0/7", () => Part("7"));
-				Restart();
-				Assert.Empty(StructureLoader.GetCreationIDs());
-				int id = StructureLoader.NewCreation(0);
-				StructureLoader.GetCreationIDs().Insert(0, id);
-				BotControl bot = StructureLoader.LoadCreation(id);
+				BotControl bot = LoadNewCreation();
+				int id = bot.modelID;
 				Assert.True(bot.isEmpty);
 
 				// A root part, a part on its joint, a part holding its socket and a floating part, as
