@@ -32,8 +32,8 @@ namespace Start
 
 		/// <summary>
 		/// The context sphere a placed part shows for a while (Poser.OpenContextSphere): its
-		/// animator (its contract clip ends in EndContract), the touch sphere and the sprite that ContextSphere keeps 40 px up and right
-		/// of the part on screen.
+		/// animator (its contract clip ends in EndContract), the touch sphere and the sprite that
+		/// ContextSphere keeps 40 px up and right of the part on screen.
 		/// </summary>
 		private static GameObject MakeContextSphere()
 		{
