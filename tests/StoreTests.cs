@@ -333,7 +333,7 @@ namespace Tests
 			Assert.True(Player.Errors.Count == 0, string.Join("\n", Player.Errors));
 		}
 
-		/// <summary>The kit filter's ring: each locked kit's pane, closed unpaid, leaves the ring as it is, and another filter can be chosen.</summary>
+		/// <summary>The kit filter's ring: each locked kit's pane, closed unpaid, reopens no pane and leaves no kit's parts in the drawer, and another filter can be chosen.</summary>
 		[Fact]
 		public void KitRing_AClosedPaneStaysClosed_TheTypeFilterCanBeChosen()
 		{
@@ -343,6 +343,8 @@ namespace Tests
 			Assert.Equal("Ninja Kit", Pane.kitText.text);
 			Run(Outside, "wait 1");
 			Assert.False(Pane.open);
+			// Neither locked kit is left selected with its parts in the drawer.
+			Assert.DoesNotContain(StateControl.gui.partDrawer.OpenLevels, ring => System.Array.Exists(ring, item => item is PartItem));
 			Run(TypeFilter, "wait 1");
 			Assert.False(Pane.open);
 			MetaFilter type = (MetaFilter)StateControl.gui.partDrawer.OpenLevels[0][0];

@@ -34,15 +34,22 @@ public class KitItem : PartFilter
 		if (success)
 		{
 			// Success selects this kit and unlocks it; failure restores the previous selection,
-			// unless that is a kit still locked, which would open its pane again.
+			// unless there is none or it is a kit still locked, which would open its pane again:
+			// then this kit is unselected and its parts ring closed, except while a blueprint is
+			// built, whose step highlights need that ring.
 			level.root.SelectItem(this);
 			StateControl.selectorController.UnlockKit(kitId);
 		}
 		else
 		{
 			KitItem last = level.lastSelectedItem as KitItem;
-			if (last == null || InventoryPermissions.IsKitPermitted(last.name))
+			if (level.lastSelectedItem != null && (last == null || InventoryPermissions.IsKitPermitted(last.name)))
 				level.root.SelectItem(level.lastSelectedItem);
+			else if (StateControl.mode != Modes.CONSTRUCTION)
+			{
+				level.root.CloseLevel(level.root.levels.IndexOf(level) + 1);
+				Unselect();
+			}
 		}
 	}
 }
