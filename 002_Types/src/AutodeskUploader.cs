@@ -210,6 +210,9 @@ public class AutodeskUploader : BaseUploader, IUnitySerializable
                         return;
                     state.PlateIndex++;
                 }
+                // Close drops what the attacher has not taken yet, so its queue is left to empty
+                // first, unless the upload is cancelled.
+                while (this.attacher.NumTasks() > 0 && !base.cancel.WaitOne(10)) { }
                 if (((BaseUploader)this).IsCanceling())
                 {
                     http.statusCode = 499;

@@ -205,6 +205,9 @@ override public void SendBuildPlates() { // thread
 			
 			FinalizeFileUpload(fileName,localFileFinalizeURL);
 		} /* upload each file loop*/
+		// Close drops what the finesser has not taken yet, so its queue is left to empty first,
+		// unless the upload is cancelled.
+		while (finesser.NumTasks() > 0 && !cancel.WaitOne(10)) { }
 		if (IsCanceling()) {
 			http.statusCode = 499;
 			http.userMsg = "Upload cancelled by user";
