@@ -82,22 +82,25 @@ namespace Tests
 				// Only the first step's part shows, and the drawer highlights the torso's slot.
 				Assert.Contains("Root(Clone)/2(Clone) [", shown);
 				Assert.DoesNotContain("Root(Clone)/1(Clone)", shown);
-				Assert.Contains("GUITexture partHighlight rect=(183, 125, 51, 51)", shown);
+				Assert.Contains("GUITexture partHighlight rect=(216, 64, 51, 51)", shown);
 				Assert.Contains("GUIText KitText rect=(353, 648, 88, 16) text=\"Mermaid Kit\"", shown);
 
-				shown = run.Do(Outside, "wait 2", "drag 208 150 683 384 20", "wait 2", "screen", "objects (Clone)");
+				shown = run.Do(Outside, "wait 2", "drag 241 89 683 384 20", "wait 2", "screen", "objects (Clone)");
 				Assert.Contains("Mixpanel: Part Added From Blueprint {blueprint=Bot, part=2, floating=False}", shown);
-				Assert.Contains("GUITexture partHighlight rect=(125, 183, 51, 51)", shown);
+				Assert.Contains("GUITexture partHighlight rect=(156, 156, 51, 51)", shown);
+				// Nothing is bought: the ring holds only the free kit's parts.
+				string free = File.ReadAllText(System.IO.Path.Combine(AppContext.BaseDirectory, "Resources", "Kits", "KitLists", "default.txt"));
+				Assert.All(Regex.Matches(shown, @"^(\w+)\(Clone\) \[DrawerOverlay\]", RegexOptions.Multiline), part => Assert.Contains("\"part_" + part.Groups[1].Value + "\"", free));
 				Assert.Contains("Root(Clone)/1(Clone) [", shown);
 				Assert.Contains("{\"partName\":\"2\",\"isBlueprint\":0,", run.File(created));
 
 				// Redo skips the head: it is built as it stands, and the waist's step shows.
 				shown = run.Do(Redo, "wait 2", "screen", "objects (Clone)");
-				Assert.Contains("GUITexture partHighlight rect=(50, 220, 51, 51)", shown);
+				Assert.Contains("GUITexture partHighlight rect=(64, 216, 51, 51)", shown);
 				Assert.Contains("Root(Clone)/3(Clone) [", shown);
 				Assert.Contains("{\"partName\":\"1\",\"isBlueprint\":0,", run.File(created));
 
-				shown = run.Do(Path(75, 245, 90, 300, 110, 370, 200, 400, 400, 300, 600, 250, 680, 240, 683, 236));
+				shown = run.Do(Path(89, 241, 100, 300, 115, 370, 200, 400, 400, 300, 600, 250, 680, 240, 683, 236));
 				shown += run.Do("wait 2", "screen");
 				Assert.Contains("ClearHistory", shown);
 				Assert.Contains("GUITexture RealizeButton ", shown);
