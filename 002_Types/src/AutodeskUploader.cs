@@ -246,7 +246,7 @@ public class AutodeskUploader : BaseUploader, IUnitySerializable
 					string value = WWW.EscapeURL(((BaseUploader)this).GetDescription());
 					string value2 = WWW.EscapeURL(SettingsPane.APPNAME);
 					string text = (parentAsset <= 0) ? string.Empty : ("&parent_asset_id=" + parentAsset);
-					dictionary = NetUtils.RESTRequest(httpConn, "POST " + this.api_path + "/assets?title=" + assetName + ( this.isSpark ? string.Empty : "&media_type_id=25" ) + "&description=" + value + "&tags=" + value2 + "&publish=" + Autodesk.PUBLISH_ASSET + "&software=87&progress_status=1" + text + " HTTP/1.1\r\n" + "User-Agent: " + SettingsPane.APPNAME + " App 1.0\r\n" + "Host: " + this.api_host + "\r\n" + this.AuthLines() + "Content-Type: application/json\r\n" + "\r\n", Autodesk.MAX_RESPONSE);
+					dictionary = NetUtils.RESTRequest(httpConn, "POST " + this.api_path + "/assets?title=" + WWW.EscapeURL(assetName) + ( this.isSpark ? string.Empty : "&media_type_id=25" ) + "&description=" + value + "&tags=" + value2 + "&publish=" + Autodesk.PUBLISH_ASSET + "&software=87&progress_status=1" + text + " HTTP/1.1\r\n" + "User-Agent: " + SettingsPane.APPNAME + " App 1.0\r\n" + "Host: " + this.api_host + "\r\n" + this.AuthLines() + "Content-Type: application/json\r\n" + "\r\n", Autodesk.MAX_RESPONSE);
 				}
 				catch (Exception ex)
 				{
