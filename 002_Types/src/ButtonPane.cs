@@ -30,6 +30,7 @@ public class ButtonPane : SlidePane, IUnitySerializable
    protected Finger finger = null;
    protected ButtonPane.State state = ButtonPane.State.Still;
    protected Texture2D origTexture;
+   private Texture2D preInactiveTexture;
    
    
    public ButtonPane() {
@@ -179,9 +180,9 @@ public class ButtonPane : SlidePane, IUnitySerializable
          GUITexture tex = guiTexture;
       
          if( tex ) {
-            // This uses the same origTexture slot as SetAltTexture. SetActiveTexture restores
-            // whatever was saved last.
-            origTexture = (Texture2D)tex.texture;
+            // This keeps its own saved texture, separate from the origTexture slot used by
+            // SetAltTexture. SetActiveTexture restores the texture saved here.
+            preInactiveTexture = (Texture2D)tex.texture;
             if( inactiveTexture ) {
                tex.texture = (Texture)inactiveTexture;
             }
@@ -195,7 +196,7 @@ public class ButtonPane : SlidePane, IUnitySerializable
          GUITexture tex = guiTexture;
 
          if( tex ) {
-            tex.texture = (Texture)origTexture;
+            tex.texture = (Texture)preInactiveTexture;
             inactive = false;
          }
       }
