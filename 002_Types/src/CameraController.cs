@@ -564,6 +564,8 @@ public class CameraController : Controller
             currentPinchDist = distance;
             initialZoom = StateControl.activeBotControl.transform.position.z;
         }
+        bool pinchSpreading = !(distance <= currentPinchDist + pinchBuffer);
+        bool pinchClosing = !(distance >= currentPinchDist - pinchBuffer);
         // The baseline moves only once the separation leaves the ±pinchBuffer band, then trails it
         // at the band's edge.
         if (!(distance <= currentPinchDist + pinchBuffer))
@@ -585,11 +587,11 @@ public class CameraController : Controller
 
 
         var goalDelta = Vector3.zero;
-        if (!(distance <= currentPinchDist + pinchBuffer))
+        if (pinchSpreading)
         {
             goalDelta = (StateControl.editorCamera.transform.position + Vector3.forward - point);
         }
-        if (!(distance >= currentPinchDist - pinchBuffer))
+        if (pinchClosing)
         {
             var cameraPos = StateControl.editorCamera.transform.position;
             cameraPos.z = StateControl.cameraMaxZ;
