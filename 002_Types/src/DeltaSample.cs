@@ -44,7 +44,8 @@ public class DeltaSample : IUnitySerializable
 		Vector3 avg = new Vector3();
 		foreach (Vector3 sample in samples)
 			avg += sample;
-		avg = avg / sampleSize;
+		if (samples.Count > 0)
+			avg = avg / samples.Count;
 		return avg;
 	}
 
