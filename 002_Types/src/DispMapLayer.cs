@@ -79,9 +79,9 @@ public class DispMapLayer : IUnitySerializable
 
 	public virtual float Weight(int tx, int ty)
 	{
-		// The index is ty*hTiles+tx, e.g. hTiles 4, tx 2, ty 1 gives 6; an index outside the array
+		// The index is ty*wTiles+tx, e.g. wTiles 4, tx 2, ty 1 gives 6; an index outside the array
 		// throws.
-		return _weights[(int)(ty * hTiles + tx)];
+		return _weights[(int)(ty * wTiles + tx)];
 	}
 
 	public virtual void DrawTile(float[] pixes, uint tx, uint ty, int tileDim)
