@@ -389,7 +389,7 @@ public class Displacer : MonoBehaviour {
 	
 	/// <summary>
 	/// When the count reaches zero the mesh is either destroyed now or parked in meshCache under
-	/// the current key, where DestroyUnusedMeshes can later reclaim it.
+	/// a key of its own, where DestroyUnusedMeshes can later reclaim it.
 	/// </summary>
 	private void RemoveRef() {
 		int refs = RefCount(mf.sharedMesh);
@@ -401,7 +401,7 @@ public class Displacer : MonoBehaviour {
 				if (immediateDestroy) {
 					UnityEngine.Object.Destroy(mf.sharedMesh);
 				} else {
-					meshCache[HashString()] = mf.sharedMesh;
+					meshCache["_unused " + mf.sharedMesh.GetInstanceID()] = mf.sharedMesh;
 				}
 			}
 		} else if (refs == 0) {
