@@ -94,6 +94,7 @@ public class DrawerLevel:MonoBehaviour
 	public virtual void Update(){
 		if(openCurve!=null){
 			if(openCurve.Position()>=1){
+				openValue=openCurve.V();
 				openCurve=null;
 				if(shrinkCurve==null){
 					transitioning=false;
