@@ -338,7 +338,7 @@ public partial class DrawerRoot : Controller, IUnitySerializable
 					{
 						if (l == 0 || levels[l - 1].open)
 						{
-							if (same)
+							if (!same)
 							{
 								levels[l].ClearItems();
 								SetLevel(l, openLevels[l]);
