@@ -17,7 +17,7 @@ public class DropDownMenu : MonoBehaviour
     /// </summary>
     public virtual void Init(string[] menuItems)
     {
-        Button[] children = this.GetComponentsInChildren<Button>();
+        Button[] children = this.GetComponentsInChildren<Button>(true);
         foreach (Button child in children)
         {
             GameObject.Destroy(child.gameObject);
