@@ -37,7 +37,7 @@ public class DropboxUploader : BaseUploader, IUnitySerializable
 				httpConn.SSLConnect(Dropbox.API_CONTENT_HOST, 443, Dropbox.TIMEOUT);
 				// Because of Connection: close, every attempt opens a fresh secure connection
 				// above. Content-Length is the size of the whole zip.
-				httpConn.Request("PUT " + Dropbox.API_PATH + "files_put/auto/" + fileName + " HTTP/1.1\r\n" + "User-Agent: " + SettingsPane.APPAGENT + "\r\n" + "Host: " + Dropbox.API_CONTENT_HOST + "\r\n" + "Connection: close\r\n" + "Authorization: Bearer " + NetUtils.Muddle(token,false) + "\r\n" + "Content-Type: application/zip\r\n" + "Content-Length: "  + data.Length + "\r\n" + "\r\n", data, Dropbox.LUMPSIZE, Dropbox.MAX_RESPONSE);
+				httpConn.Request("PUT " + Dropbox.API_PATH + "files_put/auto/" + EncodePath(fileName) + " HTTP/1.1\r\n" + "User-Agent: " + SettingsPane.APPAGENT + "\r\n" + "Host: " + Dropbox.API_CONTENT_HOST + "\r\n" + "Connection: close\r\n" + "Authorization: Bearer " + NetUtils.Muddle(token,false) + "\r\n" + "Content-Type: application/zip\r\n" + "Content-Length: "  + data.Length + "\r\n" + "\r\n", data, Dropbox.LUMPSIZE, Dropbox.MAX_RESPONSE);
 			}
 			catch (Exception e)
 			{
@@ -73,6 +73,15 @@ public class DropboxUploader : BaseUploader, IUnitySerializable
 		// connection is closed on every exit.
 		httpConn.Close();
 		return false;
+	}
+	private static string EncodePath(string path)
+	{
+		string[] parts = path.Split('/');
+		for (int i = 0; i < parts.Length; i++)
+		{
+			parts[i] = Uri.EscapeDataString(parts[i]);
+		}
+		return string.Join("/", parts);
 	}
 	protected override string PlateFileName(int i)
 	{
