@@ -289,7 +289,7 @@ public partial class FerrisWheel : Controller
 					// This equals sin(proportion * PI): 0 at both ends and 1 mid-window. Example:
 					// proportion 0.5 sets the card a full depth back and, with rotationSwing above
 					// zero, tilts it by -maxRot. At either end it sits flat.
-					layer = Mathf.Cos(proportion * Mathf.PI - Mathf.PI/2);
+					layer = Mathf.Max(0, Mathf.Cos(proportion * Mathf.PI - Mathf.PI/2));
 					
 					float z = layer * depth;
 					np = new Vector3(pos.x, y, pos.z - z);
