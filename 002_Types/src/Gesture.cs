@@ -42,7 +42,7 @@ public class Gesture : IUnitySerializable
 
 	public virtual void Add(float deltaTime, Vector2 position)
 	{
-		this.timeElapsed += Time.deltaTime;
+		this.timeElapsed += deltaTime;
 		this.times.Add(this.timeElapsed);
 		this.positions.Add(position);
 	}
