@@ -50,7 +50,7 @@ public class GoogleDriveUploader : BaseUploader
 		string result;
 		if (success)
 		{
-			if (http.responseBytes == null)
+			if (http.responseData == null)
 				throw new Exception("No data in Google Drive's response");
 			string jsonStr = Encoding.UTF8.GetString(http.responseData, 0, http.responseData.Length);
 			Dictionary<string, object> values = Json.Deserialize(jsonStr) as Dictionary<string, object>;
