@@ -109,6 +109,10 @@ public class GridTile : UnityEngine.MonoBehaviour, UnityEngine.IUnitySerializabl
             }
             yield return null;
         }
+        if (onFinish != null)
+        {
+            onFinish.Call(new object[0]);
+        }
     }
 
     public virtual void Main()
