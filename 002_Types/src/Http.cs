@@ -247,9 +247,9 @@ public class Http
 			self.ReceiveChunked(maxLen,chunkSize);
 		}
 		else { // regular sized transfer
-			// Without a positive content-length, reading goes on until maxLen bytes arrive or the
+			// Without a content-length, reading goes on until maxLen bytes arrive or the
 			// stream ends.
-			if (length > 0) {
+			if (headers.ContainsKey("content-length")) {
 				if (length > maxLen)
 					throw new Exception("content-length too large (max "+maxLen+")");
 				// in the easy single-transfer case, the result is at most maxLen
@@ -258,6 +258,7 @@ public class Http
 			if (maxLen > 0) {
 				responseData = new byte[maxLen];
 				ReceiveData(maxLen,chunkSize);
+				Array.Resize(ref responseData, responseBytes);
 			}
 		}
 
@@ -298,8 +299,11 @@ public class Http
 			
 			if (zlen == 0) {
 				// Consume the trailer fields up to the blank line that ends the message.
-				// ReadHeaders assigns a new headers dictionary holding only these fields.
+				// ReadHeaders assigns a new headers dictionary holding only these fields, so the
+				// response headers are put back afterwards.
+				Dictionary<string,string> responseHeaders = headers;
 				ReadHeaders();
+				headers = responseHeaders;
 				break;
 			}
 
