@@ -143,7 +143,7 @@ public class MeshUtils : MonoBehaviour
 	{
 		Vector3[] vertices = mesh.vertices;
 		// Room for appended copies; the arrays are trimmed to the final count.
-		int num = vertices.Length * 2;
+		int num = vertices.Length + MeshNumTriangles(mesh) * 3;
 		Vector2[] uv = mesh.uv;
 		Vector3[] normals = mesh.normals;
 		Vector3[] array = new Vector3[num];
