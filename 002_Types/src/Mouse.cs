@@ -47,10 +47,17 @@ public class Mouse : IUnitySerializable
 	}
 
 	/// <summary>
-	/// Needs at least one gesture. The sample goes to the last gesture, whatever its kind.
+	/// On an empty track the sample starts a new press. Otherwise it goes to the last gesture,
+	/// whatever its kind.
 	/// </summary>
 	public virtual void Move(float deltaTime, Vector2 position)
 	{
+		if (this.gestures.Count == 0)
+		{
+			this.Down(deltaTime, position);
+			return;
+		}
+
 		this.gestures[this.gestures.Count - 1].Add(deltaTime, position);
 	}
 
