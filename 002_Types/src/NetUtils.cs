@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 using MiniJSON;
 
@@ -264,11 +265,11 @@ public class NetUtils : MonoBehaviour
         {
             if ( !string.IsNullOrEmpty( urlEncoded ) )
             {
-                urlEncoded += "&" + ( key as string ) + "=" + ( @params[ key ] as string );
+                urlEncoded += "&" + Uri.EscapeDataString( Convert.ToString( key, CultureInfo.InvariantCulture ) ) + "=" + Uri.EscapeDataString( Convert.ToString( @params[ key ], CultureInfo.InvariantCulture ) );
             }
             else
             {
-                urlEncoded += ( key as string ) + "=" + ( @params[ key ] as string );
+                urlEncoded += Uri.EscapeDataString( Convert.ToString( key, CultureInfo.InvariantCulture ) ) + "=" + Uri.EscapeDataString( Convert.ToString( @params[ key ], CultureInfo.InvariantCulture ) );
             }
         }
 
