@@ -37,10 +37,10 @@ public class PartMesh : IUnitySerializable
 		// Example: numVerts 100 and allocVerts 50 give 100 slots; allocVerts 150 gives 150.
 		int num = ((allocVerts <= numVerts) ? numVerts : allocVerts);
 		int num2 = ((allocTids <= numTids) ? numTids : allocTids);
-		// Counts become the source array lengths, not the source counts, so any spare room in the
-		// source is copied as used. Each source length must not exceed the capacity above.
-		numVerts = Extensions.get_length(srcMesh.verts);
-		numTids = Extensions.get_length(srcMesh.tids);
+		// Counts become the source counts, not the source array lengths, so any spare room in the
+		// source is not copied as used. Each source count must not exceed the capacity above.
+		numVerts = srcMesh.numVerts;
+		numTids = srcMesh.numTids;
 		verts = new Vector3[num];
 		uvs = new Vector2[num];
 		dnorms = new Vector3[num];
