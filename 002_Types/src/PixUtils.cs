@@ -46,14 +46,16 @@ public class PixUtils : MonoBehaviour
 
 	public static float[,] BilinearWeights(int factor)
 	{
-		// Cached by floor(log2(factor)), e.g. 8 → slot 3. The first table computed for a slot is
-		// returned for every factor that maps to it.
+		// Cached by floor(log2(factor)), e.g. 8 → slot 3. A cached table is recomputed and
+		// replaced when it was built for a different factor that maps to the same slot.
 		byte num = LogCode((uint)factor);
-		if (bilinearWeights[num] == null)
+		float[,] array = (float[,])bilinearWeights[num];
+		if (array == null || array.GetLength(0) != factor * factor)
 		{
-			bilinearWeights[num] = ComputeBilinearWeights(factor);
+			array = ComputeBilinearWeights(factor);
+			bilinearWeights[num] = array;
 		}
-		return (float[,])bilinearWeights[num];
+		return array;
 	}
 
 	/// <summary>
