@@ -214,7 +214,6 @@ public class RealizerPane : Controller {
 				for (int i = 0; i < numParts; i++) {
 					PartControl p = bcParts[i];
 					Transform t = p.transform;
-					botParts[i] = t;
 					// Skipped parts leave null in parts and botParts, and later loops check for
 					// that.
 					if (t.parent != bot.transform) {
@@ -226,6 +225,7 @@ public class RealizerPane : Controller {
 						Debug.Log("Realizer Open() failed: neither bot part " + p.name + " nor its descendants have a MeshFilter");
 						continue;
 					}
+					botParts[i] = t;
 					GameObject part = CopyPart(p.gameObject);
 					parts[i] = part.transform;
 					Displacer displacer = (Displacer) mfChild.GetComponent(typeof(Displacer));
@@ -458,7 +458,7 @@ public class RealizerPane : Controller {
 						}
 						af.alpha *= fade;
 						// As the part fades out, its color blends toward the plate color.
-						af.color = (1 - fade) * af.color + fade * goodPlateColor;
+						af.color = fade * af.color + (1 - fade) * goodPlateColor;
 					}
 					af.UpdateMaterials();
 				}
@@ -1141,7 +1141,7 @@ public class RealizerPane : Controller {
 		int numPlates = (layout == null) ? 0 : layout.Count;
 		float[] plateY = new float[numPlates];
 		for (int i = 1; i < numPlates; i++) {
-			PiecePlace[] plate = layout[0];
+			PiecePlace[] plate = layout[i];
 			float pieceY = 0;
 			for (int j = 0; j < plate.Length; j++) pieceY = Mathf.Max(pieceY, plate[j].extent.y * PART_SIZES[partSize]);
 			// Half a margin is unscaled and half is scaled by the plate size. For example, a 10 mm
