@@ -51,7 +51,7 @@ public class RectInterpol : Curve
 		// Read before the Set below overwrites start and end.
 		float length = end-start;
 		float now = Time.time;
-		Set(VRect(now),to, now<=end ? now - (end-now) : now, 0);
+		Set(VRect(now),to, length, now<=end ? now - (end-now) : now);
 		set_end(start+length);
 	}
 
