@@ -109,7 +109,7 @@ public class SelectorGridAnim : MonoBehaviour, IUnitySerializable
                     backs[0].transform.position = transform.position + Vector3.right * num2 * tileSize / 2f;
                     backs[0].transform.rotation = Quaternion.FromToRotation(Vector3.up, Vector3.right);
                     backs[1].transform.position = transform.position - Vector3.right * num2 * tileSize / 2f;
-                    backs[1].transform.rotation = Quaternion.FromToRotation(Vector3.up, Vector3.right);
+                    backs[1].transform.rotation = Quaternion.FromToRotation(Vector3.up, -Vector3.right);
                     ShowBacks();
                 }
             }
