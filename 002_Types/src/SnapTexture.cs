@@ -40,7 +40,7 @@ public class SnapTexture : MonoBehaviour
     {
         // The previous render target is restored after the read-back.
         RenderTexture oldRT = RenderTexture.active;
-        RenderTexture rt = new RenderTexture(Screen.width, Screen.height, 16, RenderTextureFormat.ARGB32);
+        RenderTexture rt = new RenderTexture(Mathf.Max(Screen.width, (int)realShotSize), Mathf.Max(Screen.height, (int)realShotSize), 16, RenderTextureFormat.ARGB32);
         Texture2D tex = new Texture2D((int)realShotSize, (int)realShotSize, TextureFormat.ARGB32, true);
 
         rt.Create();
@@ -68,8 +68,8 @@ public class SnapTexture : MonoBehaviour
         RenderTexture.active = rt;
         ss.camera.Render();
         // ReadPixels reads from RenderTexture.active, so rt must be active first. This takes a
-        // realShotSize square from the centre of the screen-sized render.
-        tex.ReadPixels(new Rect(Screen.width / 2 - realShotSize / 2, Screen.height / 2 - realShotSize / 2, realShotSize, realShotSize), 0, 0);
+        // realShotSize square from the centre of the render, which is at least realShotSize each way.
+        tex.ReadPixels(new Rect(rt.width / 2 - realShotSize / 2, rt.height / 2 - realShotSize / 2, realShotSize, realShotSize), 0, 0);
 
         tex.Apply(false);
 
