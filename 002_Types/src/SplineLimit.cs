@@ -192,7 +192,7 @@ public class SplineLimit : MonoBehaviour
 			frames[1].time = (float)44.9;
 			frames[1].value = botopen;
 			frames[2].time = (float)45.1;
-			frames[2].value = closed;
+			frames[2].value = botopen;
 			frames[3].time = (float)90;
 			frames[3].value = botopen;
 			frames[4].time = (float)134.9;
