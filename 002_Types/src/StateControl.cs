@@ -784,14 +784,36 @@ public class StateControl : MonoBehaviour, IUnitySerializable
     {
         StructureLoader.CleanSave();
         creationThumbnailContainer.ClearThumbnails(false);
+        blueprintThumbnailContainer.ClearThumbnails(true);
         creationIDs = StructureLoader.GetCreationIDs();
         blueprintIDs = StructureLoader.GetBlueprintIDs();
         creationNames = StructureLoader.GetCreationNames();
         blueprintNames = StructureLoader.GetBlueprintNames();
         kitNames = StructureLoader.GetKitNames();
         creationThumbnailContainer.LoadThumbnails(creationIDs, false);
-        blueprintThumbnailContainer.LoadThumbnails(blueprintNames, true);
-        blueprintThumbnailContainer.LoadThumbnails(kitNames, true);
+        {
+            int i = 0;
+            while (i < blueprintNames.Count)
+            {
+                if (InventoryPermissions.IsBlueprintPermitted(blueprintNames[i]))
+                {
+                    blueprintThumbnailContainer.LoadThumbnail(blueprintNames[i], true);
+                }
+                ++i;
+            }
+        }
+        {
+            int j = 0;
+            while (j < kitNames.Count)
+            {
+                if (!(InventoryPermissions.HasBeenAdded(kitNames[j])))
+                {
+                    int thumbnailIndex = blueprintThumbnailContainer.LoadThumbnail("Kits/" + kitNames[j], true);
+                    blueprintThumbnailContainer.modelIDs[thumbnailIndex] = kitNames[j];
+                }
+                ++j;
+            }
+        }
         SetActiveStructure(creationIDs[0]);
     }
 
