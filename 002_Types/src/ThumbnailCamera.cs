@@ -98,6 +98,7 @@ public class ThumbnailCamera : MonoBehaviour, IUnitySerializable
 		float realtimeSinceStartup2 = Time.realtimeSinceStartup;
 		gameObject.camera.Render();
 		float realtimeSinceStartup3 = Time.realtimeSinceStartup;
+		Object.Destroy(texture2D);
 		texture2D = new Texture2D((int)(ThumbnailCamera.realShotSize / 2f), (int)(ThumbnailCamera.realShotSize / 2f), TextureFormat.RGBA32, false);
 		// Reads the central square of the render: with realShotSize 1024 the rect starts at 2048/2
 		// - 256 = 768 on both axes and is 512 wide, so a 512x512 crop.
