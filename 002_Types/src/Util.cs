@@ -556,7 +556,7 @@ public class Util : MonoBehaviour
 	
 	public static bool ScreenPointCollision2D(Collider2D collider, Vector2 point)
 	{
-		var point2 = GetPointInPlane(new Plane(collider.transform.position, -Vector3.forward), point);
+		var point2 = GetPointInPlane(new Plane(-Vector3.forward, collider.transform.position), point);
 		return collider.OverlapPoint(point2);
 	}
 	
@@ -656,7 +656,7 @@ public class Util : MonoBehaviour
 		var vector2 = transform.position + transform.localScale.x * 0.5f * Vector3.right + transform.localScale.y * 0.5f * Vector3.up;
 		var vector3 = (Vector2) StateControl.editorCamera.WorldToScreenPoint(vector);
 		var vector4 = (Vector2) StateControl.editorCamera.WorldToScreenPoint(vector2);
-		return new Rect(vector3.x, vector4.y, vector4.x - vector3.x, vector4.y - vector3.y);
+		return new Rect(vector3.x, vector3.y, vector4.x - vector3.x, vector4.y - vector3.y);
 	}
 	
 	public static CompilerGenerated.InvokeCallback MakeLambda(ICallable func, object parameter)
