@@ -268,9 +268,15 @@ public class WebServer : MonoBehaviour
 		}
 		catch (Exception e)
 		{
-			// Any failure, including a malformed request line, is only logged, so one bad request
-			// does not end the worker.
+			// Any failure, including a malformed request line, is logged and its connection closed,
+			// so one bad request does not end the worker.
 			SimpleThreadPool.Log ("Exception processing request: " + e);
+			Http failed = task as Http;
+			if (failed != null)
+			{
+				try { failed.Close (); }
+				catch (Exception) {}
+			}
 		}
 	}
 	
