@@ -108,6 +108,10 @@ namespace WindowsStorePlugin
             try
             {
                 //Make sure we always call Complete on the deferral.
+                if (m_imagePath == null)
+                {
+                    return;
+                }
                 StorageFile store = await Windows.Storage.ApplicationData.Current.LocalFolder.GetFileAsync(m_imagePath);
                 StorageFile file = store;
                 List<IStorageItem> imageItems = new List<IStorageItem>();
@@ -280,6 +284,7 @@ namespace WindowsStorePlugin
                     if (child == m_webViewInstance)
                     {
                         DXSwapChainPanel.Children.Remove(child);
+                        break;
                     }
                 }
                 m_webViewInstance.Visibility = Visibility.Collapsed;
@@ -351,13 +356,13 @@ namespace WindowsStorePlugin
             // The parent folder is created first, because the child is created inside it.
             if (!(await IfStorageItemExist(KnownFolders.DocumentsLibrary, "Tinkerplay")))
             {
-                await KnownFolders.DocumentsLibrary.CreateFolderAsync("Tinkerplay");
+                await KnownFolders.DocumentsLibrary.CreateFolderAsync("Tinkerplay", CreationCollisionOption.OpenIfExists);
             }
             StorageFolder appFolder = KnownFolders.DocumentsLibrary;
             StorageFolder fol = await appFolder.GetFolderAsync("Tinkerplay");
             if (!(await IfStorageItemExist(fol, folderName)))
             {
-                await fol.CreateFolderAsync(folderName);
+                await fol.CreateFolderAsync(folderName, CreationCollisionOption.OpenIfExists);
             }
 
         }
