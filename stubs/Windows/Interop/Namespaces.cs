@@ -1,4 +1,4 @@
-// Stand-in for the Windows Runtime: namespaces that AutomationGridInterop.14.cs (003) imports but calls nothing in.
+// Stand-in for the Windows Runtime: namespaces that AutomationGridInterop.StorageQueries.cs (003) imports but calls nothing in.
 
 namespace Windows.Storage.AccessCache
 {
