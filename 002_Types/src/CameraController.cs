@@ -568,11 +568,11 @@ public class CameraController : Controller
         bool pinchClosing = !(distance >= currentPinchDist - pinchBuffer);
         // The baseline moves only once the separation leaves the ±pinchBuffer band, then trails it
         // at the band's edge.
-        if (!(distance <= currentPinchDist + pinchBuffer))
+        if (pinchSpreading)
         {
             currentPinchDist += distance - (currentPinchDist + pinchBuffer);
         }
-        else if (!(distance >= currentPinchDist - pinchBuffer))
+        else if (pinchClosing)
         {
             currentPinchDist += distance - (currentPinchDist - pinchBuffer);
         }
