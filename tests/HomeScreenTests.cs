@@ -192,6 +192,8 @@ namespace Tests
 				Assert.True(run.Exists("Thumbnails/creation1.png"));
 				Assert.Contains("Root(Clone)/EmptyBot [", editor);
 				Assert.Contains("GUITexture BackButton rect=(20, 668, 80, 80)", editor);
+				// The new thumbnail takes the first slot and the seed's moves on to the next.
+				Assert.Contains("GUITexture thumbnail rect=(-1229.4, -119.9, 341.5, 341.5) texture=creation0", editor);
 
 				string home = run.Do(BackButton, "wait 3", "objects Root", "objects SelectorCube(Clone)", "screen");
 				Assert.DoesNotContain("Root(Clone)", home);

@@ -160,7 +160,9 @@ public class ThumbnailContainer : MonoBehaviour
         thumbnail.pixelInset = pixelInset4;
         this.modelIDs.Insert(index, modelID);
         dirtyFlags.Insert(index, false);
-        // The scroll range depends on the thumbnail count, so it is refreshed after each add.
+        // Thumbnails after the insert move one slot on. The scroll range depends on the thumbnail
+        // count, so it is refreshed after each add and remove.
+        UpdatePositions();
         SetScrollLimits();
         return index;
     }
@@ -201,6 +203,8 @@ public class ThumbnailContainer : MonoBehaviour
 
             // Destroy is deferred by Unity, so the lists are updated first.
             UnityEngine.Object.Destroy(thumbnailGO);
+            UpdatePositions();
+            SetScrollLimits();
         }
     }
 
@@ -415,6 +419,7 @@ public class ThumbnailContainer : MonoBehaviour
 
         // Remaining thumbnails are re-laid out so they close the gap.
         UpdatePositions();
+        SetScrollLimits();
     }
 
     public virtual void Main()
