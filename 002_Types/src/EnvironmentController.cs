@@ -113,7 +113,7 @@ public class EnvironmentController : Controller {
 		// | origin - pointOnLine |^2 == | center - pointOnLine |^2 + d^2 where d is the distance from pointOnLine to the intersection (positive or negative as towards or away from ray.origin)
 
 		float distCenterToPointOnLineSquared = (pointOnLine - center).sqrMagnitude;
-		float d = Mathf.Sqrt(radiusSquared - distCenterToPointOnLineSquared);
+		float d = Mathf.Sqrt(Mathf.Max(0f, radiusSquared - distCenterToPointOnLineSquared));
 		// Picks the intersection beyond the ray's closest point to the center. When the center is
 		// behind the origin, that closest point is behind too, so its distance is subtracted.
 		float distOriginToIntersection = (Vector3.Dot(centerToRayOrigin, ray.direction) < 0)? d - Vector3.Distance(ray.origin, pointOnLine) : Vector3.Distance(ray.origin, pointOnLine) + d;
