@@ -389,6 +389,11 @@ namespace Tests
 				Vector3 moved = Assert.Single(At(run.Do("frames 10", "release", "wait 1", "objects Prop"), "GridCube/EnvironmentPieces/Background_planet(Clone)/Prop"));
 				Assert.True(moved.x < planet.x - 0.5f, "planet at " + moved);
 				Assert.Equal((planet - cube).magnitude, (moved - cube).magnitude, 2);
+				// Zoomed out, it is dragged into the corner, where the finger's ray passes its sphere by.
+				run.Do("pinch 900 250 300 100", "wait 1", "pinch 900 250 300 250", "wait 1");
+				Vector3 far = Assert.Single(At(run.Do("objects Prop"), "GridCube/EnvironmentPieces/Background_planet(Clone)/Prop"));
+				run.Do(Tap(far).Replace("tap", "press"), "move 300 300", "move 20 20", "frames 10", "release", "wait 1");
+				Assert.Single(At(run.Do("objects Prop"), "GridCube/EnvironmentPieces/Background_planet(Clone)/Prop"));
 
 				// The box item closes (resets) the environment and keeps the choices.
 				Assert.Contains("Mixpanel: Environment Reset", run.Do(EnvironmentBox, "wait 1"));
@@ -555,6 +560,10 @@ namespace Tests
 			Assert.False(planet.GetBool("activate"));
 			Assert.Equal(7, swapper.ActivateIndex(1, false));
 			Assert.Equal(3, Children(go).Length);
+			// A kit shows its pieces without moving the camera, and a faded piece is told to come back.
+			swapper.DeactivateIndex(1, false);
+			swapper.SetField(7, false, false);
+			Assert.True(planet.GetBool("activate"));
 			// Hidden at once, it is destroyed; shown again, it is loaded again.
 			swapper.SetField(3, true);
 			Player.Step();

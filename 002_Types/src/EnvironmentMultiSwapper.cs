@@ -65,9 +65,9 @@ public class EnvironmentMultiSwapper : MonoBehaviour
 
                     if (!instant)
                     {
+                        sourceObjects[i].GetComponent<Animator>().SetBool("activate", true);
                         if (focus)
                         {
-                            sourceObjects[i].GetComponent<Animator>().SetBool("activate", true);
                             var controller = ((EnvironmentController) sourceObjects[i].GetComponent(typeof(EnvironmentController)));
                             if (controller && controller.IsMovable())
                             {
