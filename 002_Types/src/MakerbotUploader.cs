@@ -310,16 +310,15 @@ private void MoveToCollection(object thingID) { // finesse thread
 	}
 }
 private void AddThingFileToThing(object fileName) {
-	// fileReady is set only when the add succeeds, so a failure leaves fileMulti null and the
-	// event unsignalled.
+	// fileReady is set whether or not the add succeeds; a failure leaves fileMulti null.
 	fileMulti=null; // don't upload the previous attempt's file
 	object[] vals=AddFileToThing((string)fileName);
 	if(vals!=null) {
 		fileMulti=(MultipartBuilder)vals[0];
 		fileActionURL=(string) vals[1];
 		fileFinalizeURL=(string) vals[2];
-		fileReady.Set();
 	}
+	fileReady.Set();
 }
 private void AddImageToThing() { // finesse thread
 	if(imageBytes == null) {
