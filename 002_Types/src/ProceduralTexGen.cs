@@ -137,7 +137,7 @@ public class ProceduralTexGen : MonoBehaviour
 
                 currentAmount = Mathf.Abs(linePos.x - originOffset.x) / (texture.width * 0.5f);
 
-                var solidDistance = 1f;
+                var solidDistance = 0f;
 
                 if (solidDistance < 1)
                 {
